@@ -1,0 +1,279 @@
+using System.Collections.Generic;
+using System.Windows.Media;
+using System.Windows;
+
+using NorvoZo;
+using NorvoZo.Drawing;
+using NorvoZo.WPF.Drawing;
+using ShapeGeometry;
+
+namespace PresetShapes
+{
+	/// <summary>
+	/// Same callout as the square-corner one, with corners rounded by a radius taken from the third
+	/// adjust value.
+	/// </summary>
+	internal class RoundedCornerShape : ShapeObject
+	{
+		#region Member Variables
+		private double dxPos;
+
+        private double dyPos;
+
+        private double xPos;
+
+        private double yPos;
+
+        private double dq;
+
+        private double ady;
+
+        private double adq;
+
+        private double dz;
+
+        private double xg1;
+
+        private double xg2;
+
+        private double x1;
+
+        private double x2;
+
+        private double yg1;
+
+        private double yg2;
+
+        private double y1;
+
+        private double y2;
+
+        private double t1;
+
+        private double xl;
+
+        private double t2;
+
+        private double xt;
+
+        private double t3;
+
+        private double xr;
+
+        private double t4;
+
+        private double xb;
+
+        private double t5;
+
+        private double yl;
+
+        private double t6;
+
+        private double yt;
+
+        private double t7;
+
+        private double yr;
+
+        private double t8;
+
+        private double yb;
+
+        private double u1;
+
+        private double u2;
+
+        private double v2;
+
+        private double il;
+
+        private double ir;
+
+        private double ib;
+		#endregion
+
+		#region Construction and Destruction
+		/// <summary>
+		/// Handles are cleared first so the first path build creates fresh ones; adj3 is the corner
+		/// radius and has no handle.
+		/// </summary>
+		public RoundedCornerShape(Shape shShape)
+		{
+			this.m_shShape = shShape;
+            
+            // remove all existing handles
+            this.m_shShape.AdjustHandles.Clear();
+            
+            // Adjust values are in 1/100000 of the shape size: -20833 and 62500 place the tip,
+            // 16667 makes the radius about 16.7% of the shorter side.
+            this.adj1 = Helper.FmlaLiteralValue(-20833);
+            this.adj2 = Helper.FmlaLiteralValue(62500);
+            this.adj3 = Helper.FmlaLiteralValue(16667);
+
+            // Load saved adjust values
+            base.SetLoadedAvLstValues(this.m_shShape);
+		}
+		#endregion
+
+		#region Public Methods
+		internal override void CreateGraphicsPaths()
+		{
+			#region Base Variable Calculation
+
+			base.CreateBaseVariables(this.m_shShape);
+            #endregion
+			#region Formula Calculation
+
+			this.dxPos = Helper.FmlaMultiplyDivide(w, adj1, 100000);
+			this.dyPos = Helper.FmlaMultiplyDivide(h, adj2, 100000);
+			this.xPos = Helper.FmlaAddSubtract(hc, dxPos, 0);
+			this.yPos = Helper.FmlaAddSubtract(vc, dyPos, 0);
+			// Scales the horizontal offset into height units so it can be compared with the
+			// vertical offset regardless of aspect ratio.
+			this.dq = Helper.FmlaMultiplyDivide(dxPos, h, w);
+			this.ady = Helper.FmlaAbsoluteValue(dyPos);
+			this.adq = Helper.FmlaAbsoluteValue(dq);
+			// Positive dz means the tail leaves through the top or bottom side, otherwise through
+			// the left or right side.
+			this.dz = Helper.FmlaAddSubtract(ady, 0, adq);
+			// The tail base sits at 7/12 to 10/12 of the side when the offset is positive and at
+			// 2/12 to 5/12 otherwise.
+			this.xg1 = Helper.FmlaIfElse(dxPos, 7, 2);
+			this.xg2 = Helper.FmlaIfElse(dxPos, 10, 5);
+			this.x1 = Helper.FmlaMultiplyDivide(w, xg1, 12);
+			this.x2 = Helper.FmlaMultiplyDivide(w, xg2, 12);
+			this.yg1 = Helper.FmlaIfElse(dyPos, 7, 2);
+			this.yg2 = Helper.FmlaIfElse(dyPos, 10, 5);
+			this.y1 = Helper.FmlaMultiplyDivide(h, yg1, 12);
+			this.y2 = Helper.FmlaMultiplyDivide(h, yg2, 12);
+			// Each tail point is either the tip or a point on the side, so only one side is drawn
+			// with a tail.
+			this.t1 = Helper.FmlaIfElse(dxPos, l, xPos);
+			this.xl = Helper.FmlaIfElse(dz, l, t1);
+			this.t2 = Helper.FmlaIfElse(dyPos, x1, xPos);
+			this.xt = Helper.FmlaIfElse(dz, t2, x1);
+			this.t3 = Helper.FmlaIfElse(dxPos, xPos, r);
+			this.xr = Helper.FmlaIfElse(dz, r, t3);
+			this.t4 = Helper.FmlaIfElse(dyPos, xPos, x1);
+			this.xb = Helper.FmlaIfElse(dz, t4, x1);
+			this.t5 = Helper.FmlaIfElse(dxPos, y1, yPos);
+			this.yl = Helper.FmlaIfElse(dz, y1, t5);
+			this.t6 = Helper.FmlaIfElse(dyPos, t, yPos);
+			this.yt = Helper.FmlaIfElse(dz, t6, t);
+			this.t7 = Helper.FmlaIfElse(dxPos, yPos, y1);
+			this.yr = Helper.FmlaIfElse(dz, y1, t7);
+			this.t8 = Helper.FmlaIfElse(dyPos, yPos, b);
+			this.yb = Helper.FmlaIfElse(dz, t8, b);
+			// Corner radius from the short side, e.g. ss=60000 with adj3=16667 gives u1 of about
+			// 10000; u2 and v2 are where the right and bottom arcs begin.
+			this.u1 = Helper.FmlaMultiplyDivide(ss, adj3, 100000);
+			this.u2 = Helper.FmlaAddSubtract(r, 0, u1);
+			this.v2 = Helper.FmlaAddSubtract(b, 0, u1);
+			// 29289/100000 is 1 - cos 45°, the inset of an arc's midpoint from the corner.
+			this.il = Helper.FmlaMultiplyDivide(u1, 29289, 100000);
+			this.ir = Helper.FmlaAddSubtract(r, 0, il);
+			this.ib = Helper.FmlaAddSubtract(b, 0, il);
+			#endregion
+			#region Adjust Handles
+
+			// Handles are built once; later rebuilds only move them so that values being dragged
+			// are kept.
+			if (this.m_shShape.AdjustHandles.Count == 0)
+			{
+				double dValue;
+				// A value read from AvLst is passed on only when that key was saved, otherwise the
+				// default is used.
+				dValue = this.m_shShape.AvLst != null && this.m_shShape.AvLst.ContainsKey("adj1") ? this.adj1 : -20833;
+				AdjustObject aoAdjust1 = new AdjustHandle2(
+
+					new AdjustPoint(this.xPos / 12700, this.yPos / 12700, false),
+					"Adj1",
+					-2147483647,
+					2147483647,
+					dValue,
+					this.m_shShape,
+					false);
+
+				// Both handles sit on the tail tip; each one drives a different adjust value.
+				aoAdjust1.DefaultValue = -20833;
+				this.m_shShape.AdjustHandles.Add(aoAdjust1);
+			
+				dValue = this.m_shShape.AvLst != null && this.m_shShape.AvLst.ContainsKey("adj2") ? this.adj2 : 62500;
+				AdjustObject aoAdjust2 = new AdjustHandle3(
+					
+					new AdjustPoint(this.xPos / 12700, this.yPos / 12700, false),
+					"Adj2",
+					-2147483647,
+					2147483647,
+					dValue,
+					this.m_shShape,
+					false);
+
+				aoAdjust2.DefaultValue = 62500;
+
+				this.m_shShape.AdjustHandles.Add(aoAdjust2);
+            }
+			else
+			{
+				// Index 0 and 1 match the creation order above.
+				this.m_shShape.AdjustHandles[0].AdjustRectangle.CenterPoint = new AdjustPoint(this.xPos / 12700, this.yPos / 12700, false);
+				this.m_shShape.AdjustHandles[1].AdjustRectangle.CenterPoint = new AdjustPoint(this.xPos / 12700, this.yPos / 12700, false);
+			}
+
+            // reset AvLst
+            this.m_shShape.AvLst = null;
+            #endregion
+			
+			#region Path List
+
+			ShapePath ggpGraphicsPath;
+			ShapePath[] arrGraphicsPaths = new ShapePath[1];
+            PathGeometry pathGeometry = new PathGeometry();
+
+            PathFigure figure;
+			AdjustPoint ptCurrent;
+			figure = DrawHelper.PathBegin();
+            #endregion
+            #region Path
+            figure = DrawHelper.PathBegin();
+			ggpGraphicsPath = new ShapePath(true, PathSegmentKind.Normal);
+			// Each ArcTo starts from the point returned by the previous step, so the ptCurrent
+			// chain has to stay in drawing order.
+			ptCurrent = DrawHelper.MoveTo(figure, (l), (u1), pathGeometry, out figure);
+			// Every corner is a quarter arc of radius u1 swept clockwise, starting at the left,
+			// top, right and bottom angles in turn.
+			ptCurrent = DrawHelper.ArcTo(figure, (u1), (u1), (cd2), (cd4), ptCurrent);
+			ptCurrent = DrawHelper.LnTo(figure, (x1), (t));
+			ptCurrent = DrawHelper.LnTo(figure, (xt), (yt));
+			ptCurrent = DrawHelper.LnTo(figure, (x2), (t));
+			ptCurrent = DrawHelper.LnTo(figure, (u2), (t));
+			ptCurrent = DrawHelper.ArcTo(figure, (u1), (u1), (_3cd4), (cd4), ptCurrent);
+			ptCurrent = DrawHelper.LnTo(figure, (r), (y1));
+			ptCurrent = DrawHelper.LnTo(figure, (xr), (yr));
+			ptCurrent = DrawHelper.LnTo(figure, (r), (y2));
+			ptCurrent = DrawHelper.LnTo(figure, (r), (v2));
+			ptCurrent = DrawHelper.ArcTo(figure, (u1), (u1), 0, (cd4), ptCurrent);
+			ptCurrent = DrawHelper.LnTo(figure, (x2), (b));
+			ptCurrent = DrawHelper.LnTo(figure, (xb), (yb));
+			ptCurrent = DrawHelper.LnTo(figure, (x1), (b));
+			// If the tail base lies inside a corner's radius, the tail lines and the arc overlap.
+			ptCurrent = DrawHelper.LnTo(figure, (u1), (b));
+			ptCurrent = DrawHelper.ArcTo(figure, (u1), (u1), (cd4), (cd4), ptCurrent);
+			ptCurrent = DrawHelper.LnTo(figure, (l), (y2));
+			ptCurrent = DrawHelper.LnTo(figure, (xl), (yl));
+			ptCurrent = DrawHelper.LnTo(figure, (l), (y1));
+			DrawHelper.Close(figure);
+            pathGeometry.Figures.Add(figure);
+			ggpGraphicsPath.Paths.Add(pathGeometry);
+			arrGraphicsPaths[0] = ggpGraphicsPath;
+            pathGeometry = new PathGeometry();
+			#endregion
+			#region Set Graphics Paths
+
+			this.m_shShape.GraphicsPaths = arrGraphicsPaths;
+			#endregion
+		}
+		#endregion
+	}
+}

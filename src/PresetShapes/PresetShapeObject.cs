@@ -19,7 +19,7 @@ namespace PresetShapes
 
 			// Clearing the handles makes the first CreateGraphicsPaths call take the branch that
 			// builds them, rather than the branch that moves handles at indices 0 and 1.
-			m_shShape.DrawingPath.AdjustObjects.Clear();
+			m_shShape.GetGeometry().GetAdjustHandles().Clear();
 
 			adj1 = Helper.FmlaLiteralValue(10000);
 			adj2 = Helper.FmlaLiteralValue(1763);
@@ -344,33 +344,33 @@ namespace PresetShapes
 
 			// Handles are created once. Later calls only move them, which relies on Adj1 being at
 			// index 0 and Adj2 at index 1.
-			if (m_shShape.DrawingPath.AdjustObjects.Count == 0)
+			if (m_shShape.GetGeometry().GetAdjustHandles().Count == 0)
 			{
 				// Uses the loaded adj1 only if the shape supplied one; otherwise the handle starts
 				// at the default.
-				double adjustValue = m_shShape.DrawingPath.AdjustValues != null && m_shShape.DrawingPath.AdjustValues.ContainsKey("adj1") ? adj1 : 10000;
+				double adjustValue = m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj1") ? adj1 : 10000;
 				// Dividing by 12700 converts EMU to points for the handle position. The Adj1
 				// handle sits on tooth 9's end corner.
 				AdjustObject adjustObject = new ShapeGeometry.AdjustHandle3(new ShapeGeometry.AdjustPoint(t9eX / 12700, t9eY / 12700, false), "Adj1", 0,
 						20000, adjustValue, m_shShape, false);
 				adjustObject.DefaultValue = 10000;
-				m_shShape.DrawingPath.AdjustObjects.Add(adjustObject);
-				adjustValue = m_shShape.DrawingPath.AdjustValues != null && m_shShape.DrawingPath.AdjustValues.ContainsKey("adj2") ? adj2 : 1763;
+				m_shShape.GetGeometry().GetAdjustHandles().Add(adjustObject);
+				adjustValue = m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj2") ? adj2 : 1763;
 				// The Adj2 handle sits on tooth 9's start corner at the same height and accepts
 				// the same 0..2679 range as the pin above.
 				adjustObject = new ShapeGeometry.AdjustHandle2(new ShapeGeometry.AdjustPoint(t9sX / 12700, t9eY / 12700, false), "Adj2", 0, 2679, adjustValue, m_shShape, true);
 				adjustObject.DefaultValue = 1763;
-				m_shShape.DrawingPath.AdjustObjects.Add(adjustObject);
+				m_shShape.GetGeometry().GetAdjustHandles().Add(adjustObject);
 			}
 			else
 			{
-				m_shShape.DrawingPath.AdjustObjects[0].AdjustRectangle.Bounds.Location = new ShapeGeometry.AdjustPoint(t9eX / 12700, t9eY / 12700, false);
-				m_shShape.DrawingPath.AdjustObjects[1].AdjustRectangle.Bounds.Location = new ShapeGeometry.AdjustPoint(t9sX / 12700, t9eY / 12700, false);
+				m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(t9eX / 12700, t9eY / 12700, false));
+				m_shShape.GetGeometry().GetAdjustHandles()[1].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(t9sX / 12700, t9eY / 12700, false));
 			}
 
 			// Loaded values are consumed here, so later rebuilds take the handle values from adj1
 			// and adj2.
-			m_shShape.DrawingPath.AdjustValues = null;
+			m_shShape.GetGeometry().SetAdjustValues(null);
 
 			// create path data
 
@@ -378,7 +378,7 @@ namespace PresetShapes
 			pathFigure = DrawHelper.PathBegin();
 
 			pathFigure = DrawHelper.PathBegin();
-			shapePath = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.Outline);
+			shapePath = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.Normal);
 
 			// The outline runs clockwise from tooth 1's start corner. Each tooth is drawn as base
 			// corner, tip, tip, base corner, followed by an elliptical arc to the next tooth.
@@ -427,12 +427,12 @@ namespace PresetShapes
 
 			pathGeometry.Figures.Add(pathFigure);
 
-			shapePath.Geometries.Add(pathGeometry);
+			shapePath.PathManager.Add(pathGeometry);
 			shapePaths[0] = shapePath;
 
 			pathGeometry = new PathGeometry();
 			// Replacing Paths publishes the single outline that gets rendered.
-			m_shShape.DrawingPath.Paths = shapePaths;
+			m_shShape.GetGeometry().SetPaths(shapePaths);
 		}
 	}
 }

@@ -12,7 +12,7 @@ namespace PresetShapes
 		public RectangleShape(Shape shape)
 		{
 			this.m_shShape = shape;
-			this.m_shShape.GetShapeGeometry().GetGraphicsPaths().Clear();
+			this.m_shShape.GetGeometry().GetAdjustHandles().Clear();
 		}
 
 		internal override void CreateGraphicsPaths()
@@ -27,7 +27,7 @@ namespace PresetShapes
 
 			pf = DrawHelper.PathBegin();
 			// The true flag and the defined outline are set on this one path for both roles.
-			pfe = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.OutlineTypeDefined);
+			pfe = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.Normal);
 			DrawHelper.MoveTo(pf, l, t, pg, out pf);
 			DrawHelper.LnTo(pf, r, t);
 			DrawHelper.LnTo(pf, r, b);
@@ -35,13 +35,13 @@ namespace PresetShapes
 			DrawHelper.Close(pf);
 			pg.Figures.Add(pf);
 
-			pfe.GetGraphicsPaths().Add(pg);
+			pfe.PathManager.Add(pg);
 
 			pfea[0] = pfe;
 
 			pg = new System.Windows.Media.PathGeometry();
 
-			this.m_shShape.GetShapeGeometry().SetExtendedPaths(pfea);
+			this.m_shShape.GetGeometry().SetPaths(pfea);
 		}
 	}
 }

@@ -1,0 +1,40 @@
+using System.Collections.Generic;
+using NorvoZo.Drawing;
+using Xunit;
+
+namespace NorvoZo.Drawing.Tests
+{
+	public class ShapeObjectTests
+	{
+		private class GuideProbe : ShapeObject
+		{
+			internal override void CreateGraphicsPaths()
+			{
+			}
+
+			internal double[] Guides(Shape shape)
+			{
+				CreateBaseVariables(shape);
+				return new[] { l, t, r, b, w, h, ss, hc, vc, wd2, hd2, wd4, hd4, wd8, wd32, ssd8, cd2, cd4, _3cd4 };
+			}
+		}
+
+		[Fact]
+		public void BaseVariablesAreTheBuiltInGuidesOfTheShapeSize()
+		{
+			var shape = new Shape("gear9", 3200, 1600);
+
+			Assert.Equal(new double[] { 0, 0, 3200, 1600, 3200, 1600, 1600, 1600, 800, 1600, 800, 800, 400, 400, 100, 200, 10800000, 5400000, 16200000 },
+				new GuideProbe().Guides(shape));
+		}
+
+		[Fact]
+		public void GearTakesALoadedAdjustValueAndKeepsTheDefaultOfAMissingKey()
+		{
+			var shape = new Shape("gear9", 3200, 1600, new Dictionary<string, string> { ["adj1"] = "15000" });
+
+			Assert.Equal(15000, shape.GetAdjustValue("adj1"));
+			Assert.Equal(1763, shape.GetAdjustValue("adj2"));
+		}
+	}
+}

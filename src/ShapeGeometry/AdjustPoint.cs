@@ -7,7 +7,7 @@ namespace ShapeGeometry
 	/// </summary>
 	public class AdjustPoint
 	{
-		public AdjustPoint(double x, double y, bool isAbsolute)
+		public AdjustPoint(double x, double y, bool isAbsolute = false)
 		{
 			X = x;
 			Y = y;

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using ShapeGeometry;
 
@@ -76,6 +77,91 @@ namespace NorvoZo.Drawing
 
 			return m_geometry.GetPaths();
 		}
+
+		/// <summary>The shape's position on its canvas, in EMU.</summary>
+		public double Left { get; set; }
+
+		public double Top { get; set; }
+
+		/// <summary>The size of the canvas the shape lies on, in EMU, set by the host.</summary>
+		public double CanvasWidth { get; set; }
+
+		public double CanvasHeight { get; set; }
+
+		public Flip Flip { get; private set; }
+
+		public void SetFlipped(Flip flip)
+		{
+			Flip = flip;
+		}
+
+		/// <summary>The rotation in degrees, clockwise.</summary>
+		public double Angle { get; private set; }
+
+		public void SetAngle(double angle)
+		{
+			Angle = angle;
+		}
+
+		public bool Movable { get; private set; } = true;
+
+		/// <summary>Sets whether the shape can be moved; true when that changed it.</summary>
+		public bool SetMovable(bool movable)
+		{
+			bool changed = Movable != movable;
+			Movable = movable;
+			return changed;
+		}
+
+		public bool Sizable { get; private set; } = true;
+
+		/// <summary>Sets whether the shape can be resized; true when that changed it.</summary>
+		public bool SetSizable(bool sizable)
+		{
+			bool changed = Sizable != sizable;
+			Sizable = sizable;
+			return changed;
+		}
+
+		/// <summary>Whether the host sizes the shape to its content.</summary>
+		public bool AutoSize { get; private set; }
+
+		public void SetAutoSize(bool autoSize)
+		{
+			AutoSize = autoSize;
+		}
+
+		/// <summary>True when the shape lies partly outside its canvas.</summary>
+		public bool CanFitToCanvas
+		{
+			get
+			{
+				return CanvasWidth > 0 && CanvasHeight > 0
+					&& (Left < 0 || Top < 0 || Left + Width > CanvasWidth || Top + Height > CanvasHeight);
+			}
+		}
+
+		/// <summary>
+		/// Brings the shape onto its canvas: a shape larger than the canvas is scaled down, keeping
+		/// its proportions, then the shape is moved inside.
+		/// </summary>
+		public void FitOnCanvas()
+		{
+			double scale = Math.Min(1, Math.Min(CanvasWidth / Width, CanvasHeight / Height));
+			Width *= scale;
+			Height *= scale;
+			Left = Math.Max(0, Math.Min(Left, CanvasWidth - Width));
+			Top = Math.Max(0, Math.Min(Top, CanvasHeight - Height));
+		}
+	}
+
+	/// <summary>How a shape is mirrored.</summary>
+	[Flags]
+	public enum Flip
+	{
+		None = 0,
+		Horizontal = 1,
+		Vertical = 2
 	}
 
 	/// <summary>The fill of a shape.</summary>

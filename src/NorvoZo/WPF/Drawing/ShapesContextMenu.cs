@@ -420,6 +420,7 @@ public class ShapesContextMenu : ContextMenu
 		// array changes, and it sets IsEnabled as a side effect.
 		binding.UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged;
 		binding.Converter = new FlipHorizontalConverter(this);
+		binding.Mode = BindingMode.OneWay;
 
 		_miShapesFlippedHorizontal.SetBinding(
 			System.Windows.Controls.MenuItem.IsCheckedProperty, binding);
@@ -469,6 +470,7 @@ public class ShapesContextMenu : ContextMenu
 		
 		binding.UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged;
 		binding.Converter = new FlipVerticalConverter(this);
+		binding.Mode = BindingMode.OneWay;
 
 		_miShapesFlippedVertical.IsCheckable = true;
 		_miShapesFlippedVertical.SetBinding(
@@ -607,6 +609,7 @@ public class ShapesContextMenu : ContextMenu
 		
 		binding.UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged;
 		binding.Converter = new MovableConverter(this);
+		binding.Mode = BindingMode.OneWay;
 
 		_miShapesMovable.SetBinding(
 			System.Windows.Controls.MenuItem.IsCheckedProperty, binding);
@@ -654,6 +657,7 @@ public class ShapesContextMenu : ContextMenu
 		
 		binding.UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged;
 		binding.Converter = new SizableConverter(this);
+		binding.Mode = BindingMode.OneWay;
 
 		_miShapesSizable.SetBinding(
 			System.Windows.Controls.MenuItem.IsCheckedProperty, binding);
@@ -701,6 +705,7 @@ public class ShapesContextMenu : ContextMenu
 		
 		binding.UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged;
 		binding.Converter = new AutoSizeConverter(this);
+		binding.Mode = BindingMode.OneWay;
 
 		_miShapesAutoSize.SetBinding(
 			System.Windows.Controls.MenuItem.IsCheckedProperty, binding);

@@ -53,7 +53,7 @@ namespace PresetShapes
         {
             this.m_shShape = shape;
 
-            this.m_shShape.Geometry.AdjustValues.Clear();
+            this.m_shShape.GetGeometry().GetAdjustHandles().Clear();
 
             // Default angles in 60000ths of a degree: the start is 270 degrees and the end is 0.
             // SetLoadedAvLstValues then overrides them with any values loaded with the shape.
@@ -133,34 +133,34 @@ namespace PresetShapes
 
             // Handles are made only once; later passes just move them to the new endpoints, which
             // keeps the values already dragged.
-            if (this.m_shShape.Geometry.AdjustValues.Count == 0)
+            if (this.m_shShape.GetGeometry().GetAdjustHandles().Count == 0)
             {
                 AdjustObject avObject;
                 // A stored adj1 is used only if the loaded list holds that key, otherwise the
                 // default. Positions are divided by 12700 to convert from EMU to points.
-                double value = this.m_shShape.Geometry.AvLst != null && this.m_shShape.Geometry.AvLst.ContainsKey("adj1") ? adj1 : 16200000;
+                double value = this.m_shShape.GetGeometry().GetAdjustValues() != null && this.m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj1") ? adj1 : 16200000;
                 avObject = new ShapeGeometry.AdjustHandle(
                     new ShapeGeometry.AdjustPoint(this.x1 / 12700.0, this.y1 / 12700.0, false), "Adj1", 0, 21599999,
                     value, this.m_shShape, false);
                 avObject.DefaultValue = 16200000;
-                this.m_shShape.Geometry.AdjustValues.Add(avObject);
+                this.m_shShape.GetGeometry().GetAdjustHandles().Add(avObject);
 
-                value = this.m_shShape.Geometry.AvLst != null && this.m_shShape.Geometry.AvLst.ContainsKey("adj2") ? adj2 : 0;
+                value = this.m_shShape.GetGeometry().GetAdjustValues() != null && this.m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj2") ? adj2 : 0;
                 avObject = new ShapeGeometry.AdjustHandle(
                     new ShapeGeometry.AdjustPoint(this.x2 / 12700.0, this.y2 / 12700.0, false), "Adj2", 0, 21599999,
                     value, this.m_shShape, false);
                 avObject.DefaultValue = 0;
-                this.m_shShape.Geometry.AdjustValues.Add(avObject);
+                this.m_shShape.GetGeometry().GetAdjustHandles().Add(avObject);
             }
             else
             {
-                this.m_shShape.Geometry.AdjustValues[0].AdjustRectangle.Bounds.Location = new ShapeGeometry.AdjustPoint(this.x1 / 12700.0, this.y1 / 12700.0, false);
-                this.m_shShape.Geometry.AdjustValues[1].AdjustRectangle.Bounds.Location = new ShapeGeometry.AdjustPoint(this.x2 / 12700.0, this.y2 / 12700.0, false);
+                this.m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(this.x1 / 12700.0, this.y1 / 12700.0, false));
+                this.m_shShape.GetGeometry().GetAdjustHandles()[1].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(this.x2 / 12700.0, this.y2 / 12700.0, false));
             }
 
             // Cleared after first use so a later rebuild never reapplies the loaded values over
             // the handles.
-            this.m_shShape.Geometry.AvLst = null;
+            this.m_shShape.GetGeometry().SetAdjustValues(null);
 
             #region PATH
 
@@ -172,7 +172,7 @@ namespace PresetShapes
             PathGeometry path1 = new PathGeometry();
 
             path = DrawHelper.PathBegin();
-            adjPath = new ShapeGeometry.ShapePath(false, ShapeGeometry.PathSegmentKind.LeftTop);
+            adjPath = new ShapeGeometry.ShapePath(false, ShapeGeometry.PathSegmentKind.Normal);
             point = DrawHelper.MoveTo(path, this.x1, this.y1, path1, out path);
             point = DrawHelper.ArcTo(path, wd2, hd2, this.stAng, this.swAng, point);
             // The line to the centre, then Close, make the fill a wedge rather than a chord
@@ -181,7 +181,7 @@ namespace PresetShapes
             DrawHelper.Close(path);
 
             path1.Figures.Add(path);
-            adjPath.PathSegments.Add(path1);
+            adjPath.PathManager.Add(path1);
 
             paths[0] = adjPath;
 
@@ -193,11 +193,11 @@ namespace PresetShapes
             point = DrawHelper.ArcTo(path, wd2, hd2, this.stAng, this.swAng, point);
 
             path1.Figures.Add(path);
-            adjPath.PathSegments.Add(path1);
+            adjPath.PathManager.Add(path1);
 
             paths[1] = adjPath;
 
-            this.m_shShape.Geometry.ShapePaths = paths;
+            this.m_shShape.GetGeometry().SetPaths(paths);
 
             #endregion PATH
         }

@@ -18,7 +18,7 @@ namespace PresetShapes
             m_shShape = shape;
             // Handles are cleared before defaults and loaded values are applied, so the handle
             // pass rebuilds them on first draw.
-            m_shShape.GetAdjustHandles().GetAdjusts().Clear();
+            m_shShape.GetGeometry().GetAdjustHandles().Clear();
 
             // Default value for Adj is 12500
             this.adj = Helper.FmlaLiteralValue(12500);
@@ -77,30 +77,29 @@ namespace PresetShapes
             this.x4 = Helper.FmlaAddSubtract(r, 0, this.ch2);
 
             // ========== adjustment handles ==========
-            if (m_shShape.GetAdjustHandles().GetAdjusts().Count == 0)
+            if (m_shShape.GetGeometry().GetAdjustHandles().Count == 0)
             {
-                // Uses the stored adj only when the list has an "adj" key; the count check above
-                // means that key is absent here, so 12500 is used.
+                // Uses the stored adj only when the loaded list has an "adj" key, otherwise 12500.
                 double tempAdjV;
                 // new adjustment handle
-                tempAdjV = (m_shShape.GetAdjustHandles().GetAdjusts() != null && m_shShape.GetAdjustHandles().GetAdjusts().ContainsKey("adj")) ? this.adj : 12500;
+                tempAdjV = (m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj")) ? this.adj : 12500;
                 // Handle positions are divided by 12700 to turn EMU into points; with ch = 127000
                 // the handle sits 10 points in.
                 AdjustObject adjustObj = new ShapeGeometry.AdjustHandle2(new ShapeGeometry.AdjustPoint(this.ch / 12700d, t / 12700d, false), "Adj", 0, 25000, tempAdjV, this.m_shShape, false);
                 adjustObj.DefaultValue = 12500;
-                m_shShape.GetAdjustHandles().GetAdjusts().Add(adjustObj);
+                m_shShape.GetGeometry().GetAdjustHandles().Add(adjustObj);
             }
             // handles exist: refresh their points
             else
             {
                 // Assumes handle 0 is the one created above; adding another handle before it would
                 // move this update to the wrong handle.
-                m_shShape.GetAdjustHandles().GetAdjusts().GetAdjust(0).AdjustRectangle.GetMiddlePointAbsolute().SetPoint(new ShapeGeometry.AdjustPoint(this.ch / 12700d, t / 12700d, false));
+                m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(this.ch / 12700d, t / 12700d, false));
             }
             
             // Loaded values are cleared after first use so later redraws keep the user's handle
             // value.
-            m_shShape.GetAdjustHandles().SetLoadedAvLstValues(null);
+            m_shShape.GetGeometry().SetAdjustValues(null);
 
             // ========== path ==========
             ShapeGeometry.ShapePath[] paths = new ShapeGeometry.ShapePath[3];
@@ -112,7 +111,7 @@ namespace PresetShapes
             PathGeometry path = new PathGeometry();
             PathFigure pfg = DrawHelper.PathBegin();
             // First path is filled but not stroked; the outline is stroked only in the third path.
-            ShapeGeometry.ShapePath shapePath = new ShapeGeometry.ShapePath(false, ShapeGeometry.PathSegmentKind.Norm);
+            ShapeGeometry.ShapePath shapePath = new ShapeGeometry.ShapePath(false, ShapeGeometry.PathSegmentKind.Normal);
             lastPoint = DrawHelper.MoveTo(pfg, r, this.ch2, path, out pfg);
             // Angles are in 60000ths of a degree, so -5400000 is a quarter turn against the
             // drawing direction.
@@ -134,7 +133,7 @@ namespace PresetShapes
             lastPoint = DrawHelper.ArcTo(pfg, this.ch4, this.ch4, 0, -10800000, lastPoint);
             DrawHelper.Close(pfg);
             path.Figures.Add(pfg);
-            shapePath.GetGeometries().Add(path);
+            shapePath.PathManager.Add(path);
             paths[0] = shapePath;
 
             // <path> fill: "darkenLess", stroke: 0
@@ -153,7 +152,7 @@ namespace PresetShapes
             lastPoint = DrawHelper.ArcTo(pfg, this.ch4, this.ch4, cd2, -10800000, lastPoint);
             DrawHelper.Close(pfg);
             path.Figures.Add(pfg);
-            shapePath.GetGeometries().Add(path);
+            shapePath.PathManager.Add(path);
             paths[1] = shapePath;
 
             // <path> fill: "none", stroke: 1
@@ -189,11 +188,11 @@ namespace PresetShapes
             // y6.
             lastPoint = DrawHelper.LnTo(pfg, this.ch, this.y6);
             path.Figures.Add(pfg);
-            shapePath.GetGeometries().Add(path);
+            shapePath.PathManager.Add(path);
             paths[2] = shapePath;
 
             // </pathLst>
-            m_shShape.GetGraphicsPaths().SetGraphicsPaths(paths);
+            m_shShape.GetGeometry().SetPaths(paths);
         }
         #endregion
     }

@@ -18,7 +18,7 @@ namespace PresetShapes
 		public RoundedCornerShape3(Shape shape)
 		{
 			m_shShape = shape;
-			m_shShape.GetGeometryAdjustments().GetAdjusts().Clear();
+			m_shShape.GetGeometry().GetAdjustHandles().Clear();
 			adj = Helper.FmlaLiteralValue(16667);
 			SetLoadedAvLstValues(m_shShape);
 		}
@@ -37,25 +37,25 @@ namespace PresetShapes
 			ShapePath segment;
 			ShapePath[] segments;
 			PathGeometry geometry;
-			if (m_shShape.GetGeometryAdjustments().GetAdjusts().Count == 0)
+			if (m_shShape.GetGeometry().GetAdjustHandles().Count == 0)
 			{
 				AdjustObject adjust;
-				double adjustValue = m_shShape.GetGeometryAdjustments().GetAdjusts() != null && m_shShape.GetGeometryAdjustments().GetAdjusts().ContainsKey("adj") ? adj : 16667;
+				double adjustValue = m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj") ? adj : 16667;
 				adjust = new AdjustHandle2(new AdjustPoint((x1 /12700), (t /12700), false), "Adj", 0, 50000, adjustValue, m_shShape, true);
 				adjust.DefaultValue = 16667;
-				m_shShape.GetGeometryAdjustments().GetAdjusts().Add(adjust);
+				m_shShape.GetGeometry().GetAdjustHandles().Add(adjust);
 			}
 			else
 			{
 				// Only one handle is ever created, so index 0 is that handle.
-				m_shShape.GetGeometryAdjustments().GetAdjusts().GetAdjust(0).AdjustRectangle.GetRectangleF().Set(new AdjustPoint((x1 /12700), (t /12700), false));
+				m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(new AdjustPoint((x1 /12700), (t /12700), false));
 			}
-			m_shShape.GetGeometryAdjustments().SetGeomAdjustments(null);
+			m_shShape.GetGeometry().SetAdjustValues(null);
 			segments = new ShapePath[1];
 			geometry = new PathGeometry();
 			figure = DrawHelper.PathBegin();
 			figure = DrawHelper.PathBegin();
-			segment = new ShapePath(true, PathSegmentKind.Start);
+			segment = new ShapePath(true, PathSegmentKind.Normal);
 			currentPoint = DrawHelper.MoveTo(figure, l, t, geometry, out figure);
 			currentPoint = DrawHelper.LnTo(figure, x1, t);
 			// A quarter circle from (x1, t) ends at (r, t + dx1), so the next line runs straight
@@ -65,9 +65,9 @@ namespace PresetShapes
 			currentPoint = DrawHelper.LnTo(figure, l, b);
 			DrawHelper.Close(figure);
 			geometry.Figures.Add(figure);
-			segment.GetPathData().Add(geometry);
+			segment.PathManager.Add(geometry);
 			segments[0] = segment;
-			m_shShape.GetGeometryAdjustments().SetGeomSegs(segments);
+			m_shShape.GetGeometry().SetPaths(segments);
 		}
 	}
 }

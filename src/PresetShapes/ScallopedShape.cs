@@ -99,7 +99,7 @@ internal class ScallopedShape : ShapeObject
 	{
 		m_shShape = shape;
 
-		m_shShape.Geometry().AdjustObjects().Clear();
+		m_shShape.GetGeometry().GetAdjustHandles().Clear();
 		adj = Helper.FmlaLiteralValue(37500);
 
 		SetLoadedAvLstValues(m_shShape);
@@ -198,14 +198,14 @@ internal class ScallopedShape : ShapeObject
 
 		// The handle is created only on the first call. Later calls only move it, so the user's
 		// current value is kept while it follows the new yAdj.
-		if (m_shShape.Geometry().AdjustObjects().Count == 0)
+		if (m_shShape.GetGeometry().GetAdjustHandles().Count == 0)
 		{
 			NorvoZo.Drawing.AdjustObject adj1;
 
 			// The stored adj is used as the start value only when the loaded list really holds
 			// "adj". Otherwise the default 37500 is used.
-			double dDefInitValue = (m_shShape.Geometry().LoadedAvList() != null &&
-				m_shShape.Geometry().LoadedAvList().ContainsKey("adj")) ? adj : 37500;
+			double dDefInitValue = (m_shShape.GetGeometry().GetAdjustValues() != null &&
+				m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj")) ? adj : 37500;
 
 			// Handle coordinates are in EMU here and are divided by 12700, the number of EMU in
 			// one point. The handle sits on the vertical centre line at the top of the inner
@@ -214,15 +214,15 @@ internal class ScallopedShape : ShapeObject
 				"Adj", 0, 50000, dDefInitValue, m_shShape, true);
 			adj1.DefaultValue = 37500;
 
-			m_shShape.Geometry().AdjustObjects().Add(adj1);
+			m_shShape.GetGeometry().GetAdjustHandles().Add(adj1);
 		}
 		else
-			m_shShape.Geometry().AdjustObjects().GetAt(0).AdjustRectangle.Handle().SetPosition(
+			m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(
 				new ShapeGeometry.AdjustPoint(hc / 12700, yAdj / 12700, false));
 
 		// The loaded list is cleared after the first layout, so later calls never treat adj as
 		// freshly loaded again.
-		m_shShape.Geometry().SetLoadedAvList(null);
+		m_shShape.GetGeometry().SetAdjustValues(null);
 
 		ShapeGeometry.ShapePath[] paths = new ShapeGeometry.ShapePath[1];
 		PathGeometry pgONE = new PathGeometry();
@@ -231,7 +231,7 @@ internal class ScallopedShape : ShapeObject
 		pfONE = DrawHelper.PathBegin();
 
 		ShapeGeometry.ShapePath myPath;
-		myPath = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.Filled);
+		myPath = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.Normal);
 		// The outline starts at the left tip and runs clockwise through the top, right and bottom
 		// tips. Outer tips and inner points alternate, 24 of each. The sx and sy indices must pair
 		// with the x and y indices in this order, or the star self-intersects.
@@ -288,12 +288,12 @@ internal class ScallopedShape : ShapeObject
 		DrawHelper.Close(pfONE);
 
 		pgONE.Figures.Add(pfONE);
-		myPath.Geometries().Add(pgONE);
+		myPath.PathManager.Add(pgONE);
 
 		paths[0] = myPath;
 		pgONE = new PathGeometry();
 
-		m_shShape.Geometry().SetPaths(paths);
+		m_shShape.GetGeometry().SetPaths(paths);
 	}
 }
 }

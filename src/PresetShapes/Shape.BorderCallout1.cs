@@ -31,7 +31,7 @@ namespace PresetShapes
             this.m_shShape = shape;
 
             // clear existing adjustments
-            this.m_shShape.ᜀ().ᜀ().Clear();
+            this.m_shShape.GetGeometry().GetAdjustHandles().Clear();
 
             // create overridden adjustment values adj with defaults
             this.adj = NorvoZo.Drawing.Helper.FmlaLiteralValue(8333);
@@ -80,11 +80,11 @@ namespace PresetShapes
 
             // check if there are exisiting adjustment values
             // (append to the ShapeObject rather than overwrite them)
-            if (this.m_shShape.ᜀ().ᜀ().Count == 0)
+            if (this.m_shShape.GetGeometry().GetAdjustHandles().Count == 0)
             {
                 // create adjustment handle 1
-                double dAdjustmentValue = (this.m_shShape.ᜀ().ᜀ() != null) &&
-                    (this.m_shShape.ᜀ().ᜀ().ContainsKey("adj")) ?
+                double dAdjustmentValue = (this.m_shShape.GetGeometry().GetAdjustValues() != null) &&
+                    (this.m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj")) ?
                     this.adj : 8333;
 
                 // This is the only handle. It sits on the left edge at height cornerSize, which is
@@ -96,17 +96,17 @@ namespace PresetShapes
                     dAdjustmentValue, this.m_shShape, false);
                 adjObj.DefaultValue = 8333;
 
-                this.m_shShape.ᜀ().ᜀ().ᜀ(adjObj);
+                this.m_shShape.GetGeometry().GetAdjustHandles().Add(adjObj);
             }
             else
             {
                 // handle 1
-                this.m_shShape.ᜀ().ᜀ().ᜀ(0).AdjustRectangle.ᜀ().ᜁ(
+                this.m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(
                   new ShapeGeometry.AdjustPoint(l / 12700, cornerSize / 12700, false));
             }
 
             // define adjustment values
-            this.m_shShape.ᜀ().ᜀ((Dictionary<string, string>)null);
+            this.m_shShape.GetGeometry().SetAdjustValues(null);
 
             // Two paths over the same outline: the first is closed, and the second is split into
             // two open figures.
@@ -123,7 +123,7 @@ namespace PresetShapes
             
             graphicsPath =
                 new ShapeGeometry.ShapePath(false,
-                ShapeGeometry.PathSegmentKind.None);
+                ShapeGeometry.PathSegmentKind.Normal);
 
             var point = NorvoZo.WPF.Drawing.DrawHelper.MoveTo(path,
                 this.doubleCornerSize, b, pathFigure, out path);
@@ -162,7 +162,7 @@ namespace PresetShapes
 
             pathFigure.Figures.Add(path);
 
-            ((List<object>)graphicsPath.ᜀ()).Add(pathFigure);
+            ((List<object>)graphicsPath.PathManager).Add(pathFigure);
 
             pathList[0] = graphicsPath;
 
@@ -174,7 +174,7 @@ namespace PresetShapes
             // rightInnerX on. Change both paths together.
             graphicsPath =
                 new ShapeGeometry.ShapePath(true,
-                ShapeGeometry.PathSegmentKind.HitTestable);
+                ShapeGeometry.PathSegmentKind.None);
 
             point = NorvoZo.WPF.Drawing.DrawHelper.MoveTo(path,
                 this.doubleCornerSize, b, pathFigure, out path);
@@ -212,12 +212,12 @@ namespace PresetShapes
 
             pathFigure.Figures.Add(path);
 
-            ((List<object>)graphicsPath.ᜀ()).Add(pathFigure);
+            ((List<object>)graphicsPath.PathManager).Add(pathFigure);
 
             pathList[1] = graphicsPath;
 
             // add path list
-            this.m_shShape.ᜀ().ᜀ(pathList);
+            this.m_shShape.GetGeometry().SetPaths(pathList);
         }
     }
 }

@@ -36,7 +36,7 @@ namespace PresetShapes
             this.m_shShape = shape;
 
             // clear existing adjustments
-            this.m_shShape.ᜀ().ᜀ().Clear();
+            this.m_shShape.GetGeometry().GetAdjustHandles().Clear();
 
             // create overridden adjustment values adj1-8 with defaults
             this.adj1 = NorvoZo.Drawing.Helper.
@@ -108,11 +108,11 @@ namespace PresetShapes
 
             // check if there are exisiting adjustment values
             // (append to the ShapeObject rather than overwrite them)
-            if (this.m_shShape.ᜀ().ᜀ().Count == 0)
+            if (this.m_shShape.GetGeometry().GetAdjustHandles().Count == 0)
             {
                 // create adjustment handle 1
-                double dAdjustmentValue = (this.m_shShape.ᜀ().ᜀ() != null) &&
-                    (this.m_shShape.ᜀ().ᜀ().ContainsKey("adj2")) ?
+                double dAdjustmentValue = (this.m_shShape.GetGeometry().GetAdjustValues() != null) &&
+                    (this.m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj2")) ?
                     this.adj2 : -8333;
 
                 // Each point gets two handles at the same spot: this one is bound to the x
@@ -127,11 +127,11 @@ namespace PresetShapes
                 // three in step if one changes.
                 adjObj.DefaultValue = -8333;
 
-                this.m_shShape.ᜀ().ᜀ().ᜀ(adjObj);
+                this.m_shShape.GetGeometry().GetAdjustHandles().Add(adjObj);
 
                 // create adjustment handle 2
-                dAdjustmentValue = (this.m_shShape.ᜀ().ᜀ() != null) &&
-                    (this.m_shShape.ᜀ().ᜀ().ContainsKey("adj1")) ?
+                dAdjustmentValue = (this.m_shShape.GetGeometry().GetAdjustValues() != null) &&
+                    (this.m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj1")) ?
                     this.adj1 : 18750;
 
                 adjObj = new ShapeGeometry.AdjustHandle3(
@@ -140,11 +140,11 @@ namespace PresetShapes
                     dAdjustmentValue, this.m_shShape, false);
                 adjObj.DefaultValue = 18750;
 
-                this.m_shShape.ᜀ().ᜀ().ᜀ(adjObj);
+                this.m_shShape.GetGeometry().GetAdjustHandles().Add(adjObj);
 
                 // create adjustment handle 3
-                dAdjustmentValue = (this.m_shShape.ᜀ().ᜀ() != null) &&
-                    (this.m_shShape.ᜀ().ᜀ().ContainsKey("adj4")) ?
+                dAdjustmentValue = (this.m_shShape.GetGeometry().GetAdjustValues() != null) &&
+                    (this.m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj4")) ?
                     this.adj4 : -16667;
 
                 adjObj = new ShapeGeometry.AdjustHandle2(
@@ -153,11 +153,11 @@ namespace PresetShapes
                     dAdjustmentValue, this.m_shShape, false);
                 adjObj.DefaultValue = -16667;
 
-                this.m_shShape.ᜀ().ᜀ().ᜀ(adjObj);
+                this.m_shShape.GetGeometry().GetAdjustHandles().Add(adjObj);
 
                 // create adjustment handle 4
-                dAdjustmentValue = (this.m_shShape.ᜀ().ᜀ() != null) &&
-                    (this.m_shShape.ᜀ().ᜀ().ContainsKey("adj3")) ?
+                dAdjustmentValue = (this.m_shShape.GetGeometry().GetAdjustValues() != null) &&
+                    (this.m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj3")) ?
                     this.adj3 : 18750;
 
                 adjObj = new ShapeGeometry.AdjustHandle3(
@@ -166,11 +166,11 @@ namespace PresetShapes
                     dAdjustmentValue, this.m_shShape, false);
                 adjObj.DefaultValue = 18750;
 
-                this.m_shShape.ᜀ().ᜀ().ᜀ(adjObj);
+                this.m_shShape.GetGeometry().GetAdjustHandles().Add(adjObj);
 
                 // create adjustment handle 5
-                dAdjustmentValue = (this.m_shShape.ᜀ().ᜀ() != null) &&
-                    (this.m_shShape.ᜀ().ᜀ().ContainsKey("adj6")) ?
+                dAdjustmentValue = (this.m_shShape.GetGeometry().GetAdjustValues() != null) &&
+                    (this.m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj6")) ?
                     this.adj6 : -16667;
 
                 adjObj = new ShapeGeometry.AdjustHandle2(
@@ -179,11 +179,11 @@ namespace PresetShapes
                     dAdjustmentValue, this.m_shShape, false);
                 adjObj.DefaultValue = -16667;
 
-                this.m_shShape.ᜀ().ᜀ().ᜀ(adjObj);
+                this.m_shShape.GetGeometry().GetAdjustHandles().Add(adjObj);
 
                 // create adjustment handle 6
-                dAdjustmentValue = (this.m_shShape.ᜀ().ᜀ() != null) &&
-                    (this.m_shShape.ᜀ().ᜀ().ContainsKey("adj5")) ?
+                dAdjustmentValue = (this.m_shShape.GetGeometry().GetAdjustValues() != null) &&
+                    (this.m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj5")) ?
                     this.adj5 : 100000;
 
                 adjObj = new ShapeGeometry.AdjustHandle3(
@@ -192,11 +192,11 @@ namespace PresetShapes
                     dAdjustmentValue, this.m_shShape, false);
                 adjObj.DefaultValue = 100000;
 
-                this.m_shShape.ᜀ().ᜀ().ᜀ(adjObj);
+                this.m_shShape.GetGeometry().GetAdjustHandles().Add(adjObj);
 
                 // create adjustment handle 7
-                dAdjustmentValue = (this.m_shShape.ᜀ().ᜀ() != null) &&
-                    (this.m_shShape.ᜀ().ᜀ().ContainsKey("adj8")) ?
+                dAdjustmentValue = (this.m_shShape.GetGeometry().GetAdjustValues() != null) &&
+                    (this.m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj8")) ?
                     this.adj8 : -8333;
 
                 adjObj = new ShapeGeometry.AdjustHandle2(
@@ -205,11 +205,11 @@ namespace PresetShapes
                     dAdjustmentValue, this.m_shShape, false);
                 adjObj.DefaultValue = -8333;
 
-                this.m_shShape.ᜀ().ᜀ().ᜀ(adjObj);
+                this.m_shShape.GetGeometry().GetAdjustHandles().Add(adjObj);
 
                 // create adjustment handle 8
-                dAdjustmentValue = (this.m_shShape.ᜀ().ᜀ() != null) &&
-                    (this.m_shShape.ᜀ().ᜀ().ContainsKey("adj7")) ?
+                dAdjustmentValue = (this.m_shShape.GetGeometry().GetAdjustValues() != null) &&
+                    (this.m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj7")) ?
                     this.adj7 : 112963;
 
                 adjObj = new ShapeGeometry.AdjustHandle3(
@@ -218,45 +218,45 @@ namespace PresetShapes
                     dAdjustmentValue, this.m_shShape, false);
                 adjObj.DefaultValue = 112963;
 
-                this.m_shShape.ᜀ().ᜀ().ᜀ(adjObj);
+                this.m_shShape.GetGeometry().GetAdjustHandles().Add(adjObj);
             }
             else
             {
                 // handle 1
-                this.m_shShape.ᜀ().ᜀ().ᜀ(0).AdjustRectangle.ᜀ().ᜁ(
+                this.m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(
                   new ShapeGeometry.AdjustPoint(x1 / 12700, y1 / 12700, false));
 
                 // handle 2
-                this.m_shShape.ᜀ().ᜀ().ᜀ(1).AdjustRectangle.ᜀ().ᜁ(
+                this.m_shShape.GetGeometry().GetAdjustHandles()[1].AdjustRectangle.Handle.SetPosition(
                   new ShapeGeometry.AdjustPoint(x1 / 12700, y1 / 12700, false));
 
                 // handle 3
-                this.m_shShape.ᜀ().ᜀ().ᜀ(2).AdjustRectangle.ᜀ().ᜁ(
+                this.m_shShape.GetGeometry().GetAdjustHandles()[2].AdjustRectangle.Handle.SetPosition(
                     new ShapeGeometry.AdjustPoint(x2 / 12700, y2 / 12700, false));
 
                 // handle 4
-                this.m_shShape.ᜀ().ᜀ().ᜀ(3).AdjustRectangle.ᜀ().ᜁ(
+                this.m_shShape.GetGeometry().GetAdjustHandles()[3].AdjustRectangle.Handle.SetPosition(
                     new ShapeGeometry.AdjustPoint(x2 / 12700, y2 / 12700, false));
 
                 // handle 5
-                this.m_shShape.ᜀ().ᜀ().ᜀ(4).AdjustRectangle.ᜀ().ᜁ(
+                this.m_shShape.GetGeometry().GetAdjustHandles()[4].AdjustRectangle.Handle.SetPosition(
                     new ShapeGeometry.AdjustPoint(x3 / 12700, y3 / 12700, false));
 
                 // handle 6
-                this.m_shShape.ᜀ().ᜀ().ᜀ(5).AdjustRectangle.ᜀ().ᜁ(
+                this.m_shShape.GetGeometry().GetAdjustHandles()[5].AdjustRectangle.Handle.SetPosition(
                     new ShapeGeometry.AdjustPoint(x3 / 12700, y3 / 12700, false));
 
                 // handle 7
-                this.m_shShape.ᜀ().ᜀ().ᜀ(6).AdjustRectangle.ᜀ().ᜁ(
+                this.m_shShape.GetGeometry().GetAdjustHandles()[6].AdjustRectangle.Handle.SetPosition(
                     new ShapeGeometry.AdjustPoint(x4 / 12700, y4 / 12700, false));
 
                 // handle 8
-                this.m_shShape.ᜀ().ᜀ().ᜀ(7).AdjustRectangle.ᜀ().ᜁ(
+                this.m_shShape.GetGeometry().GetAdjustHandles()[7].AdjustRectangle.Handle.SetPosition(
                     new ShapeGeometry.AdjustPoint(x4 / 12700, y4 / 12700, false));
             }
 
             // define adjustment values
-            this.m_shShape.ᜀ().ᜀ((Dictionary<string, string>)null);
+            this.m_shShape.GetGeometry().SetAdjustValues(null);
 
             // There is one entry per path built below, so grow the array if a path is added.
             ShapeGeometry.ShapePath[] pathList =
@@ -269,7 +269,7 @@ namespace PresetShapes
             path = NorvoZo.WPF.Drawing.DrawHelper.PathBegin();
             ShapeGeometry.ShapePath graphicsPath =
                 new ShapeGeometry.ShapePath(true,
-                ShapeGeometry.PathSegmentKind.None);
+                ShapeGeometry.PathSegmentKind.Normal);
 
             NorvoZo.WPF.Drawing.DrawHelper.MoveTo(path,
                 l, t, pathFigure, out path);
@@ -281,7 +281,7 @@ namespace PresetShapes
 
             pathFigure.Figures.Add(path);
 
-            ((List<object>)graphicsPath.ᜀ()).Add(pathFigure);
+            ((List<object>)graphicsPath.PathManager).Add(pathFigure);
 
             pathList[0] = graphicsPath;
 
@@ -291,7 +291,7 @@ namespace PresetShapes
 
             graphicsPath =
                 new ShapeGeometry.ShapePath(true,
-                ShapeGeometry.PathSegmentKind.HitTestable);
+                ShapeGeometry.PathSegmentKind.None);
 
             // This is an open polyline of three segments through the four points in order, with no
             // Close.
@@ -303,12 +303,12 @@ namespace PresetShapes
 
             pathFigure.Figures.Add(path);
 
-            ((List<object>)graphicsPath.ᜀ()).Add(pathFigure);
+            ((List<object>)graphicsPath.PathManager).Add(pathFigure);
 
             pathList[1] = graphicsPath;
 
             // add path list
-            this.m_shShape.ᜀ().ᜀ(pathList);
+            this.m_shShape.GetGeometry().SetPaths(pathList);
         }
     }
 }

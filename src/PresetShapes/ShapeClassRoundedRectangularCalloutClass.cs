@@ -25,7 +25,7 @@ namespace PresetShapes {
 		private double textBottom;
 		public TopCornerRoundShape(NorvoZo.Drawing.Shape e) {
 			m_shShape = e;
-			m_shShape.GetGeometry().GetAdjustList().Clear();
+			m_shShape.GetGeometry().GetAdjustHandles().Clear();
 			adj1 = NorvoZo.Drawing.Helper.FmlaLiteralValue(0);
 			adj2 = NorvoZo.Drawing.Helper.FmlaLiteralValue(16667);
 			base.SetLoadedAvLstValues(m_shShape);
@@ -49,27 +49,27 @@ namespace PresetShapes {
 			global::ShapeGeometry.ShapePath VshPath;
 			global::ShapeGeometry.ShapePath[] VpGraphObjPathLst;
 			System.Windows.Media.PathGeometry VgpPath;
-			if (m_shShape.GetGeometry().GetAdjustList().Count == 0) {
+			if (m_shShape.GetGeometry().GetAdjustHandles().Count == 0) {
 				NorvoZo.Drawing.AdjustObject VaoAdjust;
-				double VdAdjustValue = m_shShape.GetGeometry().GetLoadedAdjustValues() != null && m_shShape.GetGeometry().GetLoadedAdjustValues().ContainsKey("adj1") ? adj1 : 0;
+				double VdAdjustValue = m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj1") ? adj1 : 0;
 				VaoAdjust = new global::ShapeGeometry.AdjustHandle2(new global::ShapeGeometry.AdjustPoint(this.x1 / 12700, t / 12700, false), "Adj1", 0, 50000, VdAdjustValue, m_shShape, false);
 				VaoAdjust.DefaultValue = 0;
-				m_shShape.GetGeometry().GetAdjustList().Add(VaoAdjust);
-				VdAdjustValue = m_shShape.GetGeometry().GetLoadedAdjustValues() != null && m_shShape.GetGeometry().GetLoadedAdjustValues().ContainsKey("adj2") ? adj2 : 16667;
+				m_shShape.GetGeometry().GetAdjustHandles().Add(VaoAdjust);
+				VdAdjustValue = m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj2") ? adj2 : 16667;
 				VaoAdjust = new global::ShapeGeometry.AdjustHandle2(new global::ShapeGeometry.AdjustPoint(this.x4 / 12700, t / 12700, false), "Adj2", 0, 50000, VdAdjustValue, m_shShape, true);
 				VaoAdjust.DefaultValue = 16667;
-				m_shShape.GetGeometry().GetAdjustList().Add(VaoAdjust);
+				m_shShape.GetGeometry().GetAdjustHandles().Add(VaoAdjust);
 			}
 			else {
-				m_shShape.GetGeometry().GetAdjustList().GetItem(0).AdjustRectangle.GetPosition().SetPoint(new global::ShapeGeometry.AdjustPoint(this.x1 / 12700, t / 12700, false));
-				m_shShape.GetGeometry().GetAdjustList().GetItem(1).AdjustRectangle.GetPosition().SetPoint(new global::ShapeGeometry.AdjustPoint(this.x4 / 12700, t / 12700, false));
+				m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(new global::ShapeGeometry.AdjustPoint(this.x1 / 12700, t / 12700, false));
+				m_shShape.GetGeometry().GetAdjustHandles()[1].AdjustRectangle.Handle.SetPosition(new global::ShapeGeometry.AdjustPoint(this.x4 / 12700, t / 12700, false));
 			}
-			m_shShape.GetGeometry().SetLoadedAdjustValues(null);
+			m_shShape.GetGeometry().SetAdjustValues(null);
 			VpGraphObjPathLst = new global::ShapeGeometry.ShapePath[1];
 			VgpPath = new System.Windows.Media.PathGeometry();
 			VshActiveFig = NorvoZo.WPF.Drawing.DrawHelper.PathBegin();
 			VshActiveFig = NorvoZo.WPF.Drawing.DrawHelper.PathBegin();
-			VshPath = new global::ShapeGeometry.ShapePath(true, global::ShapeGeometry.PathSegmentKind.Solid);
+			VshPath = new global::ShapeGeometry.ShapePath(true, global::ShapeGeometry.PathSegmentKind.Normal);
 			NorvoZo.WPF.Drawing.DrawHelper.MoveTo(VshActiveFig, this.x1, t, VgpPath, out VshActiveFig);
 			NorvoZo.WPF.Drawing.DrawHelper.LnTo(VshActiveFig, this.x4, t);
 			NorvoZo.WPF.Drawing.DrawHelper.LnTo(VshActiveFig, r, this.x3);
@@ -80,7 +80,7 @@ namespace PresetShapes {
 			NorvoZo.WPF.Drawing.DrawHelper.LnTo(VshActiveFig, l, this.x1);
 			NorvoZo.WPF.Drawing.DrawHelper.Close(VshActiveFig);
 			VgpPath.Figures.Add(VshActiveFig);
-			VshPath.GetPolyPoints().Add(VgpPath);
+			VshPath.PathManager.Add(VgpPath);
 			VpGraphObjPathLst[0] = VshPath;
 			VgpPath = new System.Windows.Media.PathGeometry();
 			m_shShape.GetGeometry().SetPaths(VpGraphObjPathLst);
@@ -102,7 +102,7 @@ namespace PresetShapes {
 		private double textBottom;
 		public BottomCornerRoundShape(NorvoZo.Drawing.Shape e) {
 			m_shShape = e;
-			m_shShape.GetGeometry().GetAdjustList().Clear();
+			m_shShape.GetGeometry().GetAdjustHandles().Clear();
 			adj1 = NorvoZo.Drawing.Helper.FmlaLiteralValue(16667);
 			adj2 = NorvoZo.Drawing.Helper.FmlaLiteralValue(0);
 			base.SetLoadedAvLstValues(m_shShape);
@@ -126,27 +126,27 @@ namespace PresetShapes {
 			global::ShapeGeometry.ShapePath VshPath;
 			global::ShapeGeometry.ShapePath[] VpGraphObjPathLst;
 			System.Windows.Media.PathGeometry VgpPath;
-			if (m_shShape.GetGeometry().GetAdjustList().Count == 0) {
+			if (m_shShape.GetGeometry().GetAdjustHandles().Count == 0) {
 				NorvoZo.Drawing.AdjustObject VaoAdjust;
-				double VdAdjustValue = m_shShape.GetGeometry().GetLoadedAdjustValues() != null && m_shShape.GetGeometry().GetLoadedAdjustValues().ContainsKey("adj1") ? adj1 : 16667;
+				double VdAdjustValue = m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj1") ? adj1 : 16667;
 				VaoAdjust = new global::ShapeGeometry.AdjustHandle2(new global::ShapeGeometry.AdjustPoint(this.x2 / 12700, t / 12700, false), "Adj1", 0, 50000, VdAdjustValue, m_shShape, true);
 				VaoAdjust.DefaultValue = 16667;
-				m_shShape.GetGeometry().GetAdjustList().Add(VaoAdjust);
-				VdAdjustValue = m_shShape.GetGeometry().GetLoadedAdjustValues() != null && m_shShape.GetGeometry().GetLoadedAdjustValues().ContainsKey("adj2") ? adj2 : 0;
+				m_shShape.GetGeometry().GetAdjustHandles().Add(VaoAdjust);
+				VdAdjustValue = m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj2") ? adj2 : 0;
 				VaoAdjust = new global::ShapeGeometry.AdjustHandle2(new global::ShapeGeometry.AdjustPoint(this.x3 / 12700, b / 12700, false), "Adj2", 0, 50000, VdAdjustValue, m_shShape, false);
 				VaoAdjust.DefaultValue = 0;
-				m_shShape.GetGeometry().GetAdjustList().Add(VaoAdjust);
+				m_shShape.GetGeometry().GetAdjustHandles().Add(VaoAdjust);
 			}
 			else {
-				m_shShape.GetGeometry().GetAdjustList().GetItem(0).AdjustRectangle.GetPosition().SetPoint(new global::ShapeGeometry.AdjustPoint(this.x2 / 12700, t / 12700, false));
-				m_shShape.GetGeometry().GetAdjustList().GetItem(1).AdjustRectangle.GetPosition().SetPoint(new global::ShapeGeometry.AdjustPoint(this.x3 / 12700, b / 12700, false));
+				m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(new global::ShapeGeometry.AdjustPoint(this.x2 / 12700, t / 12700, false));
+				m_shShape.GetGeometry().GetAdjustHandles()[1].AdjustRectangle.Handle.SetPosition(new global::ShapeGeometry.AdjustPoint(this.x3 / 12700, b / 12700, false));
 			}
-			m_shShape.GetGeometry().SetLoadedAdjustValues(null);
+			m_shShape.GetGeometry().SetAdjustValues(null);
 			VpGraphObjPathLst = new global::ShapeGeometry.ShapePath[1];
 			VgpPath = new System.Windows.Media.PathGeometry();
 			VshActiveFig = NorvoZo.WPF.Drawing.DrawHelper.PathBegin();
 			VshActiveFig = NorvoZo.WPF.Drawing.DrawHelper.PathBegin();
-			VshPath = new global::ShapeGeometry.ShapePath(true, global::ShapeGeometry.PathSegmentKind.Solid);
+			VshPath = new global::ShapeGeometry.ShapePath(true, global::ShapeGeometry.PathSegmentKind.Normal);
 			NorvoZo.WPF.Drawing.DrawHelper.MoveTo(VshActiveFig, this.x1, t, VgpPath, out VshActiveFig);
 			NorvoZo.WPF.Drawing.DrawHelper.LnTo(VshActiveFig, this.x2, t);
 			NorvoZo.WPF.Drawing.DrawHelper.LnTo(VshActiveFig, r, this.x1);
@@ -157,7 +157,7 @@ namespace PresetShapes {
 			NorvoZo.WPF.Drawing.DrawHelper.LnTo(VshActiveFig, l, this.x1);
 			NorvoZo.WPF.Drawing.DrawHelper.Close(VshActiveFig);
 			VgpPath.Figures.Add(VshActiveFig);
-			VshPath.GetPolyPoints().Add(VgpPath);
+			VshPath.PathManager.Add(VgpPath);
 			VpGraphObjPathLst[0] = VshPath;
 			VgpPath = new System.Windows.Media.PathGeometry();
 			m_shShape.GetGeometry().SetPaths(VpGraphObjPathLst);
@@ -173,7 +173,7 @@ namespace PresetShapes {
 		private double textRight;
 		public RoundedArcShape2(NorvoZo.Drawing.Shape e) {
 			m_shShape = e;
-			m_shShape.GetGeometry().GetAdjustList().Clear();
+			m_shShape.GetGeometry().GetAdjustHandles().Clear();
 			adj1 = NorvoZo.Drawing.Helper.FmlaLiteralValue(16667);
 			adj2 = NorvoZo.Drawing.Helper.FmlaLiteralValue(16667);
 			base.SetLoadedAvLstValues(m_shShape);
@@ -192,27 +192,27 @@ namespace PresetShapes {
 			global::ShapeGeometry.ShapePath VshPath;
 			global::ShapeGeometry.ShapePath[] VpGraphObjPathLst;
 			System.Windows.Media.PathGeometry VgpPath;
-			if (m_shShape.GetGeometry().GetAdjustList().Count == 0) {
+			if (m_shShape.GetGeometry().GetAdjustHandles().Count == 0) {
 				NorvoZo.Drawing.AdjustObject VaoAdjust;
-				double VdAdjustValue = m_shShape.GetGeometry().GetLoadedAdjustValues() != null && m_shShape.GetGeometry().GetLoadedAdjustValues().ContainsKey("adj1") ? adj1 : 16667;
+				double VdAdjustValue = m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj1") ? adj1 : 16667;
 				VaoAdjust = new global::ShapeGeometry.AdjustHandle2(new global::ShapeGeometry.AdjustPoint(this.x1 / 12700, t / 12700, false), "Adj1", 0, 50000, VdAdjustValue, m_shShape, false);
 				VaoAdjust.DefaultValue = 16667;
-				m_shShape.GetGeometry().GetAdjustList().Add(VaoAdjust);
-				VdAdjustValue = m_shShape.GetGeometry().GetLoadedAdjustValues() != null && m_shShape.GetGeometry().GetLoadedAdjustValues().ContainsKey("adj2") ? adj2 : 16667;
+				m_shShape.GetGeometry().GetAdjustHandles().Add(VaoAdjust);
+				VdAdjustValue = m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj2") ? adj2 : 16667;
 				VaoAdjust = new global::ShapeGeometry.AdjustHandle2(new global::ShapeGeometry.AdjustPoint(this.x3 / 12700, t / 12700, false), "Adj2", 0, 50000, VdAdjustValue, m_shShape, true);
 				VaoAdjust.DefaultValue = 16667;
-				m_shShape.GetGeometry().GetAdjustList().Add(VaoAdjust);
+				m_shShape.GetGeometry().GetAdjustHandles().Add(VaoAdjust);
 			}
 			else {
-				m_shShape.GetGeometry().GetAdjustList().GetItem(0).AdjustRectangle.GetPosition().SetPoint(new global::ShapeGeometry.AdjustPoint(this.x1 / 12700, t / 12700, false));
-				m_shShape.GetGeometry().GetAdjustList().GetItem(1).AdjustRectangle.GetPosition().SetPoint(new global::ShapeGeometry.AdjustPoint(this.x3 / 12700, t / 12700, false));
+				m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(new global::ShapeGeometry.AdjustPoint(this.x1 / 12700, t / 12700, false));
+				m_shShape.GetGeometry().GetAdjustHandles()[1].AdjustRectangle.Handle.SetPosition(new global::ShapeGeometry.AdjustPoint(this.x3 / 12700, t / 12700, false));
 			}
-			m_shShape.GetGeometry().SetLoadedAdjustValues(null);
+			m_shShape.GetGeometry().SetAdjustValues(null);
 			VpGraphObjPathLst = new global::ShapeGeometry.ShapePath[1];
 			VgpPath = new System.Windows.Media.PathGeometry();
 			VshActiveFig = NorvoZo.WPF.Drawing.DrawHelper.PathBegin();
 			VshActiveFig = NorvoZo.WPF.Drawing.DrawHelper.PathBegin();
-			VshPath = new global::ShapeGeometry.ShapePath(true, global::ShapeGeometry.PathSegmentKind.Solid);
+			VshPath = new global::ShapeGeometry.ShapePath(true, global::ShapeGeometry.PathSegmentKind.Normal);
 			VpPoint = NorvoZo.WPF.Drawing.DrawHelper.MoveTo(VshActiveFig, this.x1, t, VgpPath, out VshActiveFig);
 			VpPoint = NorvoZo.WPF.Drawing.DrawHelper.LnTo(VshActiveFig, this.x3, t);
 			VpPoint = NorvoZo.WPF.Drawing.DrawHelper.LnTo(VshActiveFig, r, this.x2);
@@ -222,7 +222,7 @@ namespace PresetShapes {
 			VpPoint = NorvoZo.WPF.Drawing.DrawHelper.ArcTo(VshActiveFig, this.x1, this.x1, cd2, cd4, VpPoint);
 			NorvoZo.WPF.Drawing.DrawHelper.Close(VshActiveFig);
 			VgpPath.Figures.Add(VshActiveFig);
-			VshPath.GetPolyPoints().Add(VgpPath);
+			VshPath.PathManager.Add(VgpPath);
 			VpGraphObjPathLst[0] = VshPath;
 			VgpPath = new System.Windows.Media.PathGeometry();
 			m_shShape.GetGeometry().SetPaths(VpGraphObjPathLst);
@@ -235,7 +235,7 @@ namespace PresetShapes {
 		private double rightSquareLeft;
 		public CornerSquaresShape(NorvoZo.Drawing.Shape e) {
 			m_shShape = e;
-			m_shShape.GetGeometry().GetAdjustList().Clear();
+			m_shShape.GetGeometry().GetAdjustHandles().Clear();
 		}
 		internal override void CreateGraphicsPaths() {
 			base.CreateBaseVariables(m_shShape);
@@ -249,47 +249,47 @@ namespace PresetShapes {
 			System.Windows.Media.PathGeometry VgpPath = new System.Windows.Media.PathGeometry();
 			VshActiveFig = NorvoZo.WPF.Drawing.DrawHelper.PathBegin();
 			VshActiveFig = NorvoZo.WPF.Drawing.DrawHelper.PathBegin();
-			VshPath = new global::ShapeGeometry.ShapePath(true, global::ShapeGeometry.PathSegmentKind.Solid);
+			VshPath = new global::ShapeGeometry.ShapePath(true, global::ShapeGeometry.PathSegmentKind.Normal);
 			NorvoZo.WPF.Drawing.DrawHelper.MoveTo(VshActiveFig, l, t, VgpPath, out VshActiveFig);
 			NorvoZo.WPF.Drawing.DrawHelper.LnTo(VshActiveFig, this.squareSize, t);
 			NorvoZo.WPF.Drawing.DrawHelper.LnTo(VshActiveFig, this.squareSize, this.squareSize);
 			NorvoZo.WPF.Drawing.DrawHelper.LnTo(VshActiveFig, l, this.squareSize);
 			NorvoZo.WPF.Drawing.DrawHelper.Close(VshActiveFig);
 			VgpPath.Figures.Add(VshActiveFig);
-			VshPath.GetPolyPoints().Add(VgpPath);
+			VshPath.PathManager.Add(VgpPath);
 			VpGraphObjPathLst[0] = VshPath;
 			VgpPath = new System.Windows.Media.PathGeometry();
 			VshActiveFig = NorvoZo.WPF.Drawing.DrawHelper.PathBegin();
-			VshPath = new global::ShapeGeometry.ShapePath(true, global::ShapeGeometry.PathSegmentKind.Solid);
+			VshPath = new global::ShapeGeometry.ShapePath(true, global::ShapeGeometry.PathSegmentKind.Normal);
 			NorvoZo.WPF.Drawing.DrawHelper.MoveTo(VshActiveFig, l, this.bottomSquareTop, VgpPath, out VshActiveFig);
 			NorvoZo.WPF.Drawing.DrawHelper.LnTo(VshActiveFig, this.squareSize, this.bottomSquareTop);
 			NorvoZo.WPF.Drawing.DrawHelper.LnTo(VshActiveFig, this.squareSize, b);
 			NorvoZo.WPF.Drawing.DrawHelper.LnTo(VshActiveFig, l, b);
 			NorvoZo.WPF.Drawing.DrawHelper.Close(VshActiveFig);
 			VgpPath.Figures.Add(VshActiveFig);
-			VshPath.GetPolyPoints().Add(VgpPath);
+			VshPath.PathManager.Add(VgpPath);
 			VpGraphObjPathLst[1] = VshPath;
 			VgpPath = new System.Windows.Media.PathGeometry();
 			VshActiveFig = NorvoZo.WPF.Drawing.DrawHelper.PathBegin();
-			VshPath = new global::ShapeGeometry.ShapePath(true, global::ShapeGeometry.PathSegmentKind.Solid);
+			VshPath = new global::ShapeGeometry.ShapePath(true, global::ShapeGeometry.PathSegmentKind.Normal);
 			NorvoZo.WPF.Drawing.DrawHelper.MoveTo(VshActiveFig, this.rightSquareLeft, t, VgpPath, out VshActiveFig);
 			NorvoZo.WPF.Drawing.DrawHelper.LnTo(VshActiveFig, r, t);
 			NorvoZo.WPF.Drawing.DrawHelper.LnTo(VshActiveFig, r, this.squareSize);
 			NorvoZo.WPF.Drawing.DrawHelper.LnTo(VshActiveFig, this.rightSquareLeft, this.squareSize);
 			NorvoZo.WPF.Drawing.DrawHelper.Close(VshActiveFig);
 			VgpPath.Figures.Add(VshActiveFig);
-			VshPath.GetPolyPoints().Add(VgpPath);
+			VshPath.PathManager.Add(VgpPath);
 			VpGraphObjPathLst[2] = VshPath;
 			VgpPath = new System.Windows.Media.PathGeometry();
 			VshActiveFig = NorvoZo.WPF.Drawing.DrawHelper.PathBegin();
-			VshPath = new global::ShapeGeometry.ShapePath(true, global::ShapeGeometry.PathSegmentKind.Solid);
+			VshPath = new global::ShapeGeometry.ShapePath(true, global::ShapeGeometry.PathSegmentKind.Normal);
 			NorvoZo.WPF.Drawing.DrawHelper.MoveTo(VshActiveFig, this.rightSquareLeft, this.bottomSquareTop, VgpPath, out VshActiveFig);
 			NorvoZo.WPF.Drawing.DrawHelper.LnTo(VshActiveFig, r, this.bottomSquareTop);
 			NorvoZo.WPF.Drawing.DrawHelper.LnTo(VshActiveFig, r, b);
 			NorvoZo.WPF.Drawing.DrawHelper.LnTo(VshActiveFig, this.rightSquareLeft, b);
 			NorvoZo.WPF.Drawing.DrawHelper.Close(VshActiveFig);
 			VgpPath.Figures.Add(VshActiveFig);
-			VshPath.GetPolyPoints().Add(VgpPath);
+			VshPath.PathManager.Add(VgpPath);
 			VpGraphObjPathLst[3] = VshPath;
 			VgpPath = new System.Windows.Media.PathGeometry();
 			m_shShape.GetGeometry().SetPaths(VpGraphObjPathLst);
@@ -329,7 +329,7 @@ namespace PresetShapes {
 		private double adjustY;
 		public StarShape(NorvoZo.Drawing.Shape e) {
 			m_shShape = e;
-			m_shShape.GetGeometry().GetAdjustList().Clear();
+			m_shShape.GetGeometry().GetAdjustHandles().Clear();
 			adj = NorvoZo.Drawing.Helper.FmlaLiteralValue(42533);
 			hf = NorvoZo.Drawing.Helper.FmlaLiteralValue(105146);
 			base.SaveHF = true;
@@ -372,22 +372,22 @@ namespace PresetShapes {
 			global::ShapeGeometry.ShapePath VshPath;
 			global::ShapeGeometry.ShapePath[] VpGraphObjPathLst;
 			System.Windows.Media.PathGeometry VgpPath;
-			if (m_shShape.GetGeometry().GetAdjustList().Count == 0) {
+			if (m_shShape.GetGeometry().GetAdjustHandles().Count == 0) {
 				NorvoZo.Drawing.AdjustObject VaoAdjust;
-				double VdAdjustValue = m_shShape.GetGeometry().GetLoadedAdjustValues() != null && m_shShape.GetGeometry().GetLoadedAdjustValues().ContainsKey("adj") ? adj : 42533;
+				double VdAdjustValue = m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj") ? adj : 42533;
 				VaoAdjust = new global::ShapeGeometry.AdjustHandle3(new global::ShapeGeometry.AdjustPoint(hc / 12700, adjustY / 12700, false), "Adj", 0, 50000, VdAdjustValue, m_shShape, true);
 				VaoAdjust.DefaultValue = 42533;
-				m_shShape.GetGeometry().GetAdjustList().Add(VaoAdjust);
+				m_shShape.GetGeometry().GetAdjustHandles().Add(VaoAdjust);
 			}
 			else {
-				m_shShape.GetGeometry().GetAdjustList().GetItem(0).AdjustRectangle.GetPosition().SetPoint(new global::ShapeGeometry.AdjustPoint(hc / 12700, adjustY / 12700, false));
+				m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(new global::ShapeGeometry.AdjustPoint(hc / 12700, adjustY / 12700, false));
 			}
-			m_shShape.GetGeometry().SetLoadedAdjustValues(null);
+			m_shShape.GetGeometry().SetAdjustValues(null);
 			VpGraphObjPathLst = new global::ShapeGeometry.ShapePath[1];
 			VgpPath = new System.Windows.Media.PathGeometry();
 			VshActiveFig = NorvoZo.WPF.Drawing.DrawHelper.PathBegin();
 			VshActiveFig = NorvoZo.WPF.Drawing.DrawHelper.PathBegin();
-			VshPath = new global::ShapeGeometry.ShapePath(true, global::ShapeGeometry.PathSegmentKind.Solid);
+			VshPath = new global::ShapeGeometry.ShapePath(true, global::ShapeGeometry.PathSegmentKind.Normal);
 			NorvoZo.WPF.Drawing.DrawHelper.MoveTo(VshActiveFig, this.x1, this.y2, VgpPath, out VshActiveFig);
 			NorvoZo.WPF.Drawing.DrawHelper.LnTo(VshActiveFig, innerX2, innerY2);
 			NorvoZo.WPF.Drawing.DrawHelper.LnTo(VshActiveFig, this.x2, this.y1);
@@ -410,7 +410,7 @@ namespace PresetShapes {
 			NorvoZo.WPF.Drawing.DrawHelper.LnTo(VshActiveFig, innerX1, vc);
 			NorvoZo.WPF.Drawing.DrawHelper.Close(VshActiveFig);
 			VgpPath.Figures.Add(VshActiveFig);
-			VshPath.GetPolyPoints().Add(VgpPath);
+			VshPath.PathManager.Add(VgpPath);
 			VpGraphObjPathLst[0] = VshPath;
 			VgpPath = new System.Windows.Media.PathGeometry();
 			m_shShape.GetGeometry().SetPaths(VpGraphObjPathLst);

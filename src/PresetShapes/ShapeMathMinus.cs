@@ -11,13 +11,13 @@ namespace PresetShapes
 	{
 		private double fiveSixthsWidth;
 		/// <summary>
-		/// Every constructor empties the path list so that CreateGraphicsPaths starts from nothing
-		/// and SetPaths at the end holds only what this shape builds.
+		/// Every constructor empties the handle collection; these shapes add no handles, and
+		/// SetPaths at the end holds only what this shape builds.
 		/// </summary>
 		public LeftArcPathShape(Shape shape)
 		{
 			m_shShape = shape;
-			m_shShape.GetGeometry().GetPaths().Clear();
+			m_shShape.GetGeometry().GetAdjustHandles().Clear();
 		}
 		internal override void CreateGraphicsPaths()
 		{
@@ -29,7 +29,7 @@ namespace PresetShapes
 			PathGeometry pathGeometry = new PathGeometry();
 			PathFigure ipt = DrawHelper.PathBegin();
 			ipt = DrawHelper.PathBegin();
-			ShapePath path = new ShapePath(true, PathSegmentKind.Fill);
+			ShapePath path = new ShapePath(true, PathSegmentKind.Normal);
 			// MoveTo hands back the figure through ipt, so ipt is only added to pathGeometry after
 			// the last segment is drawn.
 			AdjustPoint point = DrawHelper.MoveTo(ipt, 0.0, 38100.0, pathGeometry, out ipt);
@@ -41,7 +41,7 @@ namespace PresetShapes
 			point = DrawHelper.LnTo(ipt, 12700.0, 76200.0);
 			DrawHelper.Close(ipt);
 			pathGeometry.Figures.Add(ipt);
-			path.GetGeometries().Add(pathGeometry);
+			path.PathManager.Add(pathGeometry);
 			ShapePath[] array = new ShapePath[1]
 			{
 				path
@@ -56,7 +56,7 @@ namespace PresetShapes
 		public BezierPathShape(Shape shape)
 		{
 			m_shShape = shape;
-			m_shShape.GetGeometry().GetPaths().Clear();
+			m_shShape.GetGeometry().GetAdjustHandles().Clear();
 		}
 		internal override void CreateGraphicsPaths()
 		{
@@ -68,7 +68,7 @@ namespace PresetShapes
 			PathGeometry pathGeometry = new PathGeometry();
 			PathFigure ipt = DrawHelper.PathBegin();
 			ipt = DrawHelper.PathBegin();
-			ShapePath path = new ShapePath(true, PathSegmentKind.Fill);
+			ShapePath path = new ShapePath(true, PathSegmentKind.Normal);
 			DrawHelper.MoveTo(ipt, 0.0, 0.0, pathGeometry, out ipt);
 			DrawHelper.LnTo(ipt, 21600.0, 0.0);
 			DrawHelper.LnTo(ipt, 21600.0, 17322.0);
@@ -82,7 +82,7 @@ namespace PresetShapes
 			DrawHelper.CubicBezTo(ipt, ipt2, ipt3, ipt4);
 			DrawHelper.Close(ipt);
 			pathGeometry.Figures.Add(ipt);
-			path.GetGeometries().Add(pathGeometry);
+			path.PathManager.Add(pathGeometry);
 			ShapePath[] array = new ShapePath[1]
 			{
 				path
@@ -96,7 +96,7 @@ namespace PresetShapes
 		public TriangleShape2(Shape shape)
 		{
 			m_shShape = shape;
-			m_shShape.GetGeometry().GetPaths().Clear();
+			m_shShape.GetGeometry().GetAdjustHandles().Clear();
 		}
 		internal override void CreateGraphicsPaths()
 		{
@@ -106,13 +106,13 @@ namespace PresetShapes
 			PathGeometry pathGeometry = new PathGeometry();
 			PathFigure ipt = DrawHelper.PathBegin();
 			ipt = DrawHelper.PathBegin();
-			ShapePath path = new ShapePath(true, PathSegmentKind.Fill);
+			ShapePath path = new ShapePath(true, PathSegmentKind.Normal);
 			DrawHelper.MoveTo(ipt, 0.0, 25400.0, pathGeometry, out ipt);
 			DrawHelper.LnTo(ipt, 12700.0, 0.0);
 			DrawHelper.LnTo(ipt, 25400.0, 25400.0);
 			DrawHelper.Close(ipt);
 			pathGeometry.Figures.Add(ipt);
-			path.GetGeometries().Add(pathGeometry);
+			path.PathManager.Add(pathGeometry);
 			ShapePath[] array = new ShapePath[1]
 			{
 				path
@@ -129,7 +129,7 @@ namespace PresetShapes
 		public SlantedTrapezoidShape(Shape shape)
 		{
 			m_shShape = shape;
-			m_shShape.GetGeometry().GetPaths().Clear();
+			m_shShape.GetGeometry().GetAdjustHandles().Clear();
 		}
 		internal override void CreateGraphicsPaths()
 		{
@@ -142,14 +142,14 @@ namespace PresetShapes
 			PathGeometry pathGeometry = new PathGeometry();
 			PathFigure ipt = DrawHelper.PathBegin();
 			ipt = DrawHelper.PathBegin();
-			ShapePath path = new ShapePath(true, PathSegmentKind.Fill);
+			ShapePath path = new ShapePath(true, PathSegmentKind.Normal);
 			DrawHelper.MoveTo(ipt, 0.0, 63500.0, pathGeometry, out ipt);
 			DrawHelper.LnTo(ipt, 12700.0, 0.0);
 			DrawHelper.LnTo(ipt, 63500.0, 0.0);
 			DrawHelper.LnTo(ipt, 50800.0, 63500.0);
 			DrawHelper.Close(ipt);
 			pathGeometry.Figures.Add(ipt);
-			path.GetGeometries().Add(pathGeometry);
+			path.PathManager.Add(pathGeometry);
 			ShapePath[] array = new ShapePath[1]
 			{
 				path
@@ -162,7 +162,7 @@ namespace PresetShapes
 		public NestedSquaresShape(Shape shape)
 		{
 			m_shShape = shape;
-			m_shShape.GetGeometry().GetPaths().Clear();
+			m_shShape.GetGeometry().GetAdjustHandles().Clear();
 		}
 		internal override void CreateGraphicsPaths()
 		{
@@ -172,17 +172,17 @@ namespace PresetShapes
 			ipt = DrawHelper.PathBegin();
 			// This path is filled, and its first flag is false, unlike the two outline paths that
 			// follow, which pass true with NoFill.
-			ShapePath path = new ShapePath(false, PathSegmentKind.Fill);
+			ShapePath path = new ShapePath(false, PathSegmentKind.Normal);
 			DrawHelper.MoveTo(ipt, 0.0, 0.0, pathGeometry, out ipt);
 			DrawHelper.LnTo(ipt, 101600.0, 0.0);
 			DrawHelper.LnTo(ipt, 101600.0, 101600.0);
 			DrawHelper.LnTo(ipt, 0.0, 101600.0);
 			DrawHelper.Close(ipt);
 			pathGeometry.Figures.Add(ipt);
-			path.GetGeometries().Add(pathGeometry);
+			path.PathManager.Add(pathGeometry);
 			pathGeometry = new PathGeometry();
 			ipt = DrawHelper.PathBegin();
-			ShapePath path2 = new ShapePath(true, PathSegmentKind.NoFill);
+			ShapePath path2 = new ShapePath(true, PathSegmentKind.None);
 			DrawHelper.MoveTo(ipt, 12700.0, 0.0, pathGeometry, out ipt);
 			DrawHelper.LnTo(ipt, 12700.0, 101600.0);
 			// A second MoveTo on the same figure starts a new subpath, so the vertical and
@@ -190,19 +190,19 @@ namespace PresetShapes
 			DrawHelper.MoveTo(ipt, 0.0, 12700.0, pathGeometry, out ipt);
 			DrawHelper.LnTo(ipt, 101600.0, 12700.0);
 			pathGeometry.Figures.Add(ipt);
-			path2.GetGeometries().Add(pathGeometry);
+			path2.PathManager.Add(pathGeometry);
 			pathGeometry = new PathGeometry();
 			ipt = DrawHelper.PathBegin();
 			// The outline repeats the corners of the filled square so that the stroke sits exactly
 			// on the fill's border.
-			ShapePath path3 = new ShapePath(true, PathSegmentKind.NoFill);
+			ShapePath path3 = new ShapePath(true, PathSegmentKind.None);
 			DrawHelper.MoveTo(ipt, 0.0, 0.0, pathGeometry, out ipt);
 			DrawHelper.LnTo(ipt, 101600.0, 0.0);
 			DrawHelper.LnTo(ipt, 101600.0, 101600.0);
 			DrawHelper.LnTo(ipt, 0.0, 101600.0);
 			DrawHelper.Close(ipt);
 			pathGeometry.Figures.Add(ipt);
-			path3.GetGeometries().Add(pathGeometry);
+			path3.PathManager.Add(pathGeometry);
 			// Paths are handed to SetPaths in this order: the fill first, then the inner lines,
 			// then the outer outline.
 			ShapePath[] array = new ShapePath[3]
@@ -220,7 +220,7 @@ namespace PresetShapes
 		public ArcRibbonShape(Shape shape)
 		{
 			m_shShape = shape;
-			m_shShape.GetGeometry().GetPaths().Clear();
+			m_shShape.GetGeometry().GetAdjustHandles().Clear();
 		}
 		internal override void CreateGraphicsPaths()
 		{
@@ -231,40 +231,40 @@ namespace PresetShapes
 			ipt = DrawHelper.PathBegin();
 			// The body is filled with the first flag false. The two NoFill paths below carry true
 			// and trace the outline.
-			ShapePath path = new ShapePath(false, PathSegmentKind.Fill);
+			ShapePath path = new ShapePath(false, PathSegmentKind.Normal);
 			AdjustPoint point = DrawHelper.MoveTo(ipt, 0.0, 12700.0, pathGeometry, out ipt);
 			point = DrawHelper.ArcTo(ipt, 38100.0, 12700.0, cd2, cd2, point);
 			point = DrawHelper.LnTo(ipt, 76200.0, 63500.0);
 			point = DrawHelper.ArcTo(ipt, 38100.0, 12700.0, 0.0, cd2, point);
 			DrawHelper.Close(ipt);
 			pathGeometry.Figures.Add(ipt);
-			path.GetGeometries().Add(pathGeometry);
+			path.PathManager.Add(pathGeometry);
 			// The array is filled slot by slot as each path is built, and all three slots are set
 			// before SetPaths.
 			ShapePath[] array = new ShapePath[3];
 			array[0] = path;
 			pathGeometry = new PathGeometry();
 			ipt = DrawHelper.PathBegin();
-			path = new ShapePath(true, PathSegmentKind.NoFill);
+			path = new ShapePath(true, PathSegmentKind.None);
 			// This arc starts at the right end of the top edge and reuses the radii and sweep of
 			// the body's second arc, so it follows the same curve.
 			point = DrawHelper.MoveTo(ipt, 76200.0, 12700.0, pathGeometry, out ipt);
 			point = DrawHelper.ArcTo(ipt, 38100.0, 12700.0, 0.0, cd2, point);
 			pathGeometry.Figures.Add(ipt);
-			path.GetGeometries().Add(pathGeometry);
+			path.PathManager.Add(pathGeometry);
 			array[1] = path;
 			pathGeometry = new PathGeometry();
 			ipt = DrawHelper.PathBegin();
 			// The third path repeats the body's exact segments so that the outline sits on the
 			// filled area's border.
-			path = new ShapePath(true, PathSegmentKind.NoFill);
+			path = new ShapePath(true, PathSegmentKind.None);
 			point = DrawHelper.MoveTo(ipt, 0.0, 12700.0, pathGeometry, out ipt);
 			point = DrawHelper.ArcTo(ipt, 38100.0, 12700.0, cd2, cd2, point);
 			point = DrawHelper.LnTo(ipt, 76200.0, 63500.0);
 			point = DrawHelper.ArcTo(ipt, 38100.0, 12700.0, 0.0, cd2, point);
 			DrawHelper.Close(ipt);
 			pathGeometry.Figures.Add(ipt);
-			path.GetGeometries().Add(pathGeometry);
+			path.PathManager.Add(pathGeometry);
 			array[2] = path;
 			m_shShape.GetGeometry().SetPaths(array);
 		}
@@ -275,7 +275,7 @@ namespace PresetShapes
 		public ArcTripleShape(Shape shape)
 		{
 			m_shShape = shape;
-			m_shShape.GetGeometry().GetPaths().Clear();
+			m_shShape.GetGeometry().GetAdjustHandles().Clear();
 		}
 		internal override void CreateGraphicsPaths()
 		{
@@ -284,7 +284,7 @@ namespace PresetShapes
 			PathGeometry pathGeometry = new PathGeometry();
 			PathFigure ipt = DrawHelper.PathBegin();
 			ipt = DrawHelper.PathBegin();
-			ShapePath path = new ShapePath(false, PathSegmentKind.Fill);
+			ShapePath path = new ShapePath(false, PathSegmentKind.Normal);
 			AdjustPoint point = DrawHelper.MoveTo(ipt, 12700.0, 0.0, pathGeometry, out ipt);
 			point = DrawHelper.LnTo(ipt, 63500.0, 0.0);
 			// The arcs start at _3cd4 and cd4 and each sweeps cd2, so the two arcs bend the same
@@ -294,22 +294,22 @@ namespace PresetShapes
 			point = DrawHelper.ArcTo(ipt, 12700.0, 38100.0, cd4, cd2, point);
 			DrawHelper.Close(ipt);
 			pathGeometry.Figures.Add(ipt);
-			path.GetGeometries().Add(pathGeometry);
+			path.PathManager.Add(pathGeometry);
 			ShapePath[] array = new ShapePath[3];
 			array[0] = path;
 			pathGeometry = new PathGeometry();
 			ipt = DrawHelper.PathBegin();
-			path = new ShapePath(true, PathSegmentKind.NoFill);
+			path = new ShapePath(true, PathSegmentKind.None);
 			// This open arc starts at the bottom right corner and repeats the body's last arc. It
 			// is not closed, so it draws only the curved edge.
 			point = DrawHelper.MoveTo(ipt, 63500.0, 76200.0, pathGeometry, out ipt);
 			point = DrawHelper.ArcTo(ipt, 12700.0, 38100.0, cd4, cd2, point);
 			pathGeometry.Figures.Add(ipt);
-			path.GetGeometries().Add(pathGeometry);
+			path.PathManager.Add(pathGeometry);
 			array[1] = path;
 			pathGeometry = new PathGeometry();
 			ipt = DrawHelper.PathBegin();
-			path = new ShapePath(true, PathSegmentKind.NoFill);
+			path = new ShapePath(true, PathSegmentKind.None);
 			point = DrawHelper.MoveTo(ipt, 12700.0, 0.0, pathGeometry, out ipt);
 			point = DrawHelper.LnTo(ipt, 63500.0, 0.0);
 			point = DrawHelper.ArcTo(ipt, 12700.0, 38100.0, _3cd4, cd2, point);
@@ -317,7 +317,7 @@ namespace PresetShapes
 			point = DrawHelper.ArcTo(ipt, 12700.0, 38100.0, cd4, cd2, point);
 			DrawHelper.Close(ipt);
 			pathGeometry.Figures.Add(ipt);
-			path.GetGeometries().Add(pathGeometry);
+			path.PathManager.Add(pathGeometry);
 			array[2] = path;
 			m_shShape.GetGeometry().SetPaths(array);
 		}
@@ -334,7 +334,7 @@ namespace PresetShapes
 		public PieSliceShape(Shape shape)
 		{
 			m_shShape = shape;
-			m_shShape.GetGeometry().GetPaths().Clear();
+			m_shShape.GetGeometry().GetAdjustHandles().Clear();
 		}
 		internal override void CreateGraphicsPaths()
 		{
@@ -353,7 +353,7 @@ namespace PresetShapes
 			PathGeometry pathGeometry = new PathGeometry();
 			PathFigure ipt = DrawHelper.PathBegin();
 			ipt = DrawHelper.PathBegin();
-			ShapePath path = new ShapePath(true, PathSegmentKind.Fill);
+			ShapePath path = new ShapePath(true, PathSegmentKind.Normal);
 			// The outline starts at the bottom center, so the first arc, which starts at cd4,
 			// begins from that point.
 			AdjustPoint point = DrawHelper.MoveTo(ipt, hc, b, pathGeometry, out ipt);
@@ -367,7 +367,7 @@ namespace PresetShapes
 			point = DrawHelper.LnTo(ipt, r, b);
 			DrawHelper.Close(ipt);
 			pathGeometry.Figures.Add(ipt);
-			path.GetGeometries().Add(pathGeometry);
+			path.PathManager.Add(pathGeometry);
 			ShapePath[] array = new ShapePath[1]
 			{
 				path
@@ -380,7 +380,7 @@ namespace PresetShapes
 		public SquareShape(Shape shape)
 		{
 			m_shShape = shape;
-			m_shShape.GetGeometry().GetPaths().Clear();
+			m_shShape.GetGeometry().GetAdjustHandles().Clear();
 		}
 		internal override void CreateGraphicsPaths()
 		{
@@ -388,7 +388,7 @@ namespace PresetShapes
 			PathGeometry pathGeometry = new PathGeometry();
 			PathFigure ipt = DrawHelper.PathBegin();
 			ipt = DrawHelper.PathBegin();
-			ShapePath path = new ShapePath(true, PathSegmentKind.Fill);
+			ShapePath path = new ShapePath(true, PathSegmentKind.Normal);
 			// The figure starts at 12700 on the left edge rather than at the corner, and Close
 			// joins the bottom left corner back to it.
 			DrawHelper.MoveTo(ipt, 0.0, 12700.0, pathGeometry, out ipt);
@@ -397,7 +397,7 @@ namespace PresetShapes
 			DrawHelper.LnTo(ipt, 0.0, 63500.0);
 			DrawHelper.Close(ipt);
 			pathGeometry.Figures.Add(ipt);
-			path.GetGeometries().Add(pathGeometry);
+			path.PathManager.Add(pathGeometry);
 			ShapePath[] array = new ShapePath[1]
 			{
 				path
@@ -412,7 +412,7 @@ namespace PresetShapes
 		public InvertedTrapezoidShape(Shape shape)
 		{
 			m_shShape = shape;
-			m_shShape.GetGeometry().GetPaths().Clear();
+			m_shShape.GetGeometry().GetAdjustHandles().Clear();
 		}
 		internal override void CreateGraphicsPaths()
 		{
@@ -423,7 +423,7 @@ namespace PresetShapes
 			PathGeometry pathGeometry = new PathGeometry();
 			PathFigure ipt = DrawHelper.PathBegin();
 			ipt = DrawHelper.PathBegin();
-			ShapePath path = new ShapePath(true, PathSegmentKind.Fill);
+			ShapePath path = new ShapePath(true, PathSegmentKind.Normal);
 			DrawHelper.MoveTo(ipt, 0.0, 0.0, pathGeometry, out ipt);
 			DrawHelper.LnTo(ipt, 63500.0, 0.0);
 			// The bottom edge runs from 50800 to 12700, which is narrower than the 0 to 63500 top
@@ -432,7 +432,7 @@ namespace PresetShapes
 			DrawHelper.LnTo(ipt, 12700.0, 63500.0);
 			DrawHelper.Close(ipt);
 			pathGeometry.Figures.Add(ipt);
-			path.GetGeometries().Add(pathGeometry);
+			path.PathManager.Add(pathGeometry);
 			ShapePath[] array = new ShapePath[1]
 			{
 				path
@@ -446,7 +446,7 @@ namespace PresetShapes
 		public InvertedTriangleShape(Shape shape)
 		{
 			m_shShape = shape;
-			m_shShape.GetGeometry().GetPaths().Clear();
+			m_shShape.GetGeometry().GetAdjustHandles().Clear();
 		}
 		internal override void CreateGraphicsPaths()
 		{
@@ -455,14 +455,14 @@ namespace PresetShapes
 			PathGeometry pathGeometry = new PathGeometry();
 			PathFigure ipt = DrawHelper.PathBegin();
 			ipt = DrawHelper.PathBegin();
-			ShapePath path = new ShapePath(true, PathSegmentKind.Fill);
+			ShapePath path = new ShapePath(true, PathSegmentKind.Normal);
 			// The apex is at the bottom center, 12700, half of the 25400 top edge.
 			DrawHelper.MoveTo(ipt, 0.0, 0.0, pathGeometry, out ipt);
 			DrawHelper.LnTo(ipt, 25400.0, 0.0);
 			DrawHelper.LnTo(ipt, 12700.0, 25400.0);
 			DrawHelper.Close(ipt);
 			pathGeometry.Figures.Add(ipt);
-			path.GetGeometries().Add(pathGeometry);
+			path.PathManager.Add(pathGeometry);
 			ShapePath[] array = new ShapePath[1]
 			{
 				path

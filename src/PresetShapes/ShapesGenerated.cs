@@ -29,7 +29,7 @@ namespace PresetShapes {
 			this.m_shShape = e;
 			// Clearing the list makes the first CreateGraphicsPaths call take the branch that
 			// creates the handles.
-			this.m_shShape.Implementation().AdjustValueList().Clear();
+			this.m_shShape.GetGeometry().GetAdjustHandles().Clear();
 			adj1 = Helper.FmlaLiteralValue(50000);
 			adj2 = Helper.FmlaLiteralValue(20000);
 			// Loaded values go in after the defaults so that they replace them.
@@ -62,34 +62,34 @@ namespace PresetShapes {
 	
 			// Handles are created only once. Later calls reuse them and only move their anchors to
 			// the recomputed points.
-			if (this.m_shShape.Implementation().AdjustValueList().Count == 0) {
+			if (this.m_shShape.GetGeometry().GetAdjustHandles().Count == 0) {
 				AdjustObject adjv;
 				// A loaded value is used only when the loaded set has this key. Otherwise the
 				// default is used, and it must match the constructor literal.
-				double value = (this.m_shShape.Implementation().AdjustValuesLoaded() != null && this.m_shShape.Implementation().AdjustValuesLoaded().ContainsKey("adj1")) ? this.adj1 : 50000;
+				double value = (this.m_shShape.GetGeometry().GetAdjustValues() != null && this.m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj1")) ? this.adj1 : 50000;
 				adjv = new global::ShapeGeometry.AdjustHandle3(new global::ShapeGeometry.AdjustPoint(this.x2 / 12700.0, y1 / 12700.0, false), "Adj1", 0.0, 100000.0, value, this.m_shShape, true);
 				adjv.DefaultValue = 50000;
-				this.m_shShape.Implementation().AdjustValueList().Add(adjv);
-				value = (this.m_shShape.Implementation().AdjustValuesLoaded() != null && this.m_shShape.Implementation().AdjustValuesLoaded().ContainsKey("adj2")) ? this.adj2 : 20000;
+				this.m_shShape.GetGeometry().GetAdjustHandles().Add(adjv);
+				value = (this.m_shShape.GetGeometry().GetAdjustValues() != null && this.m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj2")) ? this.adj2 : 20000;
 				adjv = new global::ShapeGeometry.AdjustHandle2(new global::ShapeGeometry.AdjustPoint(x1 / 12700.0, t / 12700.0, false), "Adj2", 0.0, maxAdj2, value, this.m_shShape, false);
 				adjv.DefaultValue = 20000;
-				this.m_shShape.Implementation().AdjustValueList().Add(adjv);
+				this.m_shShape.GetGeometry().GetAdjustHandles().Add(adjv);
 			}
 			else {
 				// Index 0 is Adj1 and index 1 is Adj2, in the order they were added above.
 				// Reordering the additions would move the wrong anchors.
-				this.m_shShape.Implementation().AdjustValueList()[0].AdjustRectangle.Anchor().MoveTo(new global::ShapeGeometry.AdjustPoint(x2 / 12700.0, y1 / 12700.0, false));
-				this.m_shShape.Implementation().AdjustValueList()[1].AdjustRectangle.Anchor().MoveTo(new global::ShapeGeometry.AdjustPoint(x1 / 12700.0, t / 12700.0, false));
+				this.m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(new global::ShapeGeometry.AdjustPoint(x2 / 12700.0, y1 / 12700.0, false));
+				this.m_shShape.GetGeometry().GetAdjustHandles()[1].AdjustRectangle.Handle.SetPosition(new global::ShapeGeometry.AdjustPoint(x1 / 12700.0, t / 12700.0, false));
 			}
 	
 			// The loaded values are dropped after first use, so later rebuilds take the current
 			// adj values.
-			this.m_shShape.Implementation().AdjustValuesLoaded(null);
+			this.m_shShape.GetGeometry().SetAdjustValues(null);
 			dmgpa = new global::ShapeGeometry.ShapePath[1];
 			p = new System.Windows.Media.PathGeometry();
 			path = DrawHelper.PathBegin();
 			path = DrawHelper.PathBegin();
-			dmgp = new global::ShapeGeometry.ShapePath(true, global::ShapeGeometry.PathSegmentKind.Stroke);
+			dmgp = new global::ShapeGeometry.ShapePath(true, global::ShapeGeometry.PathSegmentKind.Normal);
 			// The outline goes clockwise from the left tip through the upper stem edge to the
 			// right tip and back along the lower edge. Each head's back edge lies at x1 or x2.
 			DrawHelper.MoveTo(path, l, vc, p, out path);
@@ -104,10 +104,10 @@ namespace PresetShapes {
 			DrawHelper.LnTo(path, x1, b);
 			DrawHelper.Close(path);
 			p.Figures.Add(path);
-			dmgp.Geometries().Add(p);
+			dmgp.PathManager.Add(p);
 			dmgpa[0] = dmgp;
 			p = new System.Windows.Media.PathGeometry();
-			this.m_shShape.Implementation().Path(dmgpa);
+			this.m_shShape.GetGeometry().SetPaths(dmgpa);
 	
 		}
 	}
@@ -139,7 +139,7 @@ namespace PresetShapes {
 		double x3;
 		public QuadArrowShape(Shape e) {
 			this.m_shShape = e;
-			this.m_shShape.Implementation().AdjustValueList().Clear();
+			this.m_shShape.GetGeometry().GetAdjustHandles().Clear();
 			adj1 = Helper.FmlaLiteralValue(25000);
 			adj2 = Helper.FmlaLiteralValue(25000);
 			adj3 = Helper.FmlaLiteralValue(12500);
@@ -186,41 +186,41 @@ namespace PresetShapes {
 	
 			// The handles are added in the order Adj1 to Adj4. The anchor updates in the else
 			// branch index the list in that same order.
-			if (this.m_shShape.Implementation().AdjustValueList().Count == 0) {
+			if (this.m_shShape.GetGeometry().GetAdjustHandles().Count == 0) {
 				AdjustObject adjv;
-				double value = (this.m_shShape.Implementation().AdjustValuesLoaded() != null && this.m_shShape.Implementation().AdjustValuesLoaded().ContainsKey("adj1")) ? this.adj1 : 25000;
+				double value = (this.m_shShape.GetGeometry().GetAdjustValues() != null && this.m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj1")) ? this.adj1 : 25000;
 				// The Adj1 maximum comes from maxAdj1, which depends on the pinned a2. The range
 				// is therefore fixed when the handle is created.
 				adjv = new global::ShapeGeometry.AdjustHandle3(new global::ShapeGeometry.AdjustPoint(x1 / 12700.0, y2 / 12700.0, false), "Adj1", 0.0, maxAdj1, value, this.m_shShape, true);
 				adjv.DefaultValue = 25000;
-				this.m_shShape.Implementation().AdjustValueList().Add(adjv);
-				value = (this.m_shShape.Implementation().AdjustValuesLoaded() != null && this.m_shShape.Implementation().AdjustValuesLoaded().ContainsKey("adj2")) ? this.adj2 : 25000;
+				this.m_shShape.GetGeometry().GetAdjustHandles().Add(adjv);
+				value = (this.m_shShape.GetGeometry().GetAdjustValues() != null && this.m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj2")) ? this.adj2 : 25000;
 				adjv = new global::ShapeGeometry.AdjustHandle3(new global::ShapeGeometry.AdjustPoint(l / 12700.0, y1 / 12700.0, false), "Adj2", 0.0, maxAdj2, value, this.m_shShape, true);
 				adjv.DefaultValue = 25000;
-				this.m_shShape.Implementation().AdjustValueList().Add(adjv);
-				value = (this.m_shShape.Implementation().AdjustValuesLoaded() != null && this.m_shShape.Implementation().AdjustValuesLoaded().ContainsKey("adj3")) ? this.adj3 : 12500;
+				this.m_shShape.GetGeometry().GetAdjustHandles().Add(adjv);
+				value = (this.m_shShape.GetGeometry().GetAdjustValues() != null && this.m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj3")) ? this.adj3 : 12500;
 				adjv = new global::ShapeGeometry.AdjustHandle2(new global::ShapeGeometry.AdjustPoint(x1 / 12700.0, t / 12700.0, false), "Adj3", 0.0, maxAdj3, value, this.m_shShape, false);
 				adjv.DefaultValue = 12500;
-				this.m_shShape.Implementation().AdjustValueList().Add(adjv);
-				value = (this.m_shShape.Implementation().AdjustValuesLoaded() != null && this.m_shShape.Implementation().AdjustValuesLoaded().ContainsKey("adj4")) ? this.adj4 : 48123;
+				this.m_shShape.GetGeometry().GetAdjustHandles().Add(adjv);
+				value = (this.m_shShape.GetGeometry().GetAdjustValues() != null && this.m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj4")) ? this.adj4 : 48123;
 				// The Adj4 handle sits on the bottom edge of the bar at its left side.
 				adjv = new global::ShapeGeometry.AdjustHandle2(new global::ShapeGeometry.AdjustPoint(x2 / 12700.0, b / 12700.0, false), "Adj4", 0.0, maxAdj4, value, this.m_shShape, true);
 				adjv.DefaultValue = 48123;
-				this.m_shShape.Implementation().AdjustValueList().Add(adjv);
+				this.m_shShape.GetGeometry().GetAdjustHandles().Add(adjv);
 			}
 			else {
-				this.m_shShape.Implementation().AdjustValueList()[0].AdjustRectangle.Anchor().MoveTo(new global::ShapeGeometry.AdjustPoint(x1 / 12700.0, y2 / 12700.0, false));
-				this.m_shShape.Implementation().AdjustValueList()[1].AdjustRectangle.Anchor().MoveTo(new global::ShapeGeometry.AdjustPoint(l / 12700.0, y1 / 12700.0, false));
-				this.m_shShape.Implementation().AdjustValueList()[2].AdjustRectangle.Anchor().MoveTo(new global::ShapeGeometry.AdjustPoint(x1 / 12700.0, t / 12700.0, false));
-				this.m_shShape.Implementation().AdjustValueList()[3].AdjustRectangle.Anchor().MoveTo(new global::ShapeGeometry.AdjustPoint(x2 / 12700.0, b / 12700.0, false));
+				this.m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(new global::ShapeGeometry.AdjustPoint(x1 / 12700.0, y2 / 12700.0, false));
+				this.m_shShape.GetGeometry().GetAdjustHandles()[1].AdjustRectangle.Handle.SetPosition(new global::ShapeGeometry.AdjustPoint(l / 12700.0, y1 / 12700.0, false));
+				this.m_shShape.GetGeometry().GetAdjustHandles()[2].AdjustRectangle.Handle.SetPosition(new global::ShapeGeometry.AdjustPoint(x1 / 12700.0, t / 12700.0, false));
+				this.m_shShape.GetGeometry().GetAdjustHandles()[3].AdjustRectangle.Handle.SetPosition(new global::ShapeGeometry.AdjustPoint(x2 / 12700.0, b / 12700.0, false));
 			}
 	
-			this.m_shShape.Implementation().AdjustValuesLoaded(null);
+			this.m_shShape.GetGeometry().SetAdjustValues(null);
 			dmgpa = new global::ShapeGeometry.ShapePath[1];
 			p = new System.Windows.Media.PathGeometry();
 			path = DrawHelper.PathBegin();
 			path = DrawHelper.PathBegin();
-			dmgp = new global::ShapeGeometry.ShapePath(true, global::ShapeGeometry.PathSegmentKind.Stroke);
+			dmgp = new global::ShapeGeometry.ShapePath(true, global::ShapeGeometry.PathSegmentKind.Normal);
 			// The outline is a single closed figure: left tip, upper stem, bar top, right tip,
 			// lower stem, bar bottom, then back to the left tip.
 			DrawHelper.MoveTo(path, l, vc, p, out path);
@@ -243,10 +243,10 @@ namespace PresetShapes {
 			DrawHelper.LnTo(path, x1, y4);
 			DrawHelper.Close(path);
 			p.Figures.Add(path);
-			dmgp.Geometries().Add(p);
+			dmgp.PathManager.Add(p);
 			dmgpa[0] = dmgp;
 			p = new System.Windows.Media.PathGeometry();
-			this.m_shShape.Implementation().Path(dmgpa);
+			this.m_shShape.GetGeometry().SetPaths(dmgpa);
 	
 		}
 	}

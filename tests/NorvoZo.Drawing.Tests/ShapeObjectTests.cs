@@ -36,5 +36,15 @@ namespace NorvoZo.Drawing.Tests
 			Assert.Equal(15000, shape.GetAdjustValue("adj1"));
 			Assert.Equal(1763, shape.GetAdjustValue("adj2"));
 		}
+
+		[Fact]
+		public void LoadedHfAndVfAreTakenOnlyWhereThePresetKeepsThem()
+		{
+			var shape = new Shape("star10", 3200, 1600, new Dictionary<string, string> { ["hf"] = "100000", ["vf"] = "90000" });
+
+			Assert.Equal(42533, shape.GetAdjustValue("adj"));
+			Assert.Equal(100000, shape.GetAdjustValue("hf"));
+			Assert.Equal(0, shape.GetAdjustValue("vf"));
+		}
 	}
 }

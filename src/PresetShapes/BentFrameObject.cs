@@ -51,32 +51,32 @@ namespace PresetShapes
 			double y6 = Helper.FmlaAddSubtract(y2, 0.0, arcRadius);
 			// Handles are created only once per shape; later calls only move them, so any value
 			// already dragged by the user is kept.
-			if (m_shShape.AdjustValues.Count == 0)
+			if (m_shShape.GetGeometry().GetAdjustHandles().Count == 0)
 			{
 				// A value read from the saved list wins, otherwise the preset default is used,
 				// which matches what the constructor put into adj1.
-				double adjustValue = (m_shShape.LoadedAvLstValues != null && m_shShape.LoadedAvLstValues.ContainsKey("adj1")) ? adj1 : 16667.0;
+				double adjustValue = (m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj1")) ? adj1 : 16667.0;
 				// Handle positions are divided by 12700 to turn the formula units into the
 				// handle's point units.
 				AdjustObject adjustObject = new AdjustHandle3(new AdjustPoint(hc / 12700.0, y2 / 12700.0, false), "Adj1", 0.0, 33333.0, adjustValue, m_shShape, false);
 				adjustObject.DefaultValue = 16667.0;
-				m_shShape.AdjustValues.Add(adjustObject);
+				m_shShape.GetGeometry().GetAdjustHandles().Add(adjustObject);
 				// Same rule for adj2: the loaded value only if the saved list named it.
-				adjustValue = ((m_shShape.LoadedAvLstValues != null && m_shShape.LoadedAvLstValues.ContainsKey("adj2")) ? adj2 : 50000.0);
+				adjustValue = ((m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj2")) ? adj2 : 50000.0);
 				adjustObject = new AdjustHandle2(new AdjustPoint(x2 / 12700.0, t / 12700.0, false), "Adj2", 25000.0, 75000.0, adjustValue, m_shShape, true);
 				adjustObject.DefaultValue = 50000.0;
-				m_shShape.AdjustValues.Add(adjustObject);
+				m_shShape.GetGeometry().GetAdjustHandles().Add(adjustObject);
 			}
 			else
 			{
 				// Assumes index 0 is the Adj1 handle and index 1 the Adj2 handle, the order in
 				// which they are added above.
-				m_shShape.AdjustValues[0].AdjustRectangle.Point1 = new AdjustPoint(hc / 12700.0, y2 / 12700.0, false);
-				m_shShape.AdjustValues[1].AdjustRectangle.Point1 = new AdjustPoint(x2 / 12700.0, t / 12700.0, false);
+				m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(new AdjustPoint(hc / 12700.0, y2 / 12700.0, false));
+				m_shShape.GetGeometry().GetAdjustHandles()[1].AdjustRectangle.Handle.SetPosition(new AdjustPoint(x2 / 12700.0, t / 12700.0, false));
 			}
 			// Cleared so the saved values count only for the first build; after that the handles
 			// are the source of the values.
-			m_shShape.LoadedAvLstValues = null;
+			m_shShape.GetGeometry().SetAdjustValues(null);
 			ShapePath[] shapePaths = new ShapePath[3];
 			PathGeometry pathGeometry = new PathGeometry();
 			PathFigure pathFigure = DrawHelper.PathBegin();
@@ -106,7 +106,7 @@ namespace PresetShapes
 			point = DrawHelper.LnTo(pathFigure, wd8, y3);
 			DrawHelper.Close(pathFigure);
 			pathGeometry.Figures.Add(pathFigure);
-			pathElements.Geometries.Add(pathGeometry);
+			pathElements.PathManager.Add(pathGeometry);
 			shapePaths[0] = pathElements;
 			pathGeometry = new PathGeometry();
 			pathFigure = DrawHelper.PathBegin();
@@ -126,7 +126,7 @@ namespace PresetShapes
 			point = DrawHelper.LnTo(pathFigure, x6, y2);
 			DrawHelper.Close(pathFigure);
 			pathGeometry.Figures.Add(pathFigure);
-			pathElements.Geometries.Add(pathGeometry);
+			pathElements.PathManager.Add(pathGeometry);
 			shapePaths[1] = pathElements;
 			pathGeometry = new PathGeometry();
 			pathFigure = DrawHelper.PathBegin();
@@ -165,10 +165,10 @@ namespace PresetShapes
 			point = DrawHelper.MoveTo(pathFigure, x9, y6, pathGeometry, out pathFigure);
 			point = DrawHelper.LnTo(pathFigure, x9, y4);
 			pathGeometry.Figures.Add(pathFigure);
-			pathElements.Geometries.Add(pathGeometry);
+			pathElements.PathManager.Add(pathGeometry);
 			shapePaths[2] = pathElements;
 			pathGeometry = new PathGeometry();
-			m_shShape.ShapePaths = shapePaths;
+			m_shShape.GetGeometry().SetPaths(shapePaths);
 		}
 
 		/// <summary>
@@ -180,7 +180,7 @@ namespace PresetShapes
 			m_shShape = e;
 			// Clearing the list makes the next CreateGraphicsPaths create fresh handles with the
 			// loaded values.
-			m_shShape.AdjustValues.Clear();
+			m_shShape.GetGeometry().GetAdjustHandles().Clear();
 			adj1 = Helper.FmlaLiteralValue(16667.0);
 			adj2 = Helper.FmlaLiteralValue(50000.0);
 			SetLoadedAvLstValues(m_shShape);

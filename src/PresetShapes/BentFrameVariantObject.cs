@@ -48,28 +48,28 @@ namespace PresetShapes
 			double y7 = Helper.FmlaAddSubtract(y1, 0.0, arcRadius);
 			// Handles are made only on the first build; Adj2 here sits on the bottom edge at x2
 			// instead of the top.
-			if (m_shShape.AdjustValues.Count == 0)
+			if (m_shShape.GetGeometry().GetAdjustHandles().Count == 0)
 			{
 				// The loaded value is used only when the saved list holds that name, otherwise the
 				// preset default.
-				double adjustValue = (m_shShape.LoadedAvLstValues != null && m_shShape.LoadedAvLstValues.ContainsKey("adj1")) ? adj1 : 16667.0;
+				double adjustValue = (m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj1")) ? adj1 : 16667.0;
 				AdjustObject adjustObject = new AdjustHandle3(new AdjustPoint(hc / 12700.0, y2 / 12700.0, false), "Adj1", 0.0, 33333.0, adjustValue, m_shShape, true);
 				adjustObject.DefaultValue = 16667.0;
-				m_shShape.AdjustValues.Add(adjustObject);
-				adjustValue = ((m_shShape.LoadedAvLstValues != null && m_shShape.LoadedAvLstValues.ContainsKey("adj2")) ? adj2 : 50000.0);
+				m_shShape.GetGeometry().GetAdjustHandles().Add(adjustObject);
+				adjustValue = ((m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj2")) ? adj2 : 50000.0);
 				adjustObject = new AdjustHandle2(new AdjustPoint(x2 / 12700.0, b / 12700.0, false), "Adj2", 25000.0, 75000.0, adjustValue, m_shShape, true);
 				adjustObject.DefaultValue = 50000.0;
-				m_shShape.AdjustValues.Add(adjustObject);
+				m_shShape.GetGeometry().GetAdjustHandles().Add(adjustObject);
 			}
 			else
 			{
 				// Index 0 is taken to be Adj1 and index 1 Adj2, matching the order they were
 				// added.
-				m_shShape.AdjustValues[0].AdjustRectangle.Point1 = new AdjustPoint(hc / 12700.0, y2 / 12700.0, false);
-				m_shShape.AdjustValues[1].AdjustRectangle.Point1 = new AdjustPoint(x2 / 12700.0, b / 12700.0, false);
+				m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(new AdjustPoint(hc / 12700.0, y2 / 12700.0, false));
+				m_shShape.GetGeometry().GetAdjustHandles()[1].AdjustRectangle.Handle.SetPosition(new AdjustPoint(x2 / 12700.0, b / 12700.0, false));
 			}
 			// Dropped after the first build so later builds read the handle values instead.
-			m_shShape.LoadedAvLstValues = null;
+			m_shShape.GetGeometry().SetAdjustValues(null);
 			ShapePath[] shapePaths = new ShapePath[3];
 			PathGeometry pathGeometry = new PathGeometry();
 			PathFigure pathFigure = DrawHelper.PathBegin();
@@ -99,7 +99,7 @@ namespace PresetShapes
 			point = DrawHelper.LnTo(pathFigure, wd8, y3);
 			DrawHelper.Close(pathFigure);
 			pathGeometry.Figures.Add(pathFigure);
-			pathElements.Geometries.Add(pathGeometry);
+			pathElements.PathManager.Add(pathGeometry);
 			shapePaths[0] = pathElements;
 			pathGeometry = new PathGeometry();
 			pathFigure = DrawHelper.PathBegin();
@@ -118,7 +118,7 @@ namespace PresetShapes
 			point = DrawHelper.LnTo(pathFigure, x6, y2);
 			DrawHelper.Close(pathFigure);
 			pathGeometry.Figures.Add(pathFigure);
-			pathElements.Geometries.Add(pathGeometry);
+			pathElements.PathManager.Add(pathGeometry);
 			shapePaths[1] = pathElements;
 			pathGeometry = new PathGeometry();
 			pathFigure = DrawHelper.PathBegin();
@@ -159,10 +159,10 @@ namespace PresetShapes
 			point = DrawHelper.MoveTo(pathFigure, x9, y4, pathGeometry, out pathFigure);
 			point = DrawHelper.LnTo(pathFigure, x9, y7);
 			pathGeometry.Figures.Add(pathFigure);
-			pathElements.Geometries.Add(pathGeometry);
+			pathElements.PathManager.Add(pathGeometry);
 			shapePaths[2] = pathElements;
 			pathGeometry = new PathGeometry();
-			m_shShape.ShapePaths = shapePaths;
+			m_shShape.GetGeometry().SetPaths(shapePaths);
 		}
 
 		/// <summary>
@@ -171,7 +171,7 @@ namespace PresetShapes
 		public BentFrameVariantObject(Shape e)
 		{
 			m_shShape = e;
-			m_shShape.AdjustValues.Clear();
+			m_shShape.GetGeometry().GetAdjustHandles().Clear();
 			adj1 = Helper.FmlaLiteralValue(16667.0);
 			adj2 = Helper.FmlaLiteralValue(50000.0);
 			SetLoadedAvLstValues(m_shShape);

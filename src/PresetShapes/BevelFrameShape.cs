@@ -39,7 +39,7 @@ namespace PresetShapes
       m_shShape = shape;
       // Clears any paths left from an earlier build so that CreateGraphicsPaths fully replaces the
       // geometry instead of adding to it.
-      m_shShape.ᜀ().ᜀ().Clear();
+      m_shShape.GetGeometry().GetAdjustHandles().Clear();
     }
 
     internal override void CreateGraphicsPaths()
@@ -95,7 +95,7 @@ namespace PresetShapes
       point = DrawHelper.ArcTo(figure, this.radius, this.radius, _3cd4, 21600000.0, point);
       DrawHelper.Close(figure);
       geometry.Figures.Add(figure);
-      path.ᜀ().Add((object) geometry);
+      path.PathManager.Add((object) geometry);
       paths[0] = path;
       geometry = new PathGeometry();
       figure = DrawHelper.PathBegin();
@@ -122,7 +122,7 @@ namespace PresetShapes
       point = DrawHelper.LnTo(figure, this.stemRight, this.serifTop);
       DrawHelper.Close(figure);
       geometry.Figures.Add(figure);
-      path.ᜀ().Add((object) geometry);
+      path.PathManager.Add((object) geometry);
       paths[1] = path;
       geometry = new PathGeometry();
       figure = DrawHelper.PathBegin();
@@ -143,7 +143,7 @@ namespace PresetShapes
       point = DrawHelper.LnTo(figure, this.baseLeft, this.serifBottom);
       DrawHelper.Close(figure);
       geometry.Figures.Add(figure);
-      path.ᜀ().Add((object) geometry);
+      path.PathManager.Add((object) geometry);
       paths[2] = path;
       geometry = new PathGeometry();
       figure = DrawHelper.PathBegin();
@@ -168,7 +168,7 @@ namespace PresetShapes
       point = DrawHelper.LnTo(figure, this.baseLeft, this.serifBottom);
       DrawHelper.Close(figure);
       geometry.Figures.Add(figure);
-      path.ᜀ().Add((object) geometry);
+      path.PathManager.Add((object) geometry);
       paths[3] = path;
       geometry = new PathGeometry();
       figure = DrawHelper.PathBegin();
@@ -179,11 +179,11 @@ namespace PresetShapes
       point = DrawHelper.LnTo(figure, l, b);
       DrawHelper.Close(figure);
       geometry.Figures.Add(figure);
-      path.ᜀ().Add((object) geometry);
+      path.PathManager.Add((object) geometry);
       paths[4] = path;
       // Hands over all five layers at once, and their order is kept. The fill layers come before
       // the outline layers, so the outlines are drawn on top.
-      m_shShape.ᜀ().ᜀ(paths);
+      m_shShape.GetGeometry().SetPaths(paths);
     }
   }
 

@@ -23,7 +23,7 @@ namespace PresetShapes
         public BevelShape(Shape sh)
         {
             m_shShape = sh;
-            m_shShape.Path2DList.Adjustments.Clear();
+            m_shShape.GetGeometry().GetAdjustHandles().Clear();
 
             // Default bevel of 12500 means 12.5% of the shorter side; values loaded from the shape
             // replace it next.
@@ -46,15 +46,15 @@ namespace PresetShapes
 
             // Handles are built once; later calls only move the existing handle so it keeps its
             // index and state.
-            if (m_shShape.Path2DList.Adjustments.Count == 0)
+            if (m_shShape.GetGeometry().GetAdjustHandles().Count == 0)
             {
                 // create adjustments
                 // adj
                 AdjustObject s;
-                // The list is empty here, so this lookup never finds "adj" and the fallback 12500
+                // Uses the loaded adj only if the shape supplied one; otherwise the fallback 12500
                 // is used.
-                double defAdjValue = (this.m_shShape.Path2DList.Adjustments != null &&
-                    this.m_shShape.Path2DList.Adjustments.ContainsKey("adj")) ?
+                double defAdjValue = (this.m_shShape.GetGeometry().GetAdjustValues() != null &&
+                    this.m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj")) ?
                     this.adj : 12500;
 
                 // Dividing by 12700 turns shape units into handle units; the handle sits on the
@@ -63,17 +63,17 @@ namespace PresetShapes
                     this.t / 12700, false),
                     "Adj", 0, 50000, defAdjValue, this.m_shShape, false);
                 s.DefaultValue = 12500;
-                this.m_shShape.Path2DList.Adjustments.Add(s);
+                this.m_shShape.GetGeometry().GetAdjustHandles().Add(s);
             }
             else
             {
                 // adjust adjustments if size changed
-                this.m_shShape.Path2DList.Adjustments[0].AdjustRectangle.Anchor.SetPosition(
+                this.m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(
                     new AdjustPoint(inset / 12700,
                     this.t / 12700, false));
             }
 
-            this.m_shShape.Path2DList.SetAdjustmentList(null);
+            this.m_shShape.GetGeometry().SetAdjustValues(null);
 
             PathFigure pg;
             ShapePath g;
@@ -99,7 +99,7 @@ namespace PresetShapes
             DrawHelper.Close(pg);
 
             pgg.Figures.Add(pg);
-            g.Figures.Add(pgg);
+            g.PathManager.Add(pgg);
             collection.Add(g);
 
             // top face
@@ -119,7 +119,7 @@ namespace PresetShapes
             DrawHelper.Close(pg);
             
             pgg.Figures.Add(pg);
-            g.Figures.Add(pgg);
+            g.PathManager.Add(pgg);
             collection.Add(g);
 
             // bottom face
@@ -137,7 +137,7 @@ namespace PresetShapes
             DrawHelper.Close(pg);
             
             pgg.Figures.Add(pg);
-            g.Figures.Add(pgg);
+            g.PathManager.Add(pgg);
             collection.Add(g);
 
             // left face
@@ -155,7 +155,7 @@ namespace PresetShapes
             DrawHelper.Close(pg);
             
             pgg.Figures.Add(pg);
-            g.Figures.Add(pgg);
+            g.PathManager.Add(pgg);
             collection.Add(g);
 
             // right face
@@ -173,7 +173,7 @@ namespace PresetShapes
             DrawHelper.Close(pg);
             
             pgg.Figures.Add(pg);
-            g.Figures.Add(pgg);
+            g.PathManager.Add(pgg);
             collection.Add(g);
 
             // outline
@@ -223,13 +223,13 @@ namespace PresetShapes
             
             // add new figure
             pgg.Figures.Add(pg);
-            g.Figures.Add(pgg);
+            g.PathManager.Add(pgg);
             collection.Add(g);
 
 
             pgg = new PathGeometry();
             // Path order sets paint order: faces first, outline last so its stroke lies on top.
-            this.m_shShape.Path2DList.SetDrawingGeometry(collection.ToArray());
+            this.m_shShape.GetGeometry().SetPaths(collection.ToArray());
 
         }
     }

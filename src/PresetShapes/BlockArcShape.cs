@@ -248,7 +248,7 @@ namespace PresetShapes
         public BlockArcShape(NorvoZo.Drawing.Shape e)
         {
             this.m_shShape = e;
-            this.m_shShape.GeometryList.AdjustObjects().Clear();
+            this.m_shShape.GetGeometry().GetAdjustHandles().Clear();
 
             
             adj1 = Helper.FmlaLiteralValue(12500);
@@ -554,53 +554,53 @@ namespace PresetShapes
             // Handles are created only once. On later passes only their anchor positions move, so
             // the handle order (adj2, adj4, adj1, adj3, adj5) must match the indices in the else
             // branch.
-            if (this.m_shShape.GeometryList.AdjustObjects().Count == 0)
+            if (this.m_shShape.GetGeometry().GetAdjustHandles().Count == 0)
             {
                 NorvoZo.Drawing.AdjustObject ao;
                 
                 // A loaded value is used only when the shape's own list holds that key. Otherwise
                 // the default is used. The limit passed for adj2 is the maxAng just computed.
-                double av1 = (this.m_shShape.GeometryList.AvList() != null && this.m_shShape.GeometryList.AvList().ContainsKey("adj2")) ? adj2 : 1142319;
+                double av1 = (this.m_shShape.GetGeometry().GetAdjustValues() != null && this.m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj2")) ? adj2 : 1142319;
                 ao = new ShapeGeometry.AdjustHandle(new ShapeGeometry.AdjustPoint(xA / 12700, yA / 12700, false), "Adj2", 0, maxAng, av1, this.m_shShape, false);
                 ao.DefaultValue = 1142319;
-                this.m_shShape.GeometryList.AdjustObjects().Add(ao);
+                this.m_shShape.GetGeometry().GetAdjustHandles().Add(ao);
                 
-                double av3 = (this.m_shShape.GeometryList.AvList() != null && this.m_shShape.GeometryList.AvList().ContainsKey("adj4")) ? adj4 : 11942319;
+                double av3 = (this.m_shShape.GetGeometry().GetAdjustValues() != null && this.m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj4")) ? adj4 : 11942319;
                 ao = new ShapeGeometry.AdjustHandle(new ShapeGeometry.AdjustPoint(xE / 12700, yE / 12700, false), "Adj4", 0, 21599999, av3, this.m_shShape, false);
                 ao.DefaultValue = 11942319;
-                this.m_shShape.GeometryList.AdjustObjects().Add(ao);
+                this.m_shShape.GetGeometry().GetAdjustHandles().Add(ao);
                 
-                double av4 = (this.m_shShape.GeometryList.AvList() != null && this.m_shShape.GeometryList.AvList().ContainsKey("adj1")) ? adj1 : 12500;
+                double av4 = (this.m_shShape.GetGeometry().GetAdjustValues() != null && this.m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj1")) ? adj1 : 12500;
                 // The adj1 and adj3 handles both sit at F, so they share one anchor point.
                 ao = new ShapeGeometry.AdjustAngle(new ShapeGeometry.AdjustPoint(xF / 12700, yF / 12700, false), "Adj1", 0, maxAdj1, av4, this.m_shShape, false);
                 ao.DefaultValue = 12500;
-                this.m_shShape.GeometryList.AdjustObjects().Add(ao);
+                this.m_shShape.GetGeometry().GetAdjustHandles().Add(ao);
                 
-                double av5 = (this.m_shShape.GeometryList.AvList() != null && this.m_shShape.GeometryList.AvList().ContainsKey("adj3")) ? adj3 : 20457681;
+                double av5 = (this.m_shShape.GetGeometry().GetAdjustValues() != null && this.m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj3")) ? adj3 : 20457681;
                 ao = new ShapeGeometry.AdjustHandle(new ShapeGeometry.AdjustPoint(xF / 12700, yF / 12700, false), "Adj3", 0, 21599999, av5, this.m_shShape, false);
                 ao.DefaultValue = 20457681;
-                this.m_shShape.GeometryList.AdjustObjects().Add(ao);
+                this.m_shShape.GetGeometry().GetAdjustHandles().Add(ao);
                 
-                double av6 = (this.m_shShape.GeometryList.AvList() != null && this.m_shShape.GeometryList.AvList().ContainsKey("adj5")) ? adj5 : 12500;
+                double av6 = (this.m_shShape.GetGeometry().GetAdjustValues() != null && this.m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj5")) ? adj5 : 12500;
                 ao = new ShapeGeometry.AdjustAngle(new ShapeGeometry.AdjustPoint(xB / 12700, yB / 12700, false), "Adj5", 0, 25000, av6, this.m_shShape, true);
                 ao.DefaultValue = 12500;
-                this.m_shShape.GeometryList.AdjustObjects().Add(ao);
+                this.m_shShape.GetGeometry().GetAdjustHandles().Add(ao);
                 
             } else {
-                this.m_shShape.GeometryList.AdjustObjects().GetItem(0).AdjustRectangle.GetAnchor().SetPosition(new ShapeGeometry.AdjustPoint(xA / 12700, yA / 12700, false));
-                this.m_shShape.GeometryList.AdjustObjects().GetItem(1).AdjustRectangle.GetAnchor().SetPosition(new ShapeGeometry.AdjustPoint(xE / 12700, yE / 12700, false));
-                this.m_shShape.GeometryList.AdjustObjects().GetItem(2).AdjustRectangle.GetAnchor().SetPosition(new ShapeGeometry.AdjustPoint(xF / 12700, yF / 12700, false));
-                this.m_shShape.GeometryList.AdjustObjects().GetItem(3).AdjustRectangle.GetAnchor().SetPosition(new ShapeGeometry.AdjustPoint(xF / 12700, yF / 12700, false));
-                this.m_shShape.GeometryList.AdjustObjects().GetItem(4).AdjustRectangle.GetAnchor().SetPosition(new ShapeGeometry.AdjustPoint(xB / 12700, yB / 12700, false));
+                this.m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(xA / 12700, yA / 12700, false));
+                this.m_shShape.GetGeometry().GetAdjustHandles()[1].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(xE / 12700, yE / 12700, false));
+                this.m_shShape.GetGeometry().GetAdjustHandles()[2].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(xF / 12700, yF / 12700, false));
+                this.m_shShape.GetGeometry().GetAdjustHandles()[3].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(xF / 12700, yF / 12700, false));
+                this.m_shShape.GetGeometry().GetAdjustHandles()[4].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(xB / 12700, yB / 12700, false));
             }
             // The loaded list is cleared after its first use, so later passes take their values
             // from the handles.
-            this.m_shShape.GeometryList.SetAvList(null);
+            this.m_shShape.GetGeometry().SetAdjustValues(null);
             giG = new ShapeGeometry.ShapePath[1];
             geom = new System.Windows.Media.PathGeometry();
             ig = NorvoZo.WPF.Drawing.DrawHelper.PathBegin();
             ig = NorvoZo.WPF.Drawing.DrawHelper.PathBegin();
-            gi1 = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.NORMAL);
+            gi1 = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.Normal);
             // Path order: start tip L, base corner, then the outer arc from E to F, the end head
             // (G', A, B'), the inner arc back from C, then the closing side at J'. The ArcTo
             // sweeps continue from the point reached by the previous line, so the order of these
@@ -617,10 +617,10 @@ namespace PresetShapes
             pgInfo = NorvoZo.WPF.Drawing.DrawHelper.LnTo(ig, xJp, yJp);
             NorvoZo.WPF.Drawing.DrawHelper.Close(ig);
             geom.Figures.Add(ig);
-            gi1.Geometries().Add(geom);
+            gi1.PathManager.Add(geom);
             giG[0] = gi1;
             geom = new System.Windows.Media.PathGeometry();
-            this.m_shShape.GeometryList.SetPaths(giG);
+            this.m_shShape.GetGeometry().SetPaths(giG);
         }
 		
 	}

@@ -86,7 +86,7 @@ namespace PresetShapes
         public BlockArcShape2(Shape sh)
         {
             m_shShape = sh;
-            m_shShape.Path2DList.Adjustments.Clear();
+            m_shShape.GetGeometry().GetAdjustHandles().Clear();
 
             // Defaults: start angle 10800000 (half turn), inner-end angle 0, thickness 25000 (25%
             // of the shorter side).
@@ -192,23 +192,23 @@ namespace PresetShapes
 
             // Handle order is Adj1, Adj3, Adj2; the else branch relies on indices 0, 1 and 2
             // matching that order.
-            if (m_shShape.Path2DList.Adjustments.Count == 0)
+            if (m_shShape.GetGeometry().GetAdjustHandles().Count == 0)
             {
                 // create adjustments
                 // adj1
                 AdjustObject s;
-                double defAdjValue = (this.m_shShape.Path2DList.Adjustments != null &&
-                    this.m_shShape.Path2DList.Adjustments.ContainsKey("adj1")) ?
+                double defAdjValue = (this.m_shShape.GetGeometry().GetAdjustValues() != null &&
+                    this.m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj1")) ?
                     this.adj1 : 10800000;
 
                 s = new AdjustHandle(new AdjustPoint(this.x1 / 12700, this.y1 / 12700, false),
                     "Adj1", 0, 21599999, defAdjValue, this.m_shShape, false);
                 s.DefaultValue = 10800000;
-                this.m_shShape.Path2DList.Adjustments.Add(s);
+                this.m_shShape.GetGeometry().GetAdjustHandles().Add(s);
 
                 // adj3
-                defAdjValue = (this.m_shShape.Path2DList.Adjustments != null &&
-                    this.m_shShape.Path2DList.Adjustments.ContainsKey("adj3")) ?
+                defAdjValue = (this.m_shShape.GetGeometry().GetAdjustValues() != null &&
+                    this.m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj3")) ?
                     this.adj3 : 25000;
 
                 // The thickness handle is an angle-style handle anchored at the inner end point,
@@ -216,30 +216,30 @@ namespace PresetShapes
                 s = new AdjustAngle(new AdjustPoint(this.x2 / 12700, this.y2 / 12700, false),
                     "Adj3", 0, 50000, defAdjValue, this.m_shShape, true);
                 s.DefaultValue = 25000;
-                this.m_shShape.Path2DList.Adjustments.Add(s);
+                this.m_shShape.GetGeometry().GetAdjustHandles().Add(s);
 
                 // adj2
-                defAdjValue = (this.m_shShape.Path2DList.Adjustments != null &&
-                    this.m_shShape.Path2DList.Adjustments.ContainsKey("adj2")) ?
+                defAdjValue = (this.m_shShape.GetGeometry().GetAdjustValues() != null &&
+                    this.m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj2")) ?
                     this.adj2 : 0;
 
                 s = new AdjustHandle(new AdjustPoint(this.x2 / 12700, this.y2 / 12700, false),
                     "Adj2", 0, 21599999, defAdjValue, this.m_shShape, false);
                 s.DefaultValue = 0;
-                this.m_shShape.Path2DList.Adjustments.Add(s);
+                this.m_shShape.GetGeometry().GetAdjustHandles().Add(s);
             }
             else
             {
                 // adjust adjustments if size changed
-                this.m_shShape.Path2DList.Adjustments[0].AdjustRectangle.Anchor.SetPosition(
+                this.m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(
                     new AdjustPoint(this.x1 / 12700, this.y1 / 12700, false));
-                this.m_shShape.Path2DList.Adjustments[1].AdjustRectangle.Anchor.SetPosition(
+                this.m_shShape.GetGeometry().GetAdjustHandles()[1].AdjustRectangle.Handle.SetPosition(
                     new AdjustPoint(this.x2 / 12700, this.y2 / 12700, false));
-                this.m_shShape.Path2DList.Adjustments[2].AdjustRectangle.Anchor.SetPosition(
+                this.m_shShape.GetGeometry().GetAdjustHandles()[2].AdjustRectangle.Handle.SetPosition(
                     new AdjustPoint(this.x2 / 12700, this.y2 / 12700, false));
             }
 
-            this.m_shShape.Path2DList.SetAdjustmentList(null);
+            this.m_shShape.GetGeometry().SetAdjustValues(null);
 
             ShapePath[] collection = new ShapePath[1];
 
@@ -258,11 +258,11 @@ namespace PresetShapes
             DrawHelper.Close(pg);
 
             pgg.Figures.Add(pg);
-            g.Figures.Add(pgg);
+            g.PathManager.Add(pgg);
             collection[0] = g;
 
             pgg = new PathGeometry();
-            this.m_shShape.Path2DList.SetDrawingGeometry(collection);
+            this.m_shShape.GetGeometry().SetPaths(collection);
         }
     }
 }

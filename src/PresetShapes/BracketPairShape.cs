@@ -30,7 +30,7 @@ namespace PresetShapes
         {
             this.m_shShape = shape;
 
-            this.m_shShape.Geometry.AdjustValues.Clear();
+            this.m_shShape.GetGeometry().GetAdjustHandles().Clear();
         }
 
         internal override void CreateGraphicsPaths()
@@ -79,7 +79,7 @@ namespace PresetShapes
             PathGeometry path1 = new PathGeometry();
 
             path = DrawHelper.PathBegin();
-            adjPath = new ShapeGeometry.ShapePath(false, ShapeGeometry.PathSegmentKind.LeftTop);
+            adjPath = new ShapeGeometry.ShapePath(false, ShapeGeometry.PathSegmentKind.Normal);
             DrawHelper.MoveTo(path, l, t, path1, out path);
             DrawHelper.LnTo(path, r, t);
             DrawHelper.LnTo(path, r, b);
@@ -96,13 +96,13 @@ namespace PresetShapes
             DrawHelper.Close(path);
 
             path1.Figures.Add(path);
-            adjPath.PathSegments.Add(path1);
+            adjPath.PathManager.Add(path1);
 
             paths[0] = adjPath;
 
             path1 = new PathGeometry();
             path = DrawHelper.PathBegin();
-            adjPath = new ShapeGeometry.ShapePath(false, ShapeGeometry.PathSegmentKind.Normal);
+            adjPath = new ShapeGeometry.ShapePath(false, ShapeGeometry.PathSegmentKind.Darken);
             DrawHelper.MoveTo(path, this.iconLeft, this.y2, path1, out path);
             DrawHelper.LnTo(path, this.iconLeft, this.y3);
             DrawHelper.LnTo(path, this.x1, this.y3);
@@ -112,7 +112,7 @@ namespace PresetShapes
             DrawHelper.Close(path);
 
             path1.Figures.Add(path);
-            adjPath.PathSegments.Add(path1);
+            adjPath.PathManager.Add(path1);
 
             paths[1] = adjPath;
 
@@ -136,7 +136,7 @@ namespace PresetShapes
             DrawHelper.LnTo(path, this.iconRight, this.y4);
 
             path1.Figures.Add(path);
-            adjPath.PathSegments.Add(path1);
+            adjPath.PathManager.Add(path1);
 
             paths[2] = adjPath;
 
@@ -151,11 +151,11 @@ namespace PresetShapes
             DrawHelper.Close(path);
 
             path1.Figures.Add(path);
-            adjPath.PathSegments.Add(path1);
+            adjPath.PathManager.Add(path1);
 
             paths[3] = adjPath;
 
-            this.m_shShape.Geometry.ShapePaths = paths;
+            this.m_shShape.GetGeometry().SetPaths(paths);
 
             #endregion PATH
         }

@@ -30,7 +30,7 @@ namespace PresetShapes
         public CalloutLeaderThreeShape(Shape shape)
         {
             m_shShape = shape;
-            m_shShape.Adjustments.Clear();
+            m_shShape.GetGeometry().GetAdjustHandles().Clear();
             adj1 = Helper.FmlaLiteralValue(18750);
             adj2 = Helper.FmlaLiteralValue(-8333);
             adj3 = Helper.FmlaLiteralValue(18750);
@@ -59,93 +59,93 @@ namespace PresetShapes
             x4 = Helper.FmlaMultiplyDivide(w, adj8, 100000);
             // The x handle of each pair is added before its y handle. The else branch uses indexes
             // 0 to 7 in that same order.
-            if (m_shShape.Adjustments.Count == 0)
+            if (m_shShape.GetGeometry().GetAdjustHandles().Count == 0)
             {
                 // The CustomProperties value is used only when its key is present. Otherwise the
                 // literal default is used.
-                double defvalue = (m_shShape.CustomProperties != null && m_shShape.CustomProperties.ContainsKey("adj2")) ? adj2 : -8333;
+                double defvalue = (m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj2")) ? adj2 : -8333;
                 AdjustObject adjob1 = new ShapeGeometry.AdjustHandle2(new ShapeGeometry.AdjustPoint((x1 / 12700), (y1 / 12700), false),
                     "Adj2", -2147483647, 2147483647, defvalue, m_shShape, false);
                 adjob1.DefaultValue = -8333;
-                m_shShape.Adjustments.Add(adjob1);
-                defvalue = (m_shShape.CustomProperties != null && m_shShape.CustomProperties.ContainsKey("adj1")) ? adj1 : 18750;
+                m_shShape.GetGeometry().GetAdjustHandles().Add(adjob1);
+                defvalue = (m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj1")) ? adj1 : 18750;
                 AdjustObject adjob2 = new ShapeGeometry.AdjustHandle3(new ShapeGeometry.AdjustPoint((x1 / 12700), (y1 / 12700), false),
                     "Adj1", -2147483647, 2147483647, defvalue, m_shShape, false);
                 adjob2.DefaultValue = 18750;
-                m_shShape.Adjustments.Add(adjob2);
-                defvalue = (m_shShape.CustomProperties != null && m_shShape.CustomProperties.ContainsKey("adj4")) ? adj4 : -16667;
+                m_shShape.GetGeometry().GetAdjustHandles().Add(adjob2);
+                defvalue = (m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj4")) ? adj4 : -16667;
                 AdjustObject adjob3 = new ShapeGeometry.AdjustHandle2(new ShapeGeometry.AdjustPoint((x2 / 12700), (y2 / 12700), false),
                     "Adj4", -2147483647, 2147483647, defvalue, m_shShape, false);
                 adjob3.DefaultValue = -16667;
-                m_shShape.Adjustments.Add(adjob3);
-                defvalue = (m_shShape.CustomProperties != null && m_shShape.CustomProperties.ContainsKey("adj3")) ? adj3 : 18750;
+                m_shShape.GetGeometry().GetAdjustHandles().Add(adjob3);
+                defvalue = (m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj3")) ? adj3 : 18750;
                 AdjustObject adjob4 = new ShapeGeometry.AdjustHandle3(new ShapeGeometry.AdjustPoint((x2 / 12700), (y2 / 12700), false),
                     "Adj3", -2147483647, 2147483647, defvalue, m_shShape, false);
                 adjob4.DefaultValue = 18750;
-                m_shShape.Adjustments.Add(adjob4);
-                defvalue = (m_shShape.CustomProperties != null && m_shShape.CustomProperties.ContainsKey("adj6")) ? adj6 : -16667;
+                m_shShape.GetGeometry().GetAdjustHandles().Add(adjob4);
+                defvalue = (m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj6")) ? adj6 : -16667;
                 AdjustObject adjob5 = new ShapeGeometry.AdjustHandle2(new ShapeGeometry.AdjustPoint((x3 / 12700), (y3 / 12700), false),
                     "Adj6", -2147483647, 2147483647, defvalue, m_shShape, false);
                 adjob5.DefaultValue = -16667;
-                m_shShape.Adjustments.Add(adjob5);
-                defvalue = (m_shShape.CustomProperties != null && m_shShape.CustomProperties.ContainsKey("adj5")) ? adj5 : 100000;
+                m_shShape.GetGeometry().GetAdjustHandles().Add(adjob5);
+                defvalue = (m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj5")) ? adj5 : 100000;
                 AdjustObject adjob6 = new ShapeGeometry.AdjustHandle3(new ShapeGeometry.AdjustPoint((x3 / 12700), (y3 / 12700), false),
                     "Adj5", -2147483647, 2147483647, defvalue, m_shShape, false);
                 adjob6.DefaultValue = 100000;
-                m_shShape.Adjustments.Add(adjob6);
-                defvalue = (m_shShape.CustomProperties != null && m_shShape.CustomProperties.ContainsKey("adj8")) ? adj8 : -8333;
+                m_shShape.GetGeometry().GetAdjustHandles().Add(adjob6);
+                defvalue = (m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj8")) ? adj8 : -8333;
                 AdjustObject adjob7 = new ShapeGeometry.AdjustHandle2(new ShapeGeometry.AdjustPoint((x4 / 12700), (y4 / 12700), false),
                     "Adj8", -2147483647, 2147483647, defvalue, m_shShape, false);
                 adjob7.DefaultValue = -8333;
-                m_shShape.Adjustments.Add(adjob7);
-                defvalue = (m_shShape.CustomProperties != null && m_shShape.CustomProperties.ContainsKey("adj7")) ? adj7 : 112963;
+                m_shShape.GetGeometry().GetAdjustHandles().Add(adjob7);
+                defvalue = (m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj7")) ? adj7 : 112963;
                 AdjustObject adjob8 = new ShapeGeometry.AdjustHandle3(new ShapeGeometry.AdjustPoint((x4 / 12700), (y4 / 12700), false),
                     "Adj7", -2147483647, 2147483647, defvalue, m_shShape, false);
                 adjob8.DefaultValue = 112963;
-                m_shShape.Adjustments.Add(adjob8);
+                m_shShape.GetGeometry().GetAdjustHandles().Add(adjob8);
             }
             else
             {
                 // Each pair of indexes shares one point. Indexes 6 and 7 follow (x4, y4).
-                m_shShape.Adjustments[0].AdjustRectangle.Faces.SetLocation(new ShapeGeometry.AdjustPoint((x1 / 12700), (y1 / 12700), false));
-                m_shShape.Adjustments[1].AdjustRectangle.Faces.SetLocation(new ShapeGeometry.AdjustPoint((x1 / 12700), (y1 / 12700), false));
-                m_shShape.Adjustments[2].AdjustRectangle.Faces.SetLocation(new ShapeGeometry.AdjustPoint((x2 / 12700), (y2 / 12700), false));
-                m_shShape.Adjustments[3].AdjustRectangle.Faces.SetLocation(new ShapeGeometry.AdjustPoint((x2 / 12700), (y2 / 12700), false));
-                m_shShape.Adjustments[4].AdjustRectangle.Faces.SetLocation(new ShapeGeometry.AdjustPoint((x3 / 12700), (y3 / 12700), false));
-                m_shShape.Adjustments[5].AdjustRectangle.Faces.SetLocation(new ShapeGeometry.AdjustPoint((x3 / 12700), (y3 / 12700), false));
-                m_shShape.Adjustments[6].AdjustRectangle.Faces.SetLocation(new ShapeGeometry.AdjustPoint((x4 / 12700), (y4 / 12700), false));
-                m_shShape.Adjustments[7].AdjustRectangle.Faces.SetLocation(new ShapeGeometry.AdjustPoint((x4 / 12700), (y4 / 12700), false));
+                m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint((x1 / 12700), (y1 / 12700), false));
+                m_shShape.GetGeometry().GetAdjustHandles()[1].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint((x1 / 12700), (y1 / 12700), false));
+                m_shShape.GetGeometry().GetAdjustHandles()[2].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint((x2 / 12700), (y2 / 12700), false));
+                m_shShape.GetGeometry().GetAdjustHandles()[3].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint((x2 / 12700), (y2 / 12700), false));
+                m_shShape.GetGeometry().GetAdjustHandles()[4].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint((x3 / 12700), (y3 / 12700), false));
+                m_shShape.GetGeometry().GetAdjustHandles()[5].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint((x3 / 12700), (y3 / 12700), false));
+                m_shShape.GetGeometry().GetAdjustHandles()[6].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint((x4 / 12700), (y4 / 12700), false));
+                m_shShape.GetGeometry().GetAdjustHandles()[7].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint((x4 / 12700), (y4 / 12700), false));
             }
             // CustomProperties is cleared so that its values are read only while the handles are
             // first built.
-            m_shShape.CustomProperties = null;
+            m_shShape.GetGeometry().SetAdjustValues(null);
             // The three paths are the frame, the accent line at x1, and a leader line with three
             // segments.
             ShapeGeometry.ShapePath[] gg = new ShapeGeometry.ShapePath[3];
             System.Windows.Media.PathGeometry pg = new System.Windows.Media.PathGeometry();
             System.Windows.Media.PathFigure pf = DrawHelper.PathBegin();
             pf = DrawHelper.PathBegin();
-            ShapeGeometry.ShapePath p = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.Path);
+            ShapeGeometry.ShapePath p = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.Normal);
             DrawHelper.MoveTo(pf, l, t, pg, out pf);
             DrawHelper.LnTo(pf, r, t);
             DrawHelper.LnTo(pf, r, b);
             DrawHelper.LnTo(pf, l, b);
             DrawHelper.Close(pf);
             pg.Figures.Add(pf);
-            p.GetGeometries().Add(pg);
+            p.PathManager.Add(pg);
             gg[0] = p;
             pg = new PathGeometry();
             pf = DrawHelper.PathBegin();
-            p = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.Fill);
+            p = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.None);
             DrawHelper.MoveTo(pf, x1, t, pg, out pf);
             DrawHelper.Close(pf);
             DrawHelper.LnTo(pf, x1, b);
             pg.Figures.Add(pf);
-            p.GetGeometries().Add(pg);
+            p.PathManager.Add(pg);
             gg[1] = p;
             pg = new PathGeometry();
             pf = DrawHelper.PathBegin();
-            p = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.Fill);
+            p = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.None);
             // The polyline passes through all four handle points in order, starting on the accent
             // line.
             DrawHelper.MoveTo(pf, x1, y1, pg, out pf);
@@ -153,9 +153,9 @@ namespace PresetShapes
             DrawHelper.LnTo(pf, x3, y3);
             DrawHelper.LnTo(pf, x4, y4);
             pg.Figures.Add(pf);
-            p.GetGeometries().Add(pg);
+            p.PathManager.Add(pg);
             gg[2] = p;
-            m_shShape.DrawObject(gg);
+            m_shShape.GetGeometry().SetPaths(gg);
             #endregion
         }
     }

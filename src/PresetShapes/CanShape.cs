@@ -21,7 +21,7 @@ namespace PresetShapes
         public CanShape(Shape shShape)
         {
             this.m_shShape = shShape;
-            this.m_shShape.Adjustments.Clear();
+            this.m_shShape.GetGeometry().GetAdjustHandles().Clear();
 
             // --- init default adj value
             this.adj1 = Helper.FmlaLiteralValue(6250);
@@ -79,30 +79,30 @@ namespace PresetShapes
             double q15 = Helper.FmlaAddSubtract(b, 0, hc5);
 
             // --- calculate adjustment
-            if (this.m_shShape.Adjustments.Count == 0)
+            if (this.m_shShape.GetGeometry().GetAdjustHandles().Count == 0)
             {
-                double ad = (m_shShape.Shapetype.DefaultAdjustmentsList != null && m_shShape.Shapetype.DefaultAdjustmentsList.ContainsKey("adj1") ? this.adj1 : 6250);
+                double ad = (m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj1") ? this.adj1 : 6250);
                 AdjustObject AdjVal = new AdjustHandle3(new AdjustPoint(l / 12700, ah / 12700, false), "Adj1", 0, 12500, ad, m_shShape,false);
                 AdjVal.DefaultValue = 6250;
-                this.m_shShape.Adjustments.Add(AdjVal);
+                this.m_shShape.GetGeometry().GetAdjustHandles().Add(AdjVal);
 
                 // The second handle follows the same rule for a loaded value, checked against the
                 // key "adj2".
-                ad = (m_shShape.Shapetype.DefaultAdjustmentsList != null && m_shShape.Shapetype.DefaultAdjustmentsList.ContainsKey("adj2") ? this.adj2 : 0);
+                ad = (m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj2") ? this.adj2 : 0);
                 AdjVal = new AdjustHandle2(new AdjustPoint(xAdj / 12700, b / 12700, false), "Adj2", -10000, 10000, ad, m_shShape,false);
                 AdjVal.DefaultValue = 0;
-                this.m_shShape.Adjustments.Add(AdjVal);
+                this.m_shShape.GetGeometry().GetAdjustHandles().Add(AdjVal);
             }
             else
             {
                 // Handles are matched by index, so their order has to stay the same as the order
                 // they are added above.
-                this.m_shShape.Adjustments[0].AdjustRectangle.SetNewPosition(new AdjustPoint(l / 12700, ah / 12700, false));
-                this.m_shShape.Adjustments[1].AdjustRectangle.SetNewPosition(new AdjustPoint(xAdj / 12700, b / 12700, false));
+                this.m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(new AdjustPoint(l / 12700, ah / 12700, false));
+                this.m_shShape.GetGeometry().GetAdjustHandles()[1].AdjustRectangle.Handle.SetPosition(new AdjustPoint(xAdj / 12700, b / 12700, false));
             }
 
 
-            this.m_shShape.Shapetype.DefaultAdjustmentsList = null;
+            this.m_shShape.GetGeometry().SetAdjustValues(null);
 
             ShapePath[] gps = new ShapePath[1];
             PathGeometry graphicsPath = new PathGeometry();
@@ -110,7 +110,7 @@ namespace PresetShapes
             PathFigure gp;
            
             gp = DrawHelper.PathBegin();
-            ShapePath subPath = new ShapePath(true, PathSegmentKind.Winding);
+            ShapePath subPath = new ShapePath(true, PathSegmentKind.Normal);
             // The top edge goes from xl to x1r as two curves, the path drops to the bottom at q7,
             // and the bottom edge comes back from q7 to q6 as two more curves.
             DrawHelper.MoveTo(gp, xl, ah, graphicsPath, out gp);
@@ -135,11 +135,11 @@ namespace PresetShapes
             DrawHelper.Close(gp);
 
             graphicsPath.Figures.Add(gp);
-            subPath.Data.Add(graphicsPath);
+            subPath.PathManager.Add(graphicsPath);
 
             gps[0] = subPath;
 
-            this.m_shShape.Paths = gps;
+            this.m_shShape.GetGeometry().SetPaths(gps);
         }
     }
 }

@@ -38,7 +38,7 @@ namespace PresetShapes
 			m_shShape = shape;
 
 			// clear the adjust values
-			m_shShape.GraphicsPath.AdjustValues.Clear();
+			m_shShape.GetGeometry().GetAdjustHandles().Clear();
 		}
 
 		internal override void CreateGraphicsPaths()
@@ -88,11 +88,11 @@ namespace PresetShapes
 			DrawHelper.Close(figure);
 
 			pathGeometry.Figures.Add(figure);
-			graphicsPath.GraphicsPathList.Add(pathGeometry);
+			graphicsPath.PathManager.Add(pathGeometry);
 
 			graphicsPaths[0] = graphicsPath;
 
-			m_shShape.GraphicsPath.GraphicsPathList = graphicsPaths;
+			m_shShape.GetGeometry().SetPaths(graphicsPaths);
 		}
 	}
 }

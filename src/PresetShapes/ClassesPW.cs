@@ -60,7 +60,7 @@ namespace PresetShapes {
 
          public CurvedFrame(NorvoZo.Drawing.Shape shape) {
             m_shShape = shape;
-            m_shShape.UserDefinedPaths.Clear();
+            m_shShape.GetGeometry().GetAdjustHandles().Clear();
             adj1 = Drawing::Helper.FmlaLiteralValue(25000);
             adj2 = Drawing::Helper.FmlaLiteralValue(50000);
             adj3 = Drawing::Helper.FmlaLiteralValue(12500);
@@ -157,36 +157,36 @@ namespace PresetShapes {
             // The constructor clears UserDefinedPaths, so handles are built only on the first
             // call. Later calls only move the existing handles, and that code relies on indexes 0,
             // 1 and 2 keeping the order Adj1, Adj2, Adj3.
-            if (m_shShape.UserDefinedPaths.Count == 0) {
+            if (m_shShape.GetGeometry().GetAdjustHandles().Count == 0) {
                Drawing::AdjustObject handle;
                // A handle starts from the loaded adj value only when the shape's AvList contains
                // that key. Otherwise it starts from the same default the constructor uses.
-               double value = m_shShape.AvList != null && m_shShape.AvList.ContainsKey("adj1") ? adj1 : 25000; 
+               double value = m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj1") ? adj1 : 25000; 
                handle = new global::ShapeGeometry.AdjustHandle3(new global::ShapeGeometry.AdjustPoint(hc / 12700d, ribbonTop / 12700d, false), "Adj1", 0, 100000, value, m_shShape,
                      true);
                handle.DefaultValue = 25000;
-               m_shShape.AdjustHandles.Add(handle);
-               value =  m_shShape.AvList != null && m_shShape.AvList.ContainsKey("adj2") ? adj2 : 50000; 
+               m_shShape.GetGeometry().GetAdjustHandles().Add(handle);
+               value =  m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj2") ? adj2 : 50000; 
                handle = new global::ShapeGeometry.AdjustHandle2(new global::ShapeGeometry.AdjustPoint(bandLeft / 12700d, t / 12700d, false), "Adj2", 25000, 100000, value, m_shShape,
                      true);
                handle.DefaultValue = 50000;
-               m_shShape.AdjustHandles.Add(handle);
-               value = m_shShape.AvList != null && m_shShape.AvList.ContainsKey("adj3") ? adj3 : 12500; 
+               m_shShape.GetGeometry().GetAdjustHandles().Add(handle);
+               value = m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj3") ? adj3 : 12500; 
                // The Adj3 handle limits come from the computed minAdj3 and pinnedAdj1, so its
                // range moves with Adj1. They are read only when the handle is created.
                handle = new global::ShapeGeometry.AdjustHandle3(new global::ShapeGeometry.AdjustPoint(l / 12700d, foldHeight / 12700d, false), "Adj3", minAdj3, pinnedAdj1, value, m_shShape,
                      false);
                handle.DefaultValue = 12500;
-               m_shShape.AdjustHandles.Add(handle);
+               m_shShape.GetGeometry().GetAdjustHandles().Add(handle);
             }
             else {
-               m_shShape.AdjustHandles[0].AdjustRectangle.SetLocation(new global::ShapeGeometry.AdjustPoint(hc / 12700d, ribbonTop / 12700d, false));
-               m_shShape.AdjustHandles[1].AdjustRectangle.SetLocation(new global::ShapeGeometry.AdjustPoint(bandLeft / 12700d, t / 12700d, false));
-               m_shShape.AdjustHandles[2].AdjustRectangle.SetLocation(new global::ShapeGeometry.AdjustPoint(l / 12700d, foldHeight / 12700d, false));
+               m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(new global::ShapeGeometry.AdjustPoint(hc / 12700d, ribbonTop / 12700d, false));
+               m_shShape.GetGeometry().GetAdjustHandles()[1].AdjustRectangle.Handle.SetPosition(new global::ShapeGeometry.AdjustPoint(bandLeft / 12700d, t / 12700d, false));
+               m_shShape.GetGeometry().GetAdjustHandles()[2].AdjustRectangle.Handle.SetPosition(new global::ShapeGeometry.AdjustPoint(l / 12700d, foldHeight / 12700d, false));
             }
             // AvList is cleared once handles exist, so loaded values are not consulted again on
             // later calls.
-            m_shShape.AvList = null;
+            m_shShape.GetGeometry().SetAdjustValues(null);
             // The three paths are the filled outline, a DarkenLess fold area, and a stroke-only
             // outline. They are assigned together at the end.
             paths = new global::ShapeGeometry.ShapePath[3];
@@ -226,7 +226,7 @@ namespace PresetShapes {
             WpfDrawing::DrawHelper.LnTo(figure, wd8, tailY);
             WpfDrawing::DrawHelper.Close(figure);
             geometry.Figures.Add(figure);
-            ((List<object>)shapePath.Geometries).Add(geometry);
+            ((List<object>)shapePath.PathManager).Add(geometry);
             paths[0] = shapePath;
             geometry = new Media::PathGeometry();
             figure = WpfDrawing::DrawHelper.PathBegin();
@@ -246,14 +246,14 @@ namespace PresetShapes {
             WpfDrawing::DrawHelper.QuadBezTo(figure, ipt2, ipt3);
             WpfDrawing::DrawHelper.Close(figure);
             geometry.Figures.Add(figure);
-            ((List<object>)shapePath.Geometries).Add(geometry);
+            ((List<object>)shapePath.PathManager).Add(geometry);
             paths[1] = shapePath;
             geometry = new Media::PathGeometry();
             figure = WpfDrawing::DrawHelper.PathBegin();
             // The stroked outline retraces the full border in the opposite direction. It then adds
             // the four vertical fold lines as separate open subpaths, each started by its own
             // MoveTo.
-            shapePath = new global::ShapeGeometry.ShapePath(true, global::ShapeGeometry.PathSegmentKind.NoFill);
+            shapePath = new global::ShapeGeometry.ShapePath(true, global::ShapeGeometry.PathSegmentKind.None);
             WpfDrawing::DrawHelper.MoveTo(figure, l, b, geometry, out figure);
             WpfDrawing::DrawHelper.LnTo(figure, wd8, tailY);
             WpfDrawing::DrawHelper.LnTo(figure, l, heightTerm);
@@ -293,9 +293,9 @@ namespace PresetShapes {
             WpfDrawing::DrawHelper.MoveTo(figure, innerRight, innerBottom, geometry, out figure);
             WpfDrawing::DrawHelper.LnTo(figure, innerRight, innerTopY);
             geometry.Figures.Add(figure);
-            ((List<object>)shapePath.Geometries).Add(geometry);
+            ((List<object>)shapePath.PathManager).Add(geometry);
             paths[2] = shapePath;
-            m_shShape.UserDefinedPaths = paths;
+            m_shShape.GetGeometry().SetPaths(paths);
          }
       }
    }
@@ -314,7 +314,7 @@ namespace PresetShapes {
 
          public RoundedRectangle(NorvoZo.Drawing.Shape shape) {
             m_shShape = shape;
-            m_shShape.UserDefinedPaths.Clear();
+            m_shShape.GetGeometry().GetAdjustHandles().Clear();
          }
 
          internal override void CreateGraphicsPaths() {
@@ -351,9 +351,9 @@ namespace PresetShapes {
             point = WpfDrawing::DrawHelper.ArcTo(figure, ssd6, ssd6, cd4, cd4, point);
             WpfDrawing::DrawHelper.Close(figure);
             geometry.Figures.Add(figure);
-            ((List<object>)shapePath.Geometries).Add(geometry);
+            ((List<object>)shapePath.PathManager).Add(geometry);
             paths[0] = shapePath;
-            m_shShape.UserDefinedPaths = paths;
+            m_shShape.GetGeometry().SetPaths(paths);
          }
       }
    }
@@ -369,7 +369,7 @@ namespace PresetShapes {
 
          public Bowtie(NorvoZo.Drawing.Shape shape) {
             m_shShape = shape;
-            m_shShape.UserDefinedPaths.Clear();
+            m_shShape.GetGeometry().GetAdjustHandles().Clear();
          }
 
          internal override void CreateGraphicsPaths() {
@@ -395,9 +395,9 @@ namespace PresetShapes {
             WpfDrawing::DrawHelper.LnTo(figure, 12700, 12700);
             WpfDrawing::DrawHelper.Close(figure);
             geometry.Figures.Add(figure);
-            ((List<object>)shapePath.Geometries).Add(geometry);
+            ((List<object>)shapePath.PathManager).Add(geometry);
             paths[0] = shapePath;
-            m_shShape.UserDefinedPaths = paths;
+            m_shShape.GetGeometry().SetPaths(paths);
          }
       }
    }
@@ -417,7 +417,7 @@ namespace PresetShapes {
 
          public Ellipse(NorvoZo.Drawing.Shape shape) {
             m_shShape = shape;
-            m_shShape.UserDefinedPaths.Clear();
+            m_shShape.GetGeometry().GetAdjustHandles().Clear();
          }
 
          internal override void CreateGraphicsPaths() {
@@ -447,9 +447,9 @@ namespace PresetShapes {
             point = WpfDrawing::DrawHelper.ArcTo(figure, wd2, hd2, cd4, cd4, point);
             WpfDrawing::DrawHelper.Close(figure);
             geometry.Figures.Add(figure);
-            ((List<object>)shapePath.Geometries).Add(geometry);
+            ((List<object>)shapePath.PathManager).Add(geometry);
             paths[0] = shapePath;
-            m_shShape.UserDefinedPaths = paths;
+            m_shShape.GetGeometry().SetPaths(paths);
          }
       }
    }
@@ -465,7 +465,7 @@ namespace PresetShapes {
 
          public Diamond(NorvoZo.Drawing.Shape shape) {
             m_shShape = shape;
-            m_shShape.UserDefinedPaths.Clear();
+            m_shShape.GetGeometry().GetAdjustHandles().Clear();
          }
 
          internal override void CreateGraphicsPaths() {
@@ -489,9 +489,9 @@ namespace PresetShapes {
             WpfDrawing::DrawHelper.LnTo(figure, 12700, 25400);
             WpfDrawing::DrawHelper.Close(figure);
             geometry.Figures.Add(figure);
-            ((List<object>)shapePath.Geometries).Add(geometry);
+            ((List<object>)shapePath.PathManager).Add(geometry);
             paths[0] = shapePath;
-            m_shShape.UserDefinedPaths = paths;
+            m_shShape.GetGeometry().SetPaths(paths);
          }
       }
    }
@@ -510,7 +510,7 @@ namespace PresetShapes {
 
          public Chord(NorvoZo.Drawing.Shape shape) {
             m_shShape = shape;
-            m_shShape.UserDefinedPaths.Clear();
+            m_shShape.GetGeometry().GetAdjustHandles().Clear();
          }
 
          internal override void CreateGraphicsPaths() {
@@ -539,9 +539,9 @@ namespace PresetShapes {
             point = WpfDrawing::DrawHelper.LnTo(figure, l, b);
             WpfDrawing::DrawHelper.Close(figure);
             geometry.Figures.Add(figure);
-            ((List<object>)shapePath.Geometries).Add(geometry);
+            ((List<object>)shapePath.PathManager).Add(geometry);
             paths[0] = shapePath;
-            m_shShape.UserDefinedPaths = paths;
+            m_shShape.GetGeometry().SetPaths(paths);
          }
       }
    }

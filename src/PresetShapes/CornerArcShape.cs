@@ -61,7 +61,7 @@ namespace PresetShapes
         public CornerArcShape(Shape e)
         {
             m_shShape = e;
-            ((CollectionBase)m_shShape.ᜀ().ᜀ()).Clear();
+            m_shShape.GetGeometry().GetAdjustHandles().Clear();
             adj1 = Helper.FmlaLiteralValue(25000d);
             adj2 = Helper.FmlaLiteralValue(25000d);
             adj3 = Helper.FmlaLiteralValue(25000d);
@@ -112,43 +112,43 @@ namespace PresetShapes
             // Handles are created only once, when the list is empty. Later calls move the existing
             // handles by index, so the order in which they are added here, 0 to 3, must match the
             // else branch.
-            if (((CollectionBase)m_shShape.ᜀ().ᜀ()).Count == 0)
+            if (m_shShape.GetGeometry().GetAdjustHandles().Count == 0)
             {
                 AdjustObject e;
                 // The stored adjustment is used only when the loaded values contain the key;
                 // otherwise the handle starts at the preset default.
-                double _aj1 = m_shShape.ᜀ().ᜀ() != null && m_shShape.ᜀ().ᜀ().ContainsKey("adj1") ? adj1 : 25000;
+                double _aj1 = m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj1") ? adj1 : 25000;
                 // Coordinates are divided by 12700 to turn EMUs into points for handle positions.
                 e = new ShapeGeometry.AdjustHandle2(new ShapeGeometry.AdjustPoint(th / 12700d, b / 12700d, false), "Adj1", 0d, maxAdj1, _aj1, m_shShape, false);
                 e.DefaultValue = 25000;
-                m_shShape.ᜀ().ᜀ().ᜀ(e);
+                m_shShape.GetGeometry().GetAdjustHandles().Add(e);
 
-                double _aj2 = m_shShape.ᜀ().ᜀ() != null && m_shShape.ᜀ().ᜀ().ContainsKey("adj2") ? adj2 : 25000;
+                double _aj2 = m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj2") ? adj2 : 25000;
                 e = new ShapeGeometry.AdjustHandle3(new ShapeGeometry.AdjustPoint(r / 12700d, y4 / 12700d, false), "Adj2", 0d, 50000d, _aj2, m_shShape, false);
                 e.DefaultValue = 25000;
-                m_shShape.ᜀ().ᜀ().ᜀ(e);
+                m_shShape.GetGeometry().GetAdjustHandles().Add(e);
 
-                double _aj3 = m_shShape.ᜀ().ᜀ() != null && m_shShape.ᜀ().ᜀ().ContainsKey("adj3") ? adj3 : 25000;
+                double _aj3 = m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj3") ? adj3 : 25000;
                 e = new ShapeGeometry.AdjustHandle2(new ShapeGeometry.AdjustPoint(x4 / 12700d, t / 12700d, false), "Adj3", 0d, 50000d, _aj3, m_shShape, true);
                 e.DefaultValue = 25000;
-                m_shShape.ᜀ().ᜀ().ᜀ(e);
+                m_shShape.GetGeometry().GetAdjustHandles().Add(e);
 
-                double _aj4 = m_shShape.ᜀ().ᜀ() != null && m_shShape.ᜀ().ᜀ().ContainsKey("adj4") ? adj4 : 43750;
+                double _aj4 = m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj4") ? adj4 : 43750;
                 e = new ShapeGeometry.AdjustHandle2(new ShapeGeometry.AdjustPoint(bd / 12700d, t / 12700d, false), "Adj4", 0d, maxAdj4, _aj4, m_shShape, false);
                 e.DefaultValue = 43750;
-                m_shShape.ᜀ().ᜀ().ᜀ(e);
+                m_shShape.GetGeometry().GetAdjustHandles().Add(e);
             }
             else
             {
-                m_shShape.ᜀ().ᜀ().ᜀ(0).AdjustRectangle.ᜀ().ᜁ(new ShapeGeometry.AdjustPoint(th / 12700d, b / 12700d, false));
-                m_shShape.ᜀ().ᜀ().ᜀ(1).AdjustRectangle.ᜀ().ᜁ(new ShapeGeometry.AdjustPoint(r / 12700d, y4 / 12700d, false));
-                m_shShape.ᜀ().ᜀ().ᜀ(2).AdjustRectangle.ᜀ().ᜁ(new ShapeGeometry.AdjustPoint(x4 / 12700d, t / 12700d, false));
-                m_shShape.ᜀ().ᜀ().ᜀ(3).AdjustRectangle.ᜀ().ᜁ(new ShapeGeometry.AdjustPoint(bd / 12700d, t / 12700d, false));
+                m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(th / 12700d, b / 12700d, false));
+                m_shShape.GetGeometry().GetAdjustHandles()[1].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(r / 12700d, y4 / 12700d, false));
+                m_shShape.GetGeometry().GetAdjustHandles()[2].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(x4 / 12700d, t / 12700d, false));
+                m_shShape.GetGeometry().GetAdjustHandles()[3].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(bd / 12700d, t / 12700d, false));
             }
 
             // Clears the loaded values once the handles exist, so the next call takes the update
             // branch and does not re-read them.
-            m_shShape.ᜀ().ᜀ((Dictionary<string, string>)null);
+            m_shShape.GetGeometry().SetAdjustValues(null);
 
             ShapeGeometry.ShapePath[] cpPoints = new ShapeGeometry.ShapePath[1];
             PathGeometry shapeGeometry2 = new PathGeometry();
@@ -156,7 +156,7 @@ namespace PresetShapes
             var f0 = DrawHelper.PathBegin();
             var f1 = DrawHelper.PathBegin();
 
-            cpPoints[0] = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.FillAndStroke);
+            cpPoints[0] = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.Normal);
             pThreePartPath = DrawHelper.MoveTo(f0, l, b, shapeGeometry2, out f0);
             pThreePartPath = DrawHelper.LnTo(f0, l, y5);
             // The outer arc sweeps a quarter turn from the left side to the top, with radius bd.
@@ -174,9 +174,9 @@ namespace PresetShapes
             DrawHelper.Close(f0);
 
             shapeGeometry2.Figures.Add(f0);
-            ((List<object>)cpPoints[0].ᜀ()).Add(shapeGeometry2);
+            ((List<object>)cpPoints[0].PathManager).Add(shapeGeometry2);
 
-            m_shShape.ᜀ().ᜀ(cpPoints);
+            m_shShape.GetGeometry().SetPaths(cpPoints);
 
         }
 

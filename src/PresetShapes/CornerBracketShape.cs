@@ -16,7 +16,7 @@ namespace PresetShapes
         public CornerBracketShape(Shape e)
         {
             m_shShape = e;
-            ((CollectionBase)m_shShape.ᜀ().ᜀ()).Clear();
+            m_shShape.GetGeometry().GetAdjustHandles().Clear();
         }
 
         internal override void CreateGraphicsPaths()
@@ -30,14 +30,14 @@ namespace PresetShapes
             var f1 = DrawHelper.PathBegin();
 
             // Stroke only, because the figure is never closed and has no interior to fill.
-            cpPoints[0] = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.Stroke);
+            cpPoints[0] = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.None);
             DrawHelper.MoveTo(f0, l, t, shapeGeometry2, out f0);
             DrawHelper.LnTo(f0, r, t);
             DrawHelper.LnTo(f0, r, b);
             shapeGeometry2.Figures.Add(f0);
-            ((List<object>)cpPoints[0].ᜀ()).Add(shapeGeometry2);
+            ((List<object>)cpPoints[0].PathManager).Add(shapeGeometry2);
 
-            m_shShape.ᜀ().ᜀ(cpPoints);
+            m_shShape.GetGeometry().SetPaths(cpPoints);
 
         }
 

@@ -31,7 +31,7 @@ namespace PresetShapes
         {
             this.m_shShape = shape;
 
-            this.m_shShape.Geometry.AdjustValues.Clear();
+            this.m_shShape.GetGeometry().GetAdjustHandles().Clear();
         }
 
         internal override void CreateGraphicsPaths()
@@ -88,7 +88,7 @@ namespace PresetShapes
             // The rectangle and the outline share one PathGeometry, so the outline is drawn as a
             // second figure over the frame fill.
             path = DrawHelper.PathBegin();
-            adjPath = new ShapeGeometry.ShapePath(false, ShapeGeometry.PathSegmentKind.LeftTop);
+            adjPath = new ShapeGeometry.ShapePath(false, ShapeGeometry.PathSegmentKind.Normal);
             point = DrawHelper.MoveTo(path, l, t, path1, out path);
             point = DrawHelper.LnTo(path, r, t);
             point = DrawHelper.LnTo(path, r, b);
@@ -115,14 +115,14 @@ namespace PresetShapes
             DrawHelper.Close(path);
 
             path1.Figures.Add(path);
-            adjPath.PathSegments.Add(path1);
+            adjPath.PathManager.Add(path1);
 
             paths[0] = adjPath;
 
             // Same outline as the second figure of slot 0, filled on its own without the frame.
             path1 = new PathGeometry();
             path = DrawHelper.PathBegin();
-            adjPath = new ShapeGeometry.ShapePath(false, ShapeGeometry.PathSegmentKind.Normal);
+            adjPath = new ShapeGeometry.ShapePath(false, ShapeGeometry.PathSegmentKind.Darken);
             point = DrawHelper.MoveTo(path, this.iconRight, this.y3, path1, out path);
             point = DrawHelper.LnTo(path, this.x2, this.iconTop);
             point = DrawHelper.LnTo(path, hc, this.y3);
@@ -141,7 +141,7 @@ namespace PresetShapes
             DrawHelper.Close(path);
 
             path1.Figures.Add(path);
-            adjPath.PathSegments.Add(path1);
+            adjPath.PathManager.Add(path1);
 
             paths[1] = adjPath;
 
@@ -168,7 +168,7 @@ namespace PresetShapes
             DrawHelper.Close(path);
 
             path1.Figures.Add(path);
-            adjPath.PathSegments.Add(path1);
+            adjPath.PathManager.Add(path1);
 
             paths[2] = adjPath;
 
@@ -183,11 +183,11 @@ namespace PresetShapes
             DrawHelper.Close(path);
 
             path1.Figures.Add(path);
-            adjPath.PathSegments.Add(path1);
+            adjPath.PathManager.Add(path1);
 
             paths[3] = adjPath;
 
-            this.m_shShape.Geometry.ShapePaths = paths;
+            this.m_shShape.GetGeometry().SetPaths(paths);
 
             #endregion PATH
         }

@@ -54,7 +54,7 @@ namespace PresetShapes
 			m_shShape = shape;
 
 			// clear the adjust values
-			m_shShape.GraphicsPath.AdjustValues.Clear();
+			m_shShape.GetGeometry().GetAdjustHandles().Clear();
 
 			// load adjust values
 			adj1 = Helper.FmlaLiteralValue(25000.0);
@@ -123,55 +123,55 @@ namespace PresetShapes
 
 			// Handles are created only on the first build; later builds just move the existing
 			// four, so the order Adj1 to Adj4 must match the indexes used in the else branch.
-			if (m_shShape.GraphicsPath.AdjustValues.Count == 0)
+			if (m_shShape.GetGeometry().GetAdjustHandles().Count == 0)
 			{
 				AdjustObject o = null;
 
 				// A reset restores the value held in adj1, which may come from the loaded list;
 				// otherwise the handle starts at the preset default.
-				double adjDefaultValue = (m_shShape.GraphicsPath.ResetParameters != null && m_shShape.GraphicsPath.ResetParameters.ContainsKey("adj1") ? adj1 : 25000.0);
+				double adjDefaultValue = (m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj1") ? adj1 : 25000.0);
 
 				// Handle positions are divided by 12700, which turns the path units into points.
 				o = new AdjustHandle2(new AdjustPoint(xBodyLeft / 12700.0, yArrow / 12700.0, false),
 					"Adj1", 0.0, xClockValue, adjDefaultValue, m_shShape, true);
 
 				o.DefaultValue = 25000.0;
-				m_shShape.GraphicsPath.AdjustValues.Add(o);
+				m_shShape.GetGeometry().GetAdjustHandles().Add(o);
 
-				adjDefaultValue = (m_shShape.GraphicsPath.ResetParameters != null && m_shShape.GraphicsPath.ResetParameters.ContainsKey("adj2") ? adj2 : 25000.0);
+				adjDefaultValue = (m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj2") ? adj2 : 25000.0);
 
 				o = new AdjustHandle2(new AdjustPoint(xArrowLeft / 12700.0, b / 12700.0, false),
 					"Adj2", 0.0, wd6x, adjDefaultValue, m_shShape, true);
 
 				o.DefaultValue = 25000.0;
-				m_shShape.GraphicsPath.AdjustValues.Add(o);
+				m_shShape.GetGeometry().GetAdjustHandles().Add(o);
 
-				adjDefaultValue = (m_shShape.GraphicsPath.ResetParameters != null && m_shShape.GraphicsPath.ResetParameters.ContainsKey("adj3") ? adj3 : 25000.0);
+				adjDefaultValue = (m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj3") ? adj3 : 25000.0);
 
 				o = new AdjustHandle3(new AdjustPoint(r / 12700.0, yArrow / 12700.0, false),
 					"Adj3", 0.0, vert, adjDefaultValue, m_shShape, true);
 
 				o.DefaultValue = 25000.0;
-				m_shShape.GraphicsPath.AdjustValues.Add(o);
+				m_shShape.GetGeometry().GetAdjustHandles().Add(o);
 
-				adjDefaultValue = (m_shShape.GraphicsPath.ResetParameters != null && m_shShape.GraphicsPath.ResetParameters.ContainsKey("adj4") ? adj4 : 64977.0);
+				adjDefaultValue = (m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj4") ? adj4 : 64977.0);
 
 				o = new AdjustHandle3(new AdjustPoint(l / 12700.0, yBody / 12700.0, false),
 					"Adj4", 0.0, maxAdj4, adjDefaultValue, m_shShape, false);
 
 				o.DefaultValue = 64977.0;
-				m_shShape.GraphicsPath.AdjustValues.Add(o);
+				m_shShape.GetGeometry().GetAdjustHandles().Add(o);
 			}
 			else
 			{
-				m_shShape.GraphicsPath.AdjustValues[0].AdjustRectangle.Location = new AdjustPoint(xBodyLeft / 12700.0, yArrow / 12700.0, false);
-				m_shShape.GraphicsPath.AdjustValues[1].AdjustRectangle.Location = new AdjustPoint(xArrowLeft / 12700.0, b / 12700.0, false);
-				m_shShape.GraphicsPath.AdjustValues[2].AdjustRectangle.Location = new AdjustPoint(r / 12700.0, yArrow / 12700.0, false);
-				m_shShape.GraphicsPath.AdjustValues[3].AdjustRectangle.Location = new AdjustPoint(l / 12700.0, yBody / 12700.0, false);
+				m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(new AdjustPoint(xBodyLeft / 12700.0, yArrow / 12700.0, false));
+				m_shShape.GetGeometry().GetAdjustHandles()[1].AdjustRectangle.Handle.SetPosition(new AdjustPoint(xArrowLeft / 12700.0, b / 12700.0, false));
+				m_shShape.GetGeometry().GetAdjustHandles()[2].AdjustRectangle.Handle.SetPosition(new AdjustPoint(r / 12700.0, yArrow / 12700.0, false));
+				m_shShape.GetGeometry().GetAdjustHandles()[3].AdjustRectangle.Handle.SetPosition(new AdjustPoint(l / 12700.0, yBody / 12700.0, false));
 			}
 
 			// clear the reset parameter property
-			m_shShape.GraphicsPath.ResetParameters = null;
+			m_shShape.GetGeometry().SetAdjustValues(null);
 
 			graphicsPaths = new ShapePath[1];
 
@@ -203,11 +203,11 @@ namespace PresetShapes
 			DrawHelper.Close(figure);
 
 			pathGeometry.Figures.Add(figure);
-			graphicsPath.GraphicsPathList.Add(pathGeometry);
+			graphicsPath.PathManager.Add(pathGeometry);
 
 			graphicsPaths[0] = graphicsPath;
 
-			m_shShape.GraphicsPath.GraphicsPathList = graphicsPaths;
+			m_shShape.GetGeometry().SetPaths(graphicsPaths);
 		}
 	}
 }

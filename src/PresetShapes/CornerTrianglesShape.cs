@@ -19,7 +19,7 @@ namespace PresetShapes
 		public CornerTrianglesShape(Shape shape)
 		{
 			this.m_shShape = shape;
-			this.m_shShape.GetShapeGeometry().GetGraphicsPaths().Clear();
+			this.m_shShape.GetGeometry().GetAdjustHandles().Clear();
 		}
 
 		internal override void CreateGraphicsPaths()
@@ -43,7 +43,7 @@ namespace PresetShapes
 			ShapeGeometry.ShapePath[] pfea = new ShapeGeometry.ShapePath[4];
 
 			pf = DrawHelper.PathBegin();			
-			pfe = new ShapeGeometry.ShapePath(false, ShapeGeometry.PathSegmentKind.OutlineTypeDefined);
+			pfe = new ShapeGeometry.ShapePath(false, ShapeGeometry.PathSegmentKind.Normal);
 			// This MoveTo starts a new figure in pg and hands it back through pf, so this closed
 			// frame stays its own figure.
 			DrawHelper.MoveTo(pf, l, t, pg, out pf);			
@@ -60,21 +60,21 @@ namespace PresetShapes
 			DrawHelper.Close(pf);
 			pg.Figures.Add(pf);
 
-			pfe.GetGraphicsPaths().Add(pg);
+			pfe.PathManager.Add(pg);
 
 			pfea[0] = pfe;
 
 			
 			pg = new System.Windows.Media.PathGeometry();		
 			pf = DrawHelper.PathBegin();
-			pfe = new ShapeGeometry.ShapePath(false, ShapeGeometry.PathSegmentKind.OutlineTypeGeometric);			
+			pfe = new ShapeGeometry.ShapePath(false, ShapeGeometry.PathSegmentKind.Darken);			
 			DrawHelper.MoveTo(pf, this.cx1, vc, pg, out pf);
 			DrawHelper.LnTo(pf, this.cx2, this.cy1);
 			DrawHelper.LnTo(pf, this.cx2, this.cy2);
 			DrawHelper.Close(pf);
 			pg.Figures.Add(pf);
 
-			pfe.GetGraphicsPaths().Add(pg);
+			pfe.PathManager.Add(pg);
 
 			pfea[1] = pfe;
 
@@ -83,21 +83,21 @@ namespace PresetShapes
 			pf = DrawHelper.PathBegin();
 			// The true first argument, shared only by the fill and frame paths, marks these two;
 			// the outline paths pass false.
-			pfe = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.OutlineTypeNone);	
+			pfe = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.None);	
 			DrawHelper.MoveTo(pf, this.cx1, vc, pg, out pf);
 			DrawHelper.LnTo(pf, this.cx2, this.cy1);
 			DrawHelper.LnTo(pf, this.cx2, this.cy2);
 			DrawHelper.Close(pf);
 			pg.Figures.Add(pf);
 
-			pfe.GetGraphicsPaths().Add(pg);
+			pfe.PathManager.Add(pg);
 
 			pfea[2] = pfe;
 
 
 			pg = new System.Windows.Media.PathGeometry();			
 			pf = DrawHelper.PathBegin();
-			pfe = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.OutlineTypeNone);			
+			pfe = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.None);			
 			DrawHelper.MoveTo(pf, l, t, pg, out pf);			
 			DrawHelper.LnTo(pf, r, t);
 			DrawHelper.LnTo(pf, r, b);
@@ -105,7 +105,7 @@ namespace PresetShapes
 			DrawHelper.Close(pf);
 			pg.Figures.Add(pf);
 
-			pfe.GetGraphicsPaths().Add(pg);
+			pfe.PathManager.Add(pg);
 
 			pfea[3] = pfe;
 
@@ -114,7 +114,7 @@ namespace PresetShapes
 
 			// Array order sets outline, geometric, fill, frame; the editor receives all four in
 			// one call.
-			this.m_shShape.GetShapeGeometry().SetExtendedPaths(pfea);
+			this.m_shShape.GetGeometry().SetPaths(pfea);
 		}
 	}
 }

@@ -46,7 +46,7 @@ namespace PresetShapes
         public CrossShape(Shape e)
         {
             m_shShape = e;
-            ((CollectionBase)m_shShape.ᜀ().ᜀ()).Clear();
+            m_shShape.GetGeometry().GetAdjustHandles().Clear();
             adj1 = Helper.FmlaLiteralValue(25000d);
             adj2 = Helper.FmlaLiteralValue(25000d);
             adj3 = Helper.FmlaLiteralValue(25000d);
@@ -82,38 +82,38 @@ namespace PresetShapes
             y3 = Helper.FmlaAddDivide(y2, b, 2d);
             y15 = Helper.FmlaAddDivide(y1, b, 2d);
 
-            if (((CollectionBase)m_shShape.ᜀ().ᜀ()).Count == 0)
+            if (m_shShape.GetGeometry().GetAdjustHandles().Count == 0)
             {
                 AdjustObject e;
-                double _aj1 = m_shShape.ᜀ().ᜀ() != null && m_shShape.ᜀ().ᜀ().ContainsKey("adj1") ? adj1 : 25000;
+                double _aj1 = m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj1") ? adj1 : 25000;
                 // The adj1 handle moves vertically on the left edge at the top of the band.
                 e = new ShapeGeometry.AdjustHandle3(new ShapeGeometry.AdjustPoint(l / 12700d, y2 / 12700d, false), "Adj1", 0d, 50000d, _aj1, m_shShape, true);
                 e.DefaultValue = 25000;
-                m_shShape.ᜀ().ᜀ().ᜀ(e);
+                m_shShape.GetGeometry().GetAdjustHandles().Add(e);
 
-                double _aj2 = m_shShape.ᜀ().ᜀ() != null && m_shShape.ᜀ().ᜀ().ContainsKey("adj2") ? adj2 : 25000;
+                double _aj2 = m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj2") ? adj2 : 25000;
                 e = new ShapeGeometry.AdjustHandle2(new ShapeGeometry.AdjustPoint(x1 / 12700d, t / 12700d, false), "Adj2", 0d, 50000d, _aj2, m_shShape, true);
                 e.DefaultValue = 25000;
-                m_shShape.ᜀ().ᜀ().ᜀ(e);
+                m_shShape.GetGeometry().GetAdjustHandles().Add(e);
 
-                double _aj3 = m_shShape.ᜀ().ᜀ() != null && m_shShape.ᜀ().ᜀ().ContainsKey("adj3") ? adj3 : 25000;
+                double _aj3 = m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj3") ? adj3 : 25000;
                 // The adj3 handle sits at the shaft's left edge, at the height of the arrowhead's
                 // base.
                 e = new ShapeGeometry.AdjustHandle3(new ShapeGeometry.AdjustPoint(x2 / 12700d, y1 / 12700d, false), "Adj3", 0d, 50000d, _aj3, m_shShape, false);
                 e.DefaultValue = 25000;
-                m_shShape.ᜀ().ᜀ().ᜀ(e);
+                m_shShape.GetGeometry().GetAdjustHandles().Add(e);
 
             }
             else
             {
-                m_shShape.ᜀ().ᜀ().ᜀ(0).AdjustRectangle.ᜀ().ᜁ(new ShapeGeometry.AdjustPoint(l / 12700d, y2 / 12700d, false));
-                m_shShape.ᜀ().ᜀ().ᜀ(1).AdjustRectangle.ᜀ().ᜁ(new ShapeGeometry.AdjustPoint(x1 / 12700d, t / 12700d, false));
-                m_shShape.ᜀ().ᜀ().ᜀ(2).AdjustRectangle.ᜀ().ᜁ(new ShapeGeometry.AdjustPoint(x2 / 12700d, y1 / 12700d, false));
+                m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(l / 12700d, y2 / 12700d, false));
+                m_shShape.GetGeometry().GetAdjustHandles()[1].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(x1 / 12700d, t / 12700d, false));
+                m_shShape.GetGeometry().GetAdjustHandles()[2].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(x2 / 12700d, y1 / 12700d, false));
 
             }
             // Clearing the loaded values after the first build stops them from resetting the
             // handles on later redraws.
-            m_shShape.ᜀ().ᜀ((Dictionary<string, string>)null);
+            m_shShape.GetGeometry().SetAdjustValues(null);
 
             ShapeGeometry.ShapePath[] cpPoints = new ShapeGeometry.ShapePath[1];
             PathGeometry shapeGeometry2 = new PathGeometry();
@@ -121,7 +121,7 @@ namespace PresetShapes
             var f0 = DrawHelper.PathBegin();
             var f1 = DrawHelper.PathBegin();
 
-            cpPoints[0] = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.FillAndStroke);
+            cpPoints[0] = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.Normal);
             DrawHelper.MoveTo(f0, l, y2, shapeGeometry2, out f0);
             DrawHelper.LnTo(f0, x2, y2);
             DrawHelper.LnTo(f0, x2, y1);
@@ -135,10 +135,10 @@ namespace PresetShapes
             DrawHelper.Close(f0);
             shapeGeometry2.Figures.Add(f0);
 
-            ((List<object>)cpPoints[0].ᜀ()).Add(shapeGeometry2);
+            ((List<object>)cpPoints[0].PathManager).Add(shapeGeometry2);
 
 
-            m_shShape.ᜀ().ᜀ(cpPoints);
+            m_shShape.GetGeometry().SetPaths(cpPoints);
 
         }
 

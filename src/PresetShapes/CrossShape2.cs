@@ -16,7 +16,7 @@ namespace PresetShapes
         public CrossShape2(Shape shape)
         {
             m_shShape = shape;
-            m_shShape.GetAdjustHandles().GetAdjusts().Clear();
+            m_shShape.GetGeometry().GetAdjustHandles().Clear();
 
             // Default value for Adj1 is 50000
             this.adj1 = Helper.FmlaLiteralValue(50000);
@@ -72,35 +72,35 @@ namespace PresetShapes
             this.x1 = Helper.FmlaAddSubtract(this.x2, 0, this.dx1);
 
             // ========== adjustment handles ==========
-            if (m_shShape.GetAdjustHandles().GetAdjusts().Count == 0)
+            if (m_shShape.GetGeometry().GetAdjustHandles().Count == 0)
             {
                 double tempAdjV;
                 // new adjustment handle
-                tempAdjV = (m_shShape.GetAdjustHandles().GetAdjusts() != null && m_shShape.GetAdjustHandles().GetAdjusts().ContainsKey("adj1")) ? this.adj1 : 50000;
+                tempAdjV = (m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj1")) ? this.adj1 : 50000;
                 // Adj1 handle sits at the right edge on the shaft top and moves vertically within
                 // 0 to 100000.
                 AdjustObject adjustObj = new ShapeGeometry.AdjustHandle3(new ShapeGeometry.AdjustPoint(r / 12700d, this.y1 / 12700d, false), "Adj1", 0, 100000, tempAdjV, this.m_shShape, true);
                 adjustObj.DefaultValue = 50000;
-                m_shShape.GetAdjustHandles().GetAdjusts().Add(adjustObj);
+                m_shShape.GetGeometry().GetAdjustHandles().Add(adjustObj);
                 
                 // new adjustment handle
-                tempAdjV = (m_shShape.GetAdjustHandles().GetAdjusts() != null && m_shShape.GetAdjustHandles().GetAdjusts().ContainsKey("adj2")) ? this.adj2 : 50000;
+                tempAdjV = (m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj2")) ? this.adj2 : 50000;
                 // Adj2 handle sits on the top edge at the head base, limited by the current
                 // maxAdj2.
                 adjustObj = new ShapeGeometry.AdjustHandle2(new ShapeGeometry.AdjustPoint(this.x2 / 12700d, t / 12700d, false), "Adj2", 0, this.maxAdj2, tempAdjV, this.m_shShape, false);
                 adjustObj.DefaultValue = 50000;
-                m_shShape.GetAdjustHandles().GetAdjusts().Add(adjustObj);
+                m_shShape.GetGeometry().GetAdjustHandles().Add(adjustObj);
             }
             // handles exist: refresh their points
             else
             {
-                m_shShape.GetAdjustHandles().GetAdjusts().GetAdjust(0).AdjustRectangle.GetMiddlePointAbsolute().SetPoint(new ShapeGeometry.AdjustPoint(r / 12700d, this.y1 / 12700d, false));
+                m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(r / 12700d, this.y1 / 12700d, false));
                 // Refresh relies on handle order: index 0 is Adj1 and index 1 is Adj2.
-                m_shShape.GetAdjustHandles().GetAdjusts().GetAdjust(1).AdjustRectangle.GetMiddlePointAbsolute().SetPoint(new ShapeGeometry.AdjustPoint(this.x2 / 12700d, t / 12700d, false));
+                m_shShape.GetGeometry().GetAdjustHandles()[1].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(this.x2 / 12700d, t / 12700d, false));
             }
             
             // Cleared so loaded values are applied only once.
-            m_shShape.GetAdjustHandles().SetLoadedAvLstValues(null);
+            m_shShape.GetGeometry().SetAdjustValues(null);
 
             // ========== path ==========
             ShapeGeometry.ShapePath[] paths = new ShapeGeometry.ShapePath[1];
@@ -108,7 +108,7 @@ namespace PresetShapes
 
             // <path>
             PathFigure pfg = DrawHelper.PathBegin();
-            ShapeGeometry.ShapePath shapePath = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.Norm);
+            ShapeGeometry.ShapePath shapePath = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.Normal);
             
             // Starts at the tip on the left middle; the seven points outline head and shaft going
             // clockwise.
@@ -123,11 +123,11 @@ namespace PresetShapes
             // <close />
             DrawHelper.Close(pfg);
             path.Figures.Add(pfg);
-            shapePath.GetGeometries().Add(path);
+            shapePath.PathManager.Add(path);
             paths[0] = shapePath;
 
             // </path>
-            m_shShape.GetGraphicsPaths().SetGraphicsPaths(paths);
+            m_shShape.GetGeometry().SetPaths(paths);
         }
         #endregion
     }

@@ -47,7 +47,7 @@ namespace PresetShapes
         public TenPointShape(Shape o)
         {
             m_shShape = o;
-            m_shShape.ShapeObject_.ShapeObjectProperties_.Clear();
+            m_shShape.GetGeometry().GetAdjustHandles().Clear();
 
             // adjusting values
             adj = Helper.FmlaLiteralValue(19098.0);
@@ -115,7 +115,7 @@ namespace PresetShapes
             this.f28 = Helper.FmlaAddSubtract(this.f4, 0.0, this.f16);
 
             // set adjust values
-            if (this.m_shShape.ShapeObject_.ShapeObjectProperties_.Count == 0)
+            if (this.m_shShape.GetGeometry().GetAdjustHandles().Count == 0)
             {
                 // This branch runs only while no handle is registered, which the constructor
                 // guarantees by clearing the properties.
@@ -123,8 +123,8 @@ namespace PresetShapes
                 // A stored "adj" entry wins, so a loaded document keeps its shape. Otherwise the
                 // preset default is used. This default must match the literal set in the
                 // constructor.
-                double savedVal = (m_shShape.ShapeObject_.ShapeObjectProperties_ != null &&
-                                    m_shShape.ShapeObject_.ShapeObjectProperties_.ContainsKey("adj")) ?
+                double savedVal = (m_shShape.GetGeometry().GetAdjustValues() != null &&
+                                    m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj")) ?
                                     this.adj : 19098;
 
                 // Handle coordinates are divided by 12700 to turn EMU into points. The range
@@ -135,14 +135,14 @@ namespace PresetShapes
                 // DefaultValue must stay equal to the constructor literal. Otherwise a reset would
                 // produce a different star than a new one.
                 myAdjustValue.DefaultValue = 19098;
-                m_shShape.ShapeObject_.ShapeObjectProperties_.Add(myAdjustValue);
+                m_shShape.GetGeometry().GetAdjustHandles().Add(myAdjustValue);
             }
             else
-                m_shShape.ShapeObject_.ShapeObjectProperties_[0].AdjustRectangle.AdjustPoints_.Add(
+                m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(
                                                 new AdjustPoint(hc / 12700.0, this.f28 / 12700.0, false));
 
             // clear string for new properties
-            m_shShape.ShapeObject_.ShapeObjectPropertyString_ = null;
+            m_shShape.GetGeometry().SetAdjustValues(null);
 
             ShapePath[] shapeDrawProperties = new ShapePath[1];
             PathGeometry myPathGeometry = new PathGeometry();
@@ -152,7 +152,7 @@ namespace PresetShapes
             myPathFigure = DrawHelper.PathBegin();
 
             // define new shape draw properties
-            ShapePath ert = new ShapePath(true, PathSegmentKind.BorderedAndFilled);
+            ShapePath ert = new ShapePath(true, PathSegmentKind.Normal);
 
             // draw path
             DrawHelper.MoveTo(myPathFigure, this.f9, this.f13, myPathGeometry, out myPathFigure);
@@ -173,14 +173,14 @@ namespace PresetShapes
             myPathGeometry.Figures.Add(myPathFigure);
 
             // add path object to shape
-            ert.ShapesObjectPath_().Add(myPathGeometry);
+            ert.PathManager.Add(myPathGeometry);
 
             // add entire shape object to shapeDrawProperties array and reset myPathGeometry
             shapeDrawProperties[0] = ert;
             myPathGeometry = new PathGeometry();
 
             // draw all shapes from the array to the shape
-            m_shShape.ShapeObject_.ShapeObjectPath_ = shapeDrawProperties;
+            m_shShape.GetGeometry().SetPaths(shapeDrawProperties);
         }
 
         #endregion
@@ -217,7 +217,7 @@ namespace PresetShapes
         public TwelvePointShape(Shape o)
         {
             m_shShape = o;
-            m_shShape.ShapeObject_.ShapeObjectProperties_.Clear();
+            m_shShape.GetGeometry().GetAdjustHandles().Clear();
 
             this.adj = NorvoZo.Drawing.Helper.FmlaLiteralValue(28868);
             // Only hf is set here. The vertical extent uses hd2 directly, so the star fills the
@@ -267,26 +267,26 @@ namespace PresetShapes
             this.f17 = NorvoZo.Drawing.Helper.FmlaAddSubtract(this.vc, 0.0, this.f8);
 
             // set adjust values
-            if (this.m_shShape.ShapeObject_.ShapeObjectProperties_.Count == 0)
+            if (this.m_shShape.GetGeometry().GetAdjustHandles().Count == 0)
             {
                 AdjustObject myAdjustValue;
                 // A stored "adj" value is preferred, falling back to the constructor default
                 // 28868.
-                double savedVal = (m_shShape.ShapeObject_.ShapeObjectProperties_ != null &&
-                                    m_shShape.ShapeObject_.ShapeObjectProperties_.ContainsKey("adj")) ?
+                double savedVal = (m_shShape.GetGeometry().GetAdjustValues() != null &&
+                                    m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj")) ?
                                     this.adj : 28868;
                 myAdjustValue = new AdjustHandle3
                             (new AdjustPoint(hc / 12700.0, this.f17 / 12700.0, false), "Adj",
                                             0.0, 50000.0, savedVal, this.m_shShape, true);
                 myAdjustValue.DefaultValue = 28868;
-                m_shShape.ShapeObject_.ShapeObjectProperties_.Add(myAdjustValue);
+                m_shShape.GetGeometry().GetAdjustHandles().Add(myAdjustValue);
             }
             else
-                m_shShape.ShapeObject_.ShapeObjectProperties_[0].AdjustRectangle.AdjustPoints_.Add(
+                m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(
                                                 new AdjustPoint(hc / 12700.0, this.f17 / 12700.0, false));
 
             // clear string for new properties
-            m_shShape.ShapeObject_.ShapeObjectPropertyString_ = null;
+            m_shShape.GetGeometry().SetAdjustValues(null);
 
             ShapePath[] shapeDrawProperties = new ShapePath[1];
             PathGeometry myPathGeometry = new PathGeometry();
@@ -296,7 +296,7 @@ namespace PresetShapes
             myPathFigure = DrawHelper.PathBegin();
 
             // define new shape draw properties
-            ShapePath ert = new ShapePath(true, PathSegmentKind.BorderedAndFilled);
+            ShapePath ert = new ShapePath(true, PathSegmentKind.Normal);
 
             // draw path
             DrawHelper.MoveTo(myPathFigure, this.f4, this.hd4, myPathGeometry, out myPathFigure);
@@ -317,14 +317,14 @@ namespace PresetShapes
             myPathGeometry.Figures.Add(myPathFigure);
 
             // add path object to shape
-            ert.ShapesObjectPath_().Add(myPathGeometry);
+            ert.PathManager.Add(myPathGeometry);
 
             // add entire shape object to shapeDrawProperties array and reset myPathGeometry
             shapeDrawProperties[0] = ert;
             myPathGeometry = new PathGeometry();
 
             // draw all shapes from the array to the shape
-            m_shShape.ShapeObject_.ShapeObjectPath_ = shapeDrawProperties;
+            m_shShape.GetGeometry().SetPaths(shapeDrawProperties);
         }
 
         #endregion
@@ -378,7 +378,7 @@ namespace PresetShapes
         public FourteenPointShape(Shape o)
         {
             m_shShape = o;
-            m_shShape.ShapeObject_.ShapeObjectProperties_.Clear();
+            m_shShape.GetGeometry().GetAdjustHandles().Clear();
 
             // adjusting values
             this.adj = NorvoZo.Drawing.Helper.FmlaLiteralValue(34601);
@@ -447,26 +447,26 @@ namespace PresetShapes
             this.f38 = NorvoZo.Drawing.Helper.FmlaAddSubtract(this.f4, 0.0, this.f21);
 
             // set adjust values
-            if (this.m_shShape.ShapeObject_.ShapeObjectProperties_.Count == 0)
+            if (this.m_shShape.GetGeometry().GetAdjustHandles().Count == 0)
             {
                 AdjustObject myAdjustValue;
                 // A stored "adj" value is preferred, falling back to the constructor default
                 // 34601.
-                double savedVal = (m_shShape.ShapeObject_.ShapeObjectProperties_ != null &&
-                                    m_shShape.ShapeObject_.ShapeObjectProperties_.ContainsKey("adj")) ?
+                double savedVal = (m_shShape.GetGeometry().GetAdjustValues() != null &&
+                                    m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj")) ?
                                     this.adj : 34601;
                 myAdjustValue = new AdjustHandle3
                             (new AdjustPoint(hc/12700.0, this.f38/12700.0, false), "Adj",
                                             0.0, 50000.0, savedVal, this.m_shShape, true);
                 myAdjustValue.DefaultValue = 34601;
-                m_shShape.ShapeObject_.ShapeObjectProperties_.Add(myAdjustValue);
+                m_shShape.GetGeometry().GetAdjustHandles().Add(myAdjustValue);
             }
             else
-                m_shShape.ShapeObject_.ShapeObjectProperties_[0].AdjustRectangle.AdjustPoints_.Add(
+                m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(
                                                 new AdjustPoint(hc/12700.0, this.f38/12700.0, false));
 
             // clear string for new properties
-            m_shShape.ShapeObject_.ShapeObjectPropertyString_ = null;
+            m_shShape.GetGeometry().SetAdjustValues(null);
 
             ShapePath[] shapeDrawProperties = new ShapePath[1];
             PathGeometry myPathGeometry = new PathGeometry();
@@ -476,7 +476,7 @@ namespace PresetShapes
             myPathFigure = DrawHelper.PathBegin();
 
             // define new shape draw properties
-            ShapePath ert = new ShapePath(true, PathSegmentKind.BorderedAndFilled);
+            ShapePath ert = new ShapePath(true, PathSegmentKind.Normal);
 
             // Draw path
             DrawHelper.MoveTo(myPathFigure, this.f11, this.f18, myPathGeometry, out myPathFigure);
@@ -499,14 +499,14 @@ namespace PresetShapes
             myPathGeometry.Figures.Add(myPathFigure);
 
             // add path object to shape
-            ert.ShapesObjectPath_().Add(myPathGeometry);
+            ert.PathManager.Add(myPathGeometry);
 
             // add entire shape object to shapeDrawProperties array and reset myPathGeometry
             shapeDrawProperties[0] = ert;
             myPathGeometry = new PathGeometry();
 
             // draw all shapes from the array to the shape
-            m_shShape.ShapeObject_.ShapeObjectPath_ = shapeDrawProperties;
+            m_shShape.GetGeometry().SetPaths(shapeDrawProperties);
         }
 
         #endregion
@@ -548,7 +548,7 @@ namespace PresetShapes
         public SeventeenPointShape(Shape o)
         {
             m_shShape = o;
-            this.m_shShape.ShapeObject_.ShapeObjectProperties_.Clear();
+            this.m_shShape.GetGeometry().GetAdjustHandles().Clear();
 
             // adjusting values
             this.adj = NorvoZo.Drawing.Helper.FmlaLiteralValue(37500);
@@ -594,26 +594,26 @@ namespace PresetShapes
             this.f22 = NorvoZo.Drawing.Helper.FmlaAddSubtract(this.vc, 0.0, this.f9);
 
             // set adjust values
-            if (this.m_shShape.ShapeObject_.ShapeObjectProperties_.Count == 0)
+            if (this.m_shShape.GetGeometry().GetAdjustHandles().Count == 0)
             {
                 AdjustObject myAdjustValue;
                 // A stored "adj" value is preferred, falling back to the constructor default
                 // 37500.
-                double savedVal = (m_shShape.ShapeObject_.ShapeObjectProperties_ != null &&
-                                    m_shShape.ShapeObject_.ShapeObjectProperties_.ContainsKey("adj")) ?
+                double savedVal = (m_shShape.GetGeometry().GetAdjustValues() != null &&
+                                    m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj")) ?
                                     this.adj : 37500;
                 myAdjustValue = new AdjustHandle3
                             (new AdjustPoint(hc / 12700.0, this.f22 / 12700.0, false), "Adj",
                                             0.0, 50000.0, savedVal, this.m_shShape, true);
                 myAdjustValue.DefaultValue = 37500;
-                m_shShape.ShapeObject_.ShapeObjectProperties_.Add(myAdjustValue);
+                m_shShape.GetGeometry().GetAdjustHandles().Add(myAdjustValue);
             }
             else
-                m_shShape.ShapeObject_.ShapeObjectProperties_[0].AdjustRectangle.AdjustPoints_.Add(
+                m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(
                                                 new AdjustPoint(hc / 12700.0, this.f22 / 12700.0, false));
 
             // clear string for new properties
-            m_shShape.ShapeObject_.ShapeObjectPropertyString_ = null;
+            m_shShape.GetGeometry().SetAdjustValues(null);
 
             ShapePath[] shapeDrawProperties = new ShapePath[1];
             PathGeometry myPathGeometry = new PathGeometry();
@@ -624,7 +624,7 @@ namespace PresetShapes
             myPathFigure = DrawHelper.PathBegin();
 
             // define new shape draw properties
-            ShapePath ert = new ShapePath(true, PathSegmentKind.BorderedAndFilled);
+            ShapePath ert = new ShapePath(true, PathSegmentKind.Normal);
 
             // draw path
             DrawHelper.MoveTo(myPathFigure, l, vc, myPathGeometry, out myPathFigure);
@@ -649,14 +649,14 @@ namespace PresetShapes
             myPathGeometry.Figures.Add(myPathFigure);
 
             // add path object to shape
-            ert.ShapesObjectPath_().Add(myPathGeometry);
+            ert.PathManager.Add(myPathGeometry);
 
             // add entire shape object to shapeDrawProperties array and reset myPathGeometry
             shapeDrawProperties[0] = ert;
             myPathGeometry = new PathGeometry();
 
             // draw all shapes from the array to the shape
-            m_shShape.ShapeObject_.ShapeObjectPath_ = shapeDrawProperties;
+            m_shShape.GetGeometry().SetPaths(shapeDrawProperties);
         }
 
         #endregion
@@ -672,7 +672,7 @@ namespace PresetShapes
         {
             m_shShape = o;
             // Clearing the properties leaves the line without handles, as it has no adjust value.
-            m_shShape.ShapeObject_.ShapeObjectProperties_.Clear();
+            m_shShape.GetGeometry().GetAdjustHandles().Clear();
         }
 
         #region overridden methods
@@ -690,7 +690,7 @@ namespace PresetShapes
             myPathFigure = DrawHelper.PathBegin();
 
             // define new shape draw properties
-            ShapePath ert = new ShapePath(true, PathSegmentKind.Bordered);
+            ShapePath ert = new ShapePath(true, PathSegmentKind.None);
 
             // draw path
             DrawHelper.MoveTo(myPathFigure, this.l, this.t, myPathGeometry, out myPathFigure);
@@ -702,14 +702,14 @@ namespace PresetShapes
             myPathGeometry.Figures.Add(myPathFigure);
 
             // add path object to shape
-            ert.ShapesObjectPath_().Add(myPathGeometry);
+            ert.PathManager.Add(myPathGeometry);
 
             // add entire shape object to shapeDrawProperties array and reset myPathGeometry
             shapeDrawProperties[0] = ert;
             myPathGeometry = new PathGeometry();
 
             // draw all shapes from the array to the shape
-            m_shShape.ShapeObject_.ShapeObjectPath_ = shapeDrawProperties;
+            m_shShape.GetGeometry().SetPaths(shapeDrawProperties);
         }
 
         #endregion

@@ -61,7 +61,7 @@ namespace PresetShapes
             this.m_shShape = shape;
 
             // clear lists
-            this.m_shShape.GraphicsPath.Clear();
+            this.m_shShape.GetGeometry().GetAdjustHandles().Clear();
 
             // Defaults are set before SetLoadedAvLstValues runs, so stored values can replace
             // them. The defaults put the tail 0.20833 w left of centre and 0.625 h below it, which
@@ -160,30 +160,30 @@ namespace PresetShapes
             PathGeometry pg;
 
             // adjust handles
-            if (this.m_shShape.AdjustObjects.Count == 0)
+            if (this.m_shShape.GetGeometry().GetAdjustHandles().Count == 0)
             {
                 AdjustObject ao;
                 // Starts the handle at the loaded value when one exists, otherwise at the default.
-                double value = this.m_shShape.Adjustments != null && this.m_shShape.Adjustments.ContainsKey("adj1") ? this.adj1 : -20833;
+                double value = this.m_shShape.GetGeometry().GetAdjustValues() != null && this.m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj1") ? this.adj1 : -20833;
                 ao = new ShapeGeometry.AdjustHandle2(new ShapeGeometry.AdjustPoint(this.tailX / 12700, this.tailY / 12700, false), "Adj1", -2147483647, 2147483647, value, this.m_shShape, false);
                 ao.DefaultValue = -20833;
-                this.m_shShape.AdjustObjects.Add(ao);
+                this.m_shShape.GetGeometry().GetAdjustHandles().Add(ao);
 
-                value = this.m_shShape.Adjustments != null && this.m_shShape.Adjustments.ContainsKey("adj2") ? this.adj2 : 62500;
+                value = this.m_shShape.GetGeometry().GetAdjustValues() != null && this.m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj2") ? this.adj2 : 62500;
                 ao = new ShapeGeometry.AdjustHandle3(new ShapeGeometry.AdjustPoint(this.tailX / 12700, this.tailY / 12700, false), "Adj2", -2147483647, 2147483647, value, this.m_shShape, false);
                 ao.DefaultValue = 62500;
-                this.m_shShape.AdjustObjects.Add(ao);
+                this.m_shShape.GetGeometry().GetAdjustHandles().Add(ao);
             }
             else
             {
                 // Assumes entries 0 and 1 are the Adj1 and Adj2 handles added above.
-                this.m_shShape.AdjustObjects[0].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(this.tailX / 12700, this.tailY / 12700, false));
-                this.m_shShape.AdjustObjects[1].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(this.tailX / 12700, this.tailY / 12700, false));
+                this.m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(this.tailX / 12700, this.tailY / 12700, false));
+                this.m_shShape.GetGeometry().GetAdjustHandles()[1].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(this.tailX / 12700, this.tailY / 12700, false));
             }
 
             // Cleared after use, so a later build that finds no handles starts them at -20833 and
             // 62500.
-            this.m_shShape.Adjustments = null;
+            this.m_shShape.GetGeometry().SetAdjustValues(null);
 
             // Index 0 is the outline, 1 to 3 are the small, middle and large bubbles, and 4 is the
             // stroke-only inner arcs.
@@ -193,7 +193,7 @@ namespace PresetShapes
             pg = new PathGeometry();
 
             pf = DrawHelper.PathBegin();
-            gp = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.Fill);
+            gp = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.Normal);
             // Same outline as the plain cloud. Keep the two copies identical so the callout body
             // matches.
             sp = DrawHelper.MoveTo(pf, 3900, 14370, pg, out pf);
@@ -211,7 +211,7 @@ namespace PresetShapes
             DrawHelper.Close(pf);
 
             pg.Figures.Add(pf);
-            gp.Figures.Add(pg);
+            gp.PathManager.Add(pg);
 
             gps[0] = gp;
 
@@ -219,7 +219,7 @@ namespace PresetShapes
             pg = new PathGeometry();
 
             pf = DrawHelper.PathBegin();
-            gp = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.Fill);
+            gp = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.Normal);
             sp = DrawHelper.MoveTo(pf, this.smallStartX, this.tailY, pg, out pf);
             // A sweep of 21600000 is a full turn in 60000ths of a degree, which gives a closed
             // circle.
@@ -227,7 +227,7 @@ namespace PresetShapes
             DrawHelper.Close(pf);
 
             pg.Figures.Add(pf);
-            gp.Figures.Add(pg);
+            gp.PathManager.Add(pg);
 
             gps[1] = gp;
 
@@ -235,13 +235,13 @@ namespace PresetShapes
             pg = new PathGeometry();
 
             pf = DrawHelper.PathBegin();
-            gp = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.Fill);
+            gp = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.Normal);
             sp = DrawHelper.MoveTo(pf, this.middleStartX, this.middleCenterY, pg, out pf);
             sp = DrawHelper.ArcTo(pf, this.middleRadius, this.middleRadius, 0, 21600000, sp);
             DrawHelper.Close(pf);
 
             pg.Figures.Add(pf);
-            gp.Figures.Add(pg);
+            gp.PathManager.Add(pg);
 
             gps[2] = gp;
 
@@ -249,13 +249,13 @@ namespace PresetShapes
             pg = new PathGeometry();
 
             pf = DrawHelper.PathBegin();
-            gp = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.Fill);
+            gp = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.Normal);
             sp = DrawHelper.MoveTo(pf, this.largeStartX, this.largeCenterY, pg, out pf);
             sp = DrawHelper.ArcTo(pf, this.largeRadius, this.largeRadius, 0, 21600000, sp);
             DrawHelper.Close(pf);
 
             pg.Figures.Add(pf);
-            gp.Figures.Add(pg);
+            gp.PathManager.Add(pg);
 
             gps[3] = gp;
 
@@ -263,7 +263,7 @@ namespace PresetShapes
             pg = new PathGeometry();
 
             pf = DrawHelper.PathBegin();
-            gp = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.NoFill);
+            gp = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.None);
             // Same inner arcs as the plain cloud, stroke only. Each MoveTo starts a separate open
             // piece.
             sp = DrawHelper.MoveTo(pf, 4693, 26177, pg, out pf);
@@ -290,12 +290,12 @@ namespace PresetShapes
             sp = DrawHelper.ArcTo(pf, 6753, 9190, 9459261, 711490, sp);
 
             pg.Figures.Add(pf);
-            gp.Figures.Add(pg);
+            gp.PathManager.Add(pg);
 
             gps[4] = gp;
 
             // write all paths
-            this.m_shShape.GraphicsPath.Add(gps);
+            this.m_shShape.GetGeometry().SetPaths(gps);
         }
     }
 }

@@ -125,7 +125,7 @@ namespace PresetShapes
         public AdjustableArcShape(global::NorvoZo.Drawing.Shape shape)
         {
             this.m_shShape = shape;
-			this.m_shShape.ᜀ().ᜀ().Clear();
+			this.m_shShape.GetGeometry().GetAdjustHandles().Clear();
 			// Defaults used until stored adjust values are loaded; SetLoadedAvLstValues below may
 			// replace them, so it has to run after these assignments.
 			adj1 = NorvoZo.Drawing.Helper.FmlaLiteralValue(15000d);
@@ -284,37 +284,37 @@ namespace PresetShapes
 			// Handles are created only on the first build. Later builds just move the existing
 			// handles so that their state is kept, and the Count check keeps them from being added
 			// twice.
-			if (this.m_shShape.ᜀ().ᜀ().Count == 0)
+			if (this.m_shShape.GetGeometry().GetAdjustHandles().Count == 0)
 			{
 				// A stored value is used only when the loaded adjust list has that key, otherwise
 				// the default is used. The handle ranges must match the pin limits above.
-				double value = (this.m_shShape.ᜀ().ᜀ() != null && this.m_shShape.ᜀ().ᜀ().ContainsKey("adj1")) ? adj1 : 15000d;
+				double value = (this.m_shShape.GetGeometry().GetAdjustValues() != null && this.m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj1")) ? adj1 : 15000d;
 				// Positions are divided by 12700 to convert EMU to points. The adj1 handle sits on
 				// D6, the right base of the top tooth.
 				NorvoZo.Drawing.AdjustObject adjustObject = new ShapeGeometry.AdjustHandle3(new ShapeGeometry.AdjustPoint(this.xD6 / 12700d, this.yD6 / 12700d, false), "Adj1", 0d, 20000d, value, this.m_shShape, false);
 				adjustObject.DefaultValue = 15000d;
-				this.m_shShape.ᜀ().ᜀ().ᜀ(adjustObject);
-				value = (this.m_shShape.ᜀ().ᜀ() != null && this.m_shShape.ᜀ().ᜀ().ContainsKey("adj2")) ? adj2 : 3526d;
+				this.m_shShape.GetGeometry().GetAdjustHandles().Add(adjustObject);
+				value = (this.m_shShape.GetGeometry().GetAdjustValues() != null && this.m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj2")) ? adj2 : 3526d;
 				// The adj2 handle shares D6's y but sits at A6, the left base of the top tooth.
 				adjustObject = new ShapeGeometry.AdjustHandle2(new ShapeGeometry.AdjustPoint(this.xA6 / 12700d, this.yD6 / 12700d, false), "Adj2", 0d, 5358d, value, this.m_shShape, true);
 				adjustObject.DefaultValue = 3526d;
-				this.m_shShape.ᜀ().ᜀ().ᜀ(adjustObject);
+				this.m_shShape.GetGeometry().GetAdjustHandles().Add(adjustObject);
 			}
 			else
 			{
 				// Index 0 is the adj1 handle and index 1 is the adj2 handle, the order in which
 				// they were added above. Changing that order swaps the handle positions.
-				this.m_shShape.ᜀ().ᜀ().ᜀ(0).AdjustRectangle.ᜀ().ᜁ(new ShapeGeometry.AdjustPoint(this.xD6 / 12700d, this.yD6 / 12700d, false));
-				this.m_shShape.ᜀ().ᜀ().ᜀ(1).AdjustRectangle.ᜀ().ᜁ(new ShapeGeometry.AdjustPoint(this.xA6 / 12700d, this.yD6 / 12700d, false));
+				this.m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(this.xD6 / 12700d, this.yD6 / 12700d, false));
+				this.m_shShape.GetGeometry().GetAdjustHandles()[1].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(this.xA6 / 12700d, this.yD6 / 12700d, false));
 			}
 			// Clears the loaded adjust list once the handles have read it, so later builds take
 			// values from the handles.
-			this.m_shShape.ᜀ().ᜀ((Dictionary<string, string>)null);
+			this.m_shShape.GetGeometry().SetAdjustValues(null);
 			ShapeGeometry.ShapePath[] paths = new ShapeGeometry.ShapePath[1];
 			PathGeometry mWPathGeometry = new PathGeometry();
 			PathFigure mWPathFigure = DrawHelper.PathBegin();
 			PathFigure mWPathFigure2 = DrawHelper.PathBegin();
-			ShapeGeometry.ShapePath shapePath = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.POINTS);
+			ShapeGeometry.ShapePath shapePath = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.Normal);
 			// The outline runs in order around the gear: each tooth is three line segments (base,
 			// outer corners, other base), followed by an elliptical arc to the next tooth. It ends
 			// back at A1 and is closed.
@@ -345,12 +345,12 @@ namespace PresetShapes
 			prPathLine = DrawHelper.ArcTo(mWPathFigure2, this.radiusX, this.radiusY, this.baseAngleD6, this.sweepAngle1, prPathLine);
 			DrawHelper.Close(mWPathFigure2);
 			mWPathGeometry.Figures.Add(mWPathFigure2);
-			((List<object>)shapePath.ᜀ()).Add(mWPathGeometry);
+			((List<object>)shapePath.PathManager).Add(mWPathGeometry);
 			paths[0] = shapePath;
 			// This new PathGeometry is never added to paths. The figure built above holds the only
 			// outline.
 			mWPathGeometry = new PathGeometry();
-			this.m_shShape.ᜀ().ᜀ(paths);
+			this.m_shShape.GetGeometry().SetPaths(paths);
 		}
 		#endregion
     }

@@ -31,7 +31,7 @@ namespace PresetShapes
 
 		public AdjustableRegionShape(Shape e) { m_shShape = e;
 			// Clearing here makes the first CreateGraphicsPaths call build fresh handles.
-			m_shShape.Definition.AdjustRectangles.Clear();
+			m_shShape.GetGeometry().GetAdjustHandles().Clear();
 			adj1 = Helper.FmlaLiteralValue(25000);
 			adj2 = Helper.FmlaLiteralValue(25000);
 			adj3 = Helper.FmlaLiteralValue(25000);
@@ -74,24 +74,24 @@ namespace PresetShapes
 			PathGeometry PathGeom = default(PathGeometry);
 			// Handles are built once, in the order Adj1, Adj2, Adj3. Later calls only move them by
 			// index, so that order must stay fixed.
-			if (m_shShape.Definition.AdjustRectangles.Count == 0) {
+			if (m_shShape.GetGeometry().GetAdjustHandles().Count == 0) {
 				// Dividing by 12700 turns EMU coordinates into points, 12700 EMU per point.
-				m_shShape.Definition.AdjustRectangles.Add(new ShapeGeometry.AdjustHandle2(new ShapeGeometry.AdjustPoint(x3 / 12700, x1 / 12700, false) , "Adj1", 0, maxAdj1, m_shShape.Definition.AdjustValues != null && m_shShape.Definition.AdjustValues.ContainsKey("adj1") ? adj1 :  25000 , m_shShape, true) {DefaultValue = 25000});
-				m_shShape.Definition.AdjustRectangles.Add(new ShapeGeometry.AdjustHandle2(new ShapeGeometry.AdjustPoint(x2 / 12700, t / 12700, false) , "Adj2", 0, 50000, m_shShape.Definition.AdjustValues != null && m_shShape.Definition.AdjustValues.ContainsKey("adj2") ? adj2 :  25000 , m_shShape, true) {DefaultValue = 25000});
-				m_shShape.Definition.AdjustRectangles.Add(new ShapeGeometry.AdjustHandle3(new ShapeGeometry.AdjustPoint(r / 12700, x1 / 12700, false) , "Adj3", 0, maxAdj3, m_shShape.Definition.AdjustValues != null && m_shShape.Definition.AdjustValues.ContainsKey("adj3") ? adj3 :  25000 , m_shShape, false) {DefaultValue = 25000});
+				m_shShape.GetGeometry().GetAdjustHandles().Add(new ShapeGeometry.AdjustHandle2(new ShapeGeometry.AdjustPoint(x3 / 12700, x1 / 12700, false) , "Adj1", 0, maxAdj1, m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj1") ? adj1 :  25000 , m_shShape, true) {DefaultValue = 25000});
+				m_shShape.GetGeometry().GetAdjustHandles().Add(new ShapeGeometry.AdjustHandle2(new ShapeGeometry.AdjustPoint(x2 / 12700, t / 12700, false) , "Adj2", 0, 50000, m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj2") ? adj2 :  25000 , m_shShape, true) {DefaultValue = 25000});
+				m_shShape.GetGeometry().GetAdjustHandles().Add(new ShapeGeometry.AdjustHandle3(new ShapeGeometry.AdjustPoint(r / 12700, x1 / 12700, false) , "Adj3", 0, maxAdj3, m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj3") ? adj3 :  25000 , m_shShape, false) {DefaultValue = 25000});
 			} else {
-				m_shShape.Definition.AdjustRectangles[0].AdjustRectangle.Anchor.MoveTo(new ShapeGeometry.AdjustPoint(x3 / 12700, x1 / 12700, false) );
-				m_shShape.Definition.AdjustRectangles[1].AdjustRectangle.Anchor.MoveTo(new ShapeGeometry.AdjustPoint(x2 / 12700, t / 12700, false) );
-				m_shShape.Definition.AdjustRectangles[2].AdjustRectangle.Anchor.MoveTo(new ShapeGeometry.AdjustPoint(r / 12700, x1 / 12700, false) );
+				m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(x3 / 12700, x1 / 12700, false) );
+				m_shShape.GetGeometry().GetAdjustHandles()[1].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(x2 / 12700, t / 12700, false) );
+				m_shShape.GetGeometry().GetAdjustHandles()[2].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(r / 12700, x1 / 12700, false) );
 			}
 			// Loaded adjust values are read only when the handles are first built. Any rebuild
 			// after this falls back to 25000.
-			m_shShape.Definition.AdjustValues = null;
+			m_shShape.GetGeometry().SetAdjustValues(null);
 			AvResults = new ShapeGeometry.ShapePath[1];
 			PathGeom = new PathGeometry();
 			Path = DrawHelper.PathBegin();
 			Path = DrawHelper.PathBegin();
-			var ShapeDef = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.vbRectangle);
+			var ShapeDef = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.Normal);
 			DrawHelper.MoveTo(Path, l, y4, PathGeom, out Path);
 			DrawHelper.LnTo(Path, x1, y2);
 			DrawHelper.LnTo(Path, x1, y3);
@@ -111,10 +111,10 @@ namespace PresetShapes
 			DrawHelper.LnTo(Path, x1, b);
 			DrawHelper.Close(Path);
 			PathGeom.Figures.Add(Path);
-			ShapeDef.Geometries.Add(PathGeom);
+			ShapeDef.PathManager.Add(PathGeom);
 			AvResults[0] = ShapeDef;
 			PathGeom = new PathGeometry();
-			m_shShape.Definition.ShapePaths = AvResults;
+			m_shShape.GetGeometry().SetPaths(AvResults);
 		} // CreateGraphicsPaths
     }
 }

@@ -42,7 +42,7 @@ namespace PresetShapes
 		public AngleArcShape(Shape shApplicationShape)
 		{
 			this.m_shShape = shApplicationShape;
-			this.m_shShape.Geometry.Adjustments.Clear();
+			this.m_shShape.GetGeometry().GetAdjustHandles().Clear();
 
 			this.adj1 = Helper.FmlaLiteralValue(-20833);
 			this.adj2 = Helper.FmlaLiteralValue(62500);
@@ -100,28 +100,28 @@ namespace PresetShapes
 			PathGeometry pathGeometry;
 
 			// AdjustObjects
-			if (this.m_shShape.Geometry.Adjustments.Count == 0)
+			if (this.m_shShape.GetGeometry().GetAdjustHandles().Count == 0)
 			{
 				AdjustObject adjObject;
-				double dValue = (this.m_shShape.Geometry.AdjustValues != null && this.m_shShape.Geometry.AdjustValues.ContainsKey("adj1")) ? adj1 : -20833;
+				double dValue = (this.m_shShape.GetGeometry().GetAdjustValues() != null && this.m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj1")) ? adj1 : -20833;
 				// The handle limits span ±2147483647 because the values are never pinned. Both
 				// handles sit at the tip and are always moved together.
 				adjObject = new ShapeGeometry.AdjustHandle2(new ShapeGeometry.AdjustPoint(gdXPos / 12700, gdYPos / 12700, false), "Adj1", -2147483647, 2147483647, dValue, this.m_shShape, false);
 				adjObject.DefaultValue = -20833;
-				this.m_shShape.Geometry.Adjustments.Add(adjObject);
+				this.m_shShape.GetGeometry().GetAdjustHandles().Add(adjObject);
 
-				dValue = (this.m_shShape.Geometry.AdjustValues != null && this.m_shShape.Geometry.AdjustValues.ContainsKey("adj2")) ? adj2 : 62500;
+				dValue = (this.m_shShape.GetGeometry().GetAdjustValues() != null && this.m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj2")) ? adj2 : 62500;
 				adjObject = new ShapeGeometry.AdjustHandle3(new ShapeGeometry.AdjustPoint(gdXPos / 12700, gdYPos / 12700, false), "Adj2", -2147483647, 2147483647, dValue, this.m_shShape, false);
 				adjObject.DefaultValue = 62500;
-				this.m_shShape.Geometry.Adjustments.Add(adjObject);
+				this.m_shShape.GetGeometry().GetAdjustHandles().Add(adjObject);
 			}
 			else
 			{
-				this.m_shShape.Geometry.Adjustments[0].AdjustRectangle.Handle.Point = new ShapeGeometry.AdjustPoint(gdXPos / 12700, gdYPos / 12700, false);
-				this.m_shShape.Geometry.Adjustments[1].AdjustRectangle.Handle.Point = new ShapeGeometry.AdjustPoint(gdXPos / 12700, gdYPos / 12700, false);
+				this.m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(gdXPos / 12700, gdYPos / 12700, false));
+				this.m_shShape.GetGeometry().GetAdjustHandles()[1].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(gdXPos / 12700, gdYPos / 12700, false));
 			}
 
-			this.m_shShape.Geometry.AdjustValues = null;
+			this.m_shShape.GetGeometry().SetAdjustValues(null);
 
 			// graphics paths
 			paths = new ShapeGeometry.ShapePath[1];
@@ -140,12 +140,12 @@ namespace PresetShapes
 
 			// add figures
 			pathGeometry.Figures.Add(pxPathFigure);
-			pxPath.Figures.Add(pathGeometry);
+			pxPath.PathManager.Add(pathGeometry);
 			paths[0] = pxPath;
 			pathGeometry = new PathGeometry();
 
 			// set paths
-			this.m_shShape.Geometry.Paths = paths;
+			this.m_shShape.GetGeometry().SetPaths(paths);
 		}
 	}
 }

@@ -26,7 +26,7 @@ namespace PresetShapes
 		{
 			this.m_shShape = shApplicationShape;
 			// Handles are cleared so that the first CreateGraphicsPaths run creates them afresh.
-			this.m_shShape.Geometry.Adjustments.Clear();
+			this.m_shShape.GetGeometry().GetAdjustHandles().Clear();
 
 			this.adj = Helper.FmlaLiteralValue(12500);
 
@@ -60,26 +60,26 @@ namespace PresetShapes
 			PathGeometry pathGeometry;
 
 			// AdjustObjects
-			if (this.m_shShape.Geometry.Adjustments.Count == 0)
+			if (this.m_shShape.GetGeometry().GetAdjustHandles().Count == 0)
 			{
 				AdjustObject adjObject;
 				// The handle takes the loaded value only when the loaded list has the key "adj";
 				// otherwise it takes the default.
-				double dValue = (this.m_shShape.Geometry.AdjustValues != null && this.m_shShape.Geometry.AdjustValues.ContainsKey("adj")) ? adj : 12500;
+				double dValue = (this.m_shShape.GetGeometry().GetAdjustValues() != null && this.m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj")) ? adj : 12500;
 				adjObject = new ShapeGeometry.AdjustHandle3(new ShapeGeometry.AdjustPoint(l / 12700, gdCh / 12700, false), "Adj", 0, 25000, dValue, this.m_shShape, false);
 				adjObject.DefaultValue = 12500;
-				this.m_shShape.Geometry.Adjustments.Add(adjObject);
+				this.m_shShape.GetGeometry().GetAdjustHandles().Add(adjObject);
 			}
 			else
 			{
 				// On later runs the handle already exists, so only its position follows the new ch
 				// and its value is kept.
-				this.m_shShape.Geometry.Adjustments[0].AdjustRectangle.Handle.Point = new ShapeGeometry.AdjustPoint(l / 12700, gdCh / 12700, false);
+				this.m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(l / 12700, gdCh / 12700, false));
 			}
 
 			// Cleared after use, so the ContainsKey checks above only see values loaded before the
 			// first build.
-			this.m_shShape.Geometry.AdjustValues = null;
+			this.m_shShape.GetGeometry().SetAdjustValues(null);
 
 			// graphics paths
 			paths = new ShapeGeometry.ShapePath[3];
@@ -113,7 +113,7 @@ namespace PresetShapes
 			// Only the figure current after the last MoveTo is added here. The earlier ones were
 			// handed to MoveTo along with pathGeometry.
 			pathGeometry.Figures.Add(pxPathFigure);
-			pxPath.Figures.Add(pathGeometry);
+			pxPath.PathManager.Add(pathGeometry);
 			paths[0] = pxPath;
 			pathGeometry = new PathGeometry();
 
@@ -133,7 +133,7 @@ namespace PresetShapes
 			DrawHelper.Close(pxPathFigure);
 
 			pathGeometry.Figures.Add(pxPathFigure);
-			pxPath.Figures.Add(pathGeometry);
+			pxPath.PathManager.Add(pathGeometry);
 			paths[1] = pxPath;
 			pathGeometry = new PathGeometry();
 
@@ -168,12 +168,12 @@ namespace PresetShapes
 			ptLast = DrawHelper.LnTo(pxPathFigure, gdCh, gdY3);
 
 			pathGeometry.Figures.Add(pxPathFigure);
-			pxPath.Figures.Add(pathGeometry);
+			pxPath.PathManager.Add(pathGeometry);
 			paths[2] = pxPath;
 			pathGeometry = new PathGeometry();
 
 			// set paths
-			this.m_shShape.Geometry.Paths = paths;
+			this.m_shShape.GetGeometry().SetPaths(paths);
 		}
 	}
 }

@@ -29,7 +29,7 @@ namespace PresetShapes
             this.m_shShape = shape;
 
             // clear lists
-            this.m_shShape.GraphicsPath.Clear();
+            this.m_shShape.GetGeometry().GetAdjustHandles().Clear();
         }
 
         internal override void CreateGraphicsPaths()
@@ -68,7 +68,7 @@ namespace PresetShapes
             PathGeometry pg = new PathGeometry();
 
             pf = DrawHelper.PathBegin();
-            gp = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.Fill);
+            gp = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.Normal);
             // Each ArcTo starts where the previous call ended, so these arcs must stay in this
             // order to form one continuous outline.
             sp = DrawHelper.MoveTo(pf, 3900, 14370, pg, out pf);
@@ -87,7 +87,7 @@ namespace PresetShapes
             DrawHelper.Close(pf);
 
             pg.Figures.Add(pf);
-            gp.Figures.Add(pg);
+            gp.PathManager.Add(pg);
 
             gps[0] = gp;
 
@@ -96,7 +96,7 @@ namespace PresetShapes
 
             pf = DrawHelper.PathBegin();
             // NoFill, so this path is only stroked.
-            gp = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.NoFill);
+            gp = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.None);
             // Each MoveTo starts a new open piece, so these arcs are separate strokes rather than
             // one outline.
             sp = DrawHelper.MoveTo(pf, 4693, 26177, pg, out pf);
@@ -123,12 +123,12 @@ namespace PresetShapes
             sp = DrawHelper.ArcTo(pf, 6753, 9190, 9459261, 711490, sp);
 
             pg.Figures.Add(pf);
-            gp.Figures.Add(pg);
+            gp.PathManager.Add(pg);
 
             gps[1] = gp;
 
             // write all paths
-            this.m_shShape.GraphicsPath.Add(gps);
+            this.m_shShape.GetGeometry().SetPaths(gps);
         }
     }
 }

@@ -37,7 +37,7 @@ namespace PresetShapes
         {
             this.m_shShape = shape;
 
-            this.m_shShape.ᜀ().ᜀ().Clear();
+            this.m_shShape.GetGeometry().GetAdjustHandles().Clear();
 
             this.adj = Helper.FmlaLiteralValue(                 100000                  );
 
@@ -88,28 +88,28 @@ namespace PresetShapes
 
             // On the first run the handle is created. On later runs only the existing handle at
             // index 0 is moved, so its identity and order are kept.
-            if (this.m_shShape.ᜀ().ᜀ().Count == 0)
+            if (this.m_shShape.GetGeometry().GetAdjustHandles().Count == 0)
             {
                 AdjustObject ao;
 
                 // Uses the loaded adj only when the loaded values contain "adj"; otherwise it uses
                 // the 100000 default.
-                double value = this.m_shShape.ᜀ().ᜀ() != null && this.m_shShape.ᜀ().ᜀ().ContainsKey("adj") ? this.adj : 100000;
+                double value = this.m_shShape.GetGeometry().GetAdjustValues() != null && this.m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj") ? this.adj : 100000;
 
                 ao = new ShapeGeometry.AdjustHandle2(new ShapeGeometry.AdjustPoint(tipX / 12700, t / 12700, false), "Adj", 0, 200000, value, this.m_shShape /*parent*/, false);
                 ao.DefaultValue = 100000;
 
-                this.m_shShape.ᜀ().ᜀ().ᜀ(ao); ;
+                this.m_shShape.GetGeometry().GetAdjustHandles().Add(ao); ;
             }
             else
             {
-                this.m_shShape.ᜀ().ᜀ().ᜀ(0).AdjustRectangle.ᜀ().ᜁ(new ShapeGeometry.AdjustPoint(tipX / 12700, t / 12700, false));
+                this.m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(tipX / 12700, t / 12700, false));
             }
 
 
             // Clears the loaded values once they are applied, so later rebuilds go through the
             // existing-handle branch with the current adj.
-            this.m_shShape.ᜀ().ᜀ((Dictionary<string, string>)null);
+            this.m_shShape.GetGeometry().SetAdjustValues(null);
 
 
 
@@ -121,7 +121,7 @@ namespace PresetShapes
 
             p = DrawHelper.PathBegin();
 
-            o = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.Darken);
+            o = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.Normal);
 
             pt = DrawHelper.MoveTo(p, l /*左*/, vc /*上*/, gp /*path*/, out p);
 
@@ -142,7 +142,7 @@ namespace PresetShapes
             DrawHelper.Close(p);
             gp.Figures.Add(p);
 
-            o.ᜀ().Add(gp);
+            o.PathManager.Add(gp);
 
 
 
@@ -150,7 +150,7 @@ namespace PresetShapes
 
             gp = new PathGeometry();
 
-            this.m_shShape.ᜀ().ᜀ(vShapePath);
+            this.m_shShape.GetGeometry().SetPaths(vShapePath);
         }
 
     }

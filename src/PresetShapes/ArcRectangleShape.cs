@@ -34,7 +34,7 @@ namespace PresetShapes
 		public ArcRectangleShape(NorvoZo.Drawing.Shape e)
 		{
 			this.m_shShape = e;
-			((System.Collections.CollectionBase)this.m_shShape.ᜀ().ᜀ()).Clear();
+			((System.Collections.CollectionBase)this.m_shShape.GetGeometry().GetAdjustHandles()).Clear();
 		}
 
 		/// <summary>
@@ -96,7 +96,7 @@ namespace PresetShapes
 			// This second PathBegin replaces the figure from the line above, so only this one is
 			// used.
 			shpfigFigure = NorvoZo.WPF.Drawing.DrawHelper.PathBegin();
-			frm = new global::ShapeGeometry.ShapePath(false, global::ShapeGeometry.PathSegmentKind.lt);
+			frm = new global::ShapeGeometry.ShapePath(false, global::ShapeGeometry.PathSegmentKind.Normal);
 			ptCurrent = NorvoZo.WPF.Drawing.DrawHelper.MoveTo(shpfigFigure, l, t, pthgeo, out shpfigFigure);
 			ptCurrent = NorvoZo.WPF.Drawing.DrawHelper.LnTo(shpfigFigure, r, t);
 			ptCurrent = NorvoZo.WPF.Drawing.DrawHelper.LnTo(shpfigFigure, r, b);
@@ -133,7 +133,7 @@ namespace PresetShapes
 			// Only the figure current after the last MoveTo is added here. The earlier figures
 			// reach pthgeo through the MoveTo calls that take pthgeo.
 			pthgeo.Figures.Add(shpfigFigure);
-			((List<object>)frm.ᜀ()).Add(pthgeo);
+			((List<object>)frm.PathManager).Add(pthgeo);
 			afrm[0] = frm;
 
 
@@ -142,7 +142,7 @@ namespace PresetShapes
 
 			// The glyph layers repeat the same hook and dot point for point. Any change to one
 			// copy must be made in all three.
-			frm = new global::ShapeGeometry.ShapePath(false, global::ShapeGeometry.PathSegmentKind.vi);
+			frm = new global::ShapeGeometry.ShapePath(false, global::ShapeGeometry.PathSegmentKind.Darken);
 			ptCurrent = NorvoZo.WPF.Drawing.DrawHelper.MoveTo(shpfigFigure, this.arcX, this.arcY, pthgeo, out shpfigFigure);
 			ptCurrent = NorvoZo.WPF.Drawing.DrawHelper.ArcTo(shpfigFigure, this.size2of7, this.size2of7, this.cd2, this.cd2, ptCurrent);
 			ptCurrent = NorvoZo.WPF.Drawing.DrawHelper.ArcTo(shpfigFigure, this.size1of7, this.size3of14, 0, this.cd4, ptCurrent);
@@ -162,7 +162,7 @@ namespace PresetShapes
 
 
 			pthgeo.Figures.Add(shpfigFigure);
-			((List<object>)frm.ᜀ()).Add(pthgeo);
+			((List<object>)frm.PathManager).Add(pthgeo);
 			afrm[1] = frm;
 
 
@@ -170,7 +170,7 @@ namespace PresetShapes
 			shpfigFigure = NorvoZo.WPF.Drawing.DrawHelper.PathBegin();
 
 			// This is the third copy of the glyph, used for the border layer.
-			frm = new global::ShapeGeometry.ShapePath(true, global::ShapeGeometry.PathSegmentKind.de);
+			frm = new global::ShapeGeometry.ShapePath(true, global::ShapeGeometry.PathSegmentKind.None);
 			ptCurrent = NorvoZo.WPF.Drawing.DrawHelper.MoveTo(shpfigFigure, this.arcX, this.arcY, pthgeo, out shpfigFigure);
 			ptCurrent = NorvoZo.WPF.Drawing.DrawHelper.ArcTo(shpfigFigure, this.size2of7, this.size2of7, this.cd2, this.cd2, ptCurrent);
 			ptCurrent = NorvoZo.WPF.Drawing.DrawHelper.ArcTo(shpfigFigure, this.size1of7, this.size3of14, 0, this.cd4, ptCurrent);
@@ -190,7 +190,7 @@ namespace PresetShapes
 
 
 			pthgeo.Figures.Add(shpfigFigure);
-			((List<object>)frm.ᜀ()).Add(pthgeo);
+			((List<object>)frm.PathManager).Add(pthgeo);
 			afrm[2] = frm;
 
 
@@ -198,7 +198,7 @@ namespace PresetShapes
 			shpfigFigure = NorvoZo.WPF.Drawing.DrawHelper.PathBegin();
 
 			// The last layer is the outer frame on its own.
-			frm = new global::ShapeGeometry.ShapePath(true, global::ShapeGeometry.PathSegmentKind.de);
+			frm = new global::ShapeGeometry.ShapePath(true, global::ShapeGeometry.PathSegmentKind.None);
 			ptCurrent = NorvoZo.WPF.Drawing.DrawHelper.MoveTo(shpfigFigure, l, t, pthgeo, out shpfigFigure);
 			ptCurrent = NorvoZo.WPF.Drawing.DrawHelper.LnTo(shpfigFigure, r, t);
 			ptCurrent = NorvoZo.WPF.Drawing.DrawHelper.LnTo(shpfigFigure, r, b);
@@ -208,13 +208,13 @@ namespace PresetShapes
 
 
 			pthgeo.Figures.Add(shpfigFigure);
-			((List<object>)frm.ᜀ()).Add(pthgeo);
+			((List<object>)frm.PathManager).Add(pthgeo);
 			afrm[3] = frm;
 
 
 			pthgeo = new System.Windows.Media.PathGeometry();
 			// Hands the four layers to the shape in array order.
-			this.m_shShape.ᜀ().ᜀ(afrm);
+			this.m_shShape.GetGeometry().SetPaths(afrm);
 		}
 	}
 }

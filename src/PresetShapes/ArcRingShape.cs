@@ -91,7 +91,7 @@ namespace PresetShapes {
 
         public ArcRingShape(NorvoZo.Drawing.Shape sh) {
             this.m_shShape = sh;
-            this.m_shShape.GetGraphicalPaths().GetGraphicsPaths().Clear();
+            this.m_shShape.GetGeometry().GetAdjustHandles().Clear();
             this.adj1 = NorvoZo.Drawing.Helper.FmlaLiteralValue(25000);
             this.adj2 = NorvoZo.Drawing.Helper.FmlaLiteralValue(50000);
             this.adj3 = NorvoZo.Drawing.Helper.FmlaLiteralValue(25000);
@@ -178,13 +178,13 @@ namespace PresetShapes {
             // Handles are created only once, while no graphics paths exist; the constructor clears
             // the paths, so a new instance always creates them. Afterwards only their positions
             // are refreshed.
-            if ((this.m_shShape.GetGraphicalPaths().GetGraphicsPaths().Count == 0)) {
+            if ((this.m_shShape.GetGeometry().GetAdjustHandles().Count == 0)) {
                 NorvoZo.Drawing.AdjustObject adj = default(NorvoZo.Drawing.AdjustObject);
                 double m_adj1;
                 // A loaded value is used as the handle's current value only when the saved
                 // adjustment list contains that key; otherwise the preset default is used.
-                if (((this.m_shShape.GetGraphicalPaths().GetAdjustmentValues() != null) 
-                            && this.m_shShape.GetGraphicalPaths().GetAdjustmentValues().ContainsKey("adj1"))) {
+                if (((this.m_shShape.GetGeometry().GetAdjustValues() != null) 
+                            && this.m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj1"))) {
                     m_adj1 = this.adj1;
                 }
                 else {
@@ -193,9 +193,9 @@ namespace PresetShapes {
                 // Handle 1's upper bound is the pinned adj2, matching the pinning of adj1 above.
                 adj = new ShapeGeometry.AdjustHandle3(new ShapeGeometry.AdjustPoint((this.arrowBaseX / 12700), (this.outerArrowY / 12700), false), "Adj1", 0, this.adjusted2, m_adj1, this.m_shShape, true);
                 adj.DefaultValue = 25000;
-                this.m_shShape.GetGraphicalPaths().AppendAdjustmentObject(adj);
-                if (((this.m_shShape.GetGraphicalPaths().GetAdjustmentValues() != null) 
-                            && this.m_shShape.GetGraphicalPaths().GetAdjustmentValues().ContainsKey("adj2"))) {
+                this.m_shShape.GetGeometry().GetAdjustHandles().Add(adj);
+                if (((this.m_shShape.GetGeometry().GetAdjustValues() != null) 
+                            && this.m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj2"))) {
                     m_adj1 = this.adj2;
                 }
                 else {
@@ -203,9 +203,9 @@ namespace PresetShapes {
                 }
                 adj = new ShapeGeometry.AdjustHandle3(new ShapeGeometry.AdjustPoint((this.r / 12700), (this.arrowTopY / 12700), false), "Adj2", 0, this.maxAdj2, m_adj1, this.m_shShape, true);
                 adj.DefaultValue = 50000;
-                this.m_shShape.GetGraphicalPaths().AppendAdjustmentObject(adj);
-                if (((this.m_shShape.GetGraphicalPaths().GetAdjustmentValues() != null) 
-                            && this.m_shShape.GetGraphicalPaths().GetAdjustmentValues().ContainsKey("adj3"))) {
+                this.m_shShape.GetGeometry().GetAdjustHandles().Add(adj);
+                if (((this.m_shShape.GetGeometry().GetAdjustValues() != null) 
+                            && this.m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj3"))) {
                     m_adj1 = this.adj3;
                 }
                 else {
@@ -213,18 +213,18 @@ namespace PresetShapes {
                 }
                 adj = new ShapeGeometry.AdjustHandle2(new ShapeGeometry.AdjustPoint((this.arrowBaseX / 12700), (this.b / 12700), false), "Adj3", 0, this.maxAdj3, m_adj1, this.m_shShape, true);
                 adj.DefaultValue = 25000;
-                this.m_shShape.GetGraphicalPaths().AppendAdjustmentObject(adj);
+                this.m_shShape.GetGeometry().GetAdjustHandles().Add(adj);
             }
             else {
                 // Handles are looked up by index, so the creation order adj1, adj2, adj3 must
                 // match.
-                this.m_shShape.GetGraphicalPaths().GetAdjustmentObject(0).AdjustRectangle.CalculateAdjustmentValue(new ShapeGeometry.AdjustPoint((this.arrowBaseX / 12700), (this.outerArrowY / 12700), false));
-                this.m_shShape.GetGraphicalPaths().GetAdjustmentObject(1).AdjustRectangle.CalculateAdjustmentValue(new ShapeGeometry.AdjustPoint((this.r / 12700), (this.arrowTopY / 12700), false));
-                this.m_shShape.GetGraphicalPaths().GetAdjustmentObject(2).AdjustRectangle.CalculateAdjustmentValue(new ShapeGeometry.AdjustPoint((this.arrowBaseX / 12700), (this.b / 12700), false));
+                this.m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint((this.arrowBaseX / 12700), (this.outerArrowY / 12700), false));
+                this.m_shShape.GetGeometry().GetAdjustHandles()[1].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint((this.r / 12700), (this.arrowTopY / 12700), false));
+                this.m_shShape.GetGeometry().GetAdjustHandles()[2].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint((this.arrowBaseX / 12700), (this.b / 12700), false));
             }
             // Loaded adjustment values are consumed once; clearing them makes later rebuilds take
             // the current adj fields.
-            this.m_shShape.GetGraphicalPaths().SetAdjustmentValues(null);
+            this.m_shShape.GetGeometry().SetAdjustValues(null);
             // Slot 0 is the stroke-only outline, slot 1 the fill-only shading, slot 2 the full
             // outline used for both.
             graphicsPathObject = new ShapeGeometry.ShapePath[3];
@@ -232,7 +232,7 @@ namespace PresetShapes {
             path = NorvoZo.WPF.Drawing.DrawHelper.PathBegin();
             // The second call replaces the first figure, which is discarded.
             path = NorvoZo.WPF.Drawing.DrawHelper.PathBegin();
-            p = new ShapeGeometry.ShapePath(false, ShapeGeometry.PathSegmentKind.ShapePathStroke);
+            p = new ShapeGeometry.ShapePath(false, ShapeGeometry.PathSegmentKind.Normal);
             point = NorvoZo.WPF.Drawing.DrawHelper.MoveTo(path, this.l, this.radiusY, myPathGeometry, out path);
             point = NorvoZo.WPF.Drawing.DrawHelper.ArcTo(path, this.w, this.radiusY, this.cd2, this.negativeSweepAngle, point);
             point = NorvoZo.WPF.Drawing.DrawHelper.LnTo(path, this.arrowBaseX, this.arrowTopY);
@@ -242,23 +242,23 @@ namespace PresetShapes {
             point = NorvoZo.WPF.Drawing.DrawHelper.ArcTo(path, this.w, this.radiusY, this.startAngle, this.sweepAngle, point);
             NorvoZo.WPF.Drawing.DrawHelper.Close(path);
             myPathGeometry.Figures.Add(path);
-            p.GetFigures().Add(myPathGeometry);
+            p.PathManager.Add(myPathGeometry);
             graphicsPathObject[0] = p;
             myPathGeometry = new System.Windows.Media.PathGeometry();
             path = NorvoZo.WPF.Drawing.DrawHelper.PathBegin();
-            p = new ShapeGeometry.ShapePath(false, ShapeGeometry.PathSegmentKind.ShapePathFill);
+            p = new ShapeGeometry.ShapePath(false, ShapeGeometry.PathSegmentKind.DarkenLess);
             point = NorvoZo.WPF.Drawing.DrawHelper.MoveTo(path, this.r, this.thickness, myPathGeometry, out path);
             point = NorvoZo.WPF.Drawing.DrawHelper.ArcTo(path, this.w, this.radiusY, this._3cd4, this.innerSweep, point);
             point = NorvoZo.WPF.Drawing.DrawHelper.ArcTo(path, this.w, this.radiusY, this.innerStartAngle, this.outerSweep, point);
             NorvoZo.WPF.Drawing.DrawHelper.Close(path);
             myPathGeometry.Figures.Add(path);
-            p.GetFigures().Add(myPathGeometry);
+            p.PathManager.Add(myPathGeometry);
             graphicsPathObject[1] = p;
             myPathGeometry = new System.Windows.Media.PathGeometry();
             path = NorvoZo.WPF.Drawing.DrawHelper.PathBegin();
             // This figure is left open: the band's end at the top has no closing edge, and both
             // arcs are drawn as separate runs.
-            p = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.BothShapePaths);
+            p = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.None);
             point = NorvoZo.WPF.Drawing.DrawHelper.MoveTo(path, this.l, this.radiusY, myPathGeometry, out path);
             point = NorvoZo.WPF.Drawing.DrawHelper.ArcTo(path, this.w, this.radiusY, this.cd2, this.negativeSweepAngle, point);
             point = NorvoZo.WPF.Drawing.DrawHelper.LnTo(path, this.arrowBaseX, this.arrowTopY);
@@ -271,11 +271,11 @@ namespace PresetShapes {
             point = NorvoZo.WPF.Drawing.DrawHelper.LnTo(path, this.r, this.thickness);
             point = NorvoZo.WPF.Drawing.DrawHelper.ArcTo(path, this.w, this.radiusY, this._3cd4, this.innerSweep, point);
             myPathGeometry.Figures.Add(path);
-            p.GetFigures().Add(myPathGeometry);
+            p.PathManager.Add(myPathGeometry);
             graphicsPathObject[2] = p;
             // This new geometry is not used further.
             myPathGeometry = new System.Windows.Media.PathGeometry();
-            this.m_shShape.GetGraphicalPaths().SetGraphicsPaths(graphicsPathObject);
+            this.m_shShape.GetGeometry().SetPaths(graphicsPathObject);
         }
     }
 }

@@ -23,7 +23,7 @@ namespace PresetShapes
 		public ArcSegmentShape(Shape shape)
 		{
 			m_shShape = shape;
-			m_shShape.GetGeometryAdjustments().GetAdjusts().Clear();
+			m_shShape.GetGeometry().GetAdjustHandles().Clear();
 			adj = Helper.FmlaLiteralValue(8333);
 			SetLoadedAvLstValues(m_shShape);
 		}
@@ -46,24 +46,24 @@ namespace PresetShapes
 			ShapePath segment;
 			ShapePath[] segments;
 			PathGeometry geometry;
-			if (m_shShape.GetGeometryAdjustments().GetAdjusts().Count == 0)
+			if (m_shShape.GetGeometry().GetAdjustHandles().Count == 0)
 			{
 				AdjustObject adjust;
-				double adjustValue = m_shShape.GetGeometryAdjustments().GetAdjusts() != null && m_shShape.GetGeometryAdjustments().GetAdjusts().ContainsKey("adj") ? adj : 8333;
+				double adjustValue = m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj") ? adj : 8333;
 				adjust = new AdjustHandle3(new AdjustPoint((r /12700), (y1 /12700), false), "Adj", 0, maxAdj, adjustValue, m_shShape, false);
 				adjust.DefaultValue = 8333;
-				m_shShape.GetGeometryAdjustments().GetAdjusts().Add(adjust);
+				m_shShape.GetGeometry().GetAdjustHandles().Add(adjust);
 			}
 			else
 			{
-				m_shShape.GetGeometryAdjustments().GetAdjusts().GetAdjust(0).AdjustRectangle.GetRectangleF().Set(new AdjustPoint((r /12700), (y1 /12700), false));
+				m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(new AdjustPoint((r /12700), (y1 /12700), false));
 			}
-			m_shShape.GetGeometryAdjustments().SetGeomAdjustments(null);
+			m_shShape.GetGeometry().SetAdjustValues(null);
 			segments = new ShapePath[2];
 			geometry = new PathGeometry();
 			figure = DrawHelper.PathBegin();
 			figure = DrawHelper.PathBegin();
-			segment = new ShapePath(false, PathSegmentKind.Start);
+			segment = new ShapePath(false, PathSegmentKind.Normal);
 			currentPoint = DrawHelper.MoveTo(figure, l, t, geometry, out figure);
 			// Starting at the top of an ellipse with radii (w, y1), a quarter sweep ends at (r,
 			// y1), where the line down begins.
@@ -72,21 +72,21 @@ namespace PresetShapes
 			currentPoint = DrawHelper.ArcTo(figure, w, y1, 0, cd4, currentPoint);
 			DrawHelper.Close(figure);
 			geometry.Figures.Add(figure);
-			segment.GetPathData().Add(geometry);
+			segment.PathManager.Add(geometry);
 			segments[0] = segment;
 			geometry = new PathGeometry();
 			figure = DrawHelper.PathBegin();
 			// Same outline as the first path but left open, so it has no edge from (l, b) back to
 			// (l, t).
-			segment = new ShapePath(true, PathSegmentKind.Inside);
+			segment = new ShapePath(true, PathSegmentKind.None);
 			currentPoint = DrawHelper.MoveTo(figure, l, t, geometry, out figure);
 			currentPoint = DrawHelper.ArcTo(figure, w, y1, _3cd4, cd4, currentPoint);
 			currentPoint = DrawHelper.LnTo(figure, r, y2);
 			currentPoint = DrawHelper.ArcTo(figure, w, y1, 0, cd4, currentPoint);
 			geometry.Figures.Add(figure);
-			segment.GetPathData().Add(geometry);
+			segment.PathManager.Add(geometry);
 			segments[1] = segment;
-			m_shShape.GetGeometryAdjustments().SetGeomSegs(segments);
+			m_shShape.GetGeometry().SetPaths(segments);
 		}
 	}
 }

@@ -63,7 +63,7 @@ namespace PresetShapes
         {
             m_shShape = e;
 
-            m_shShape.ᜀ().ᜀ().Clear();
+            m_shShape.GetGeometry().GetAdjustHandles().Clear();
 
             // Initialize default values
             adj1 = FmlaLiteralValue(12500);
@@ -359,48 +359,48 @@ namespace PresetShapes
             #region AdjustObjects
 
             // add shape control handles if none exist yet
-            if (m_shShape.ᜀ().ᜀ().Count == 0)
+            if (m_shShape.GetGeometry().GetAdjustHandles().Count == 0)
             {
                 AdjustObject _valueHandle = null;
                 // A value stored with the shape is shown on the handle. Otherwise the constructor
                 // default is used.
-                var v2 = (m_shShape.ᜀ().ᜀ() != null && m_shShape.ᜀ().ᜀ().ContainsKey("adj2")) ? adj2 : -1142319;
+                var v2 = (m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj2")) ? adj2 : -1142319;
                 // Handle order matters: the else branch later moves handles by index 0–4 in this
                 // same order.
                 _valueHandle = new ShapeGeometry.AdjustHandle(new ShapeGeometry.AdjustPoint(xA / 12700, yA / 12700, false), "Adj2", mAng, 0, v2, m_shShape, false);
                 _valueHandle.DefaultValue = -1142319;
-                m_shShape.ᜀ().ᜀ().ᜀ(_valueHandle);
-                v2 = (m_shShape.ᜀ().ᜀ() != null && m_shShape.ᜀ().ᜀ().ContainsKey("adj4")) ? adj4 : 10800000;
+                m_shShape.GetGeometry().GetAdjustHandles().Add(_valueHandle);
+                v2 = (m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj4")) ? adj4 : 10800000;
                 _valueHandle = new ShapeGeometry.AdjustHandle(new ShapeGeometry.AdjustPoint(xE / 12700, yE / 12700, false), "Adj4", 0, 21599999, v2, m_shShape, false);
                 _valueHandle.DefaultValue = 10800000;
-                m_shShape.ᜀ().ᜀ().ᜀ(_valueHandle);
-                v2 = (m_shShape.ᜀ().ᜀ() != null && m_shShape.ᜀ().ᜀ().ContainsKey("adj1")) ? adj1 : 12500;
+                m_shShape.GetGeometry().GetAdjustHandles().Add(_valueHandle);
+                v2 = (m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj1")) ? adj1 : 12500;
                 // The adj1 handle's upper limit is maxAdj1, which depends on the current adj5.
                 _valueHandle = new ShapeGeometry.AdjustAngle(new ShapeGeometry.AdjustPoint(xF / 12700, yF / 12700, false), "Adj1", 0, maxAdj1, v2, m_shShape, false);
                 _valueHandle.DefaultValue = 12500;
-                m_shShape.ᜀ().ᜀ().ᜀ(_valueHandle);
-                v2 = (m_shShape.ᜀ().ᜀ() != null && m_shShape.ᜀ().ᜀ().ContainsKey("adj3")) ? adj3 : 1142319;
+                m_shShape.GetGeometry().GetAdjustHandles().Add(_valueHandle);
+                v2 = (m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj3")) ? adj3 : 1142319;
                 // The adj1 and adj3 handles share the position of point F.
                 _valueHandle = new ShapeGeometry.AdjustHandle(new ShapeGeometry.AdjustPoint(xF / 12700, yF / 12700, false), "Adj3", 0, 21599999, v2, m_shShape, false);
                 _valueHandle.DefaultValue = 1142319;
-                m_shShape.ᜀ().ᜀ().ᜀ(_valueHandle);
-                v2 = (m_shShape.ᜀ().ᜀ() != null && m_shShape.ᜀ().ᜀ().ContainsKey("adj5")) ? adj5 : 12500;
+                m_shShape.GetGeometry().GetAdjustHandles().Add(_valueHandle);
+                v2 = (m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj5")) ? adj5 : 12500;
                 _valueHandle = new ShapeGeometry.AdjustAngle(new ShapeGeometry.AdjustPoint(xB / 12700, yB / 12700, false), "Adj5", 0, 25000, v2, m_shShape, true);
                 _valueHandle.DefaultValue = 12500;
-                m_shShape.ᜀ().ᜀ().ᜀ(_valueHandle);
+                m_shShape.GetGeometry().GetAdjustHandles().Add(_valueHandle);
             }
             else
             {
                 // set new position
-                m_shShape.ᜀ().ᜀ().ᜀ(0).AdjustRectangle.ᜀ().ᜁ(new ShapeGeometry.AdjustPoint(xA / 12700, yA / 12700, false));
+                m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(xA / 12700, yA / 12700, false));
                 // These indexes must match the creation order above: A, E, F, F, B.
-                m_shShape.ᜀ().ᜀ().ᜀ(1).AdjustRectangle.ᜀ().ᜁ(new ShapeGeometry.AdjustPoint(xE / 12700, yE / 12700, false));
-                m_shShape.ᜀ().ᜀ().ᜀ(2).AdjustRectangle.ᜀ().ᜁ(new ShapeGeometry.AdjustPoint(xF / 12700, yF / 12700, false));
-                m_shShape.ᜀ().ᜀ().ᜀ(3).AdjustRectangle.ᜀ().ᜁ(new ShapeGeometry.AdjustPoint(xF / 12700, yF / 12700, false));
-                m_shShape.ᜀ().ᜀ().ᜀ(4).AdjustRectangle.ᜀ().ᜁ(new ShapeGeometry.AdjustPoint(xB / 12700, yB / 12700, false));
+                m_shShape.GetGeometry().GetAdjustHandles()[1].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(xE / 12700, yE / 12700, false));
+                m_shShape.GetGeometry().GetAdjustHandles()[2].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(xF / 12700, yF / 12700, false));
+                m_shShape.GetGeometry().GetAdjustHandles()[3].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(xF / 12700, yF / 12700, false));
+                m_shShape.GetGeometry().GetAdjustHandles()[4].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(xB / 12700, yB / 12700, false));
             }
 
-            m_shShape.ᜀ().ᜀ((Dictionary<string, string>)null);
+            m_shShape.GetGeometry().SetAdjustValues(null);
             #endregion
 
 
@@ -412,7 +412,7 @@ namespace PresetShapes
             PathFigure _figure = PathBegin();
             _figure = PathBegin();
 
-            ShapeGeometry.ShapePath _pathObject = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.Fill);
+            ShapeGeometry.ShapePath _pathObject = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.Normal);
 
             ShapeGeometry.AdjustPoint _f;
             _f = MoveTo(_figure, xE, yE, _path, out _figure);
@@ -437,12 +437,12 @@ namespace PresetShapes
             Close(_figure);
             _path.Figures.Add(_figure);
 
-            _pathObject.ᜀ().Add(_path);
+            _pathObject.PathManager.Add(_path);
 
             _p[0] = _pathObject;
 
             _path = new PathGeometry();
-            m_shShape.ᜀ(_p);
+            m_shShape.GetGeometry().SetPaths(_p);
 
 
         }

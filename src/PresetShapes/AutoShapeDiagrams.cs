@@ -17,8 +17,8 @@ namespace PresetShapes
 		public NotchedBandShape(NorvoZo.Drawing.Shape shape)
 		{
 			m_shShape = shape;
-			((System.Collections.CollectionBase)m_shShape.ᜀ()
-			.ᜀ()).Clear();
+			((System.Collections.CollectionBase)m_shShape.GetGeometry()
+			.GetAdjustHandles()).Clear();
 			// Defaults are set before SetLoadedAvLstValues runs, so any value it assigns is not
 			// overwritten by them.
 			adj1 = NorvoZo.Drawing.Helper.FmlaLiteralValue(50000d);
@@ -55,17 +55,17 @@ namespace PresetShapes
 			// Handles are created only on the first pass after the constructor clears the
 			// collection. Later passes move them by index, so Adj1 must stay at index 0 and Adj2
 			// at index 1.
-			if (((System.Collections.CollectionBase)m_shShape.ᜀ()
-				.ᜀ()).Count == 0)
+			if (((System.Collections.CollectionBase)m_shShape.GetGeometry()
+				.GetAdjustHandles()).Count == 0)
 			{
 				NorvoZo.Drawing.AdjustObject
 					adjAdjust;
 				// A loaded value is used only when the dictionary holds the key. Otherwise the
 				// handle starts at the 50000 default.
-				double dValue = m_shShape.ᜀ()
-					.ᜀ() != null &&
-					m_shShape.ᜀ()
-					.ᜀ().ContainsKey("adj1") ?
+				double dValue = m_shShape.GetGeometry()
+					.GetAdjustValues() != null &&
+					m_shShape.GetGeometry()
+					.GetAdjustValues().ContainsKey("adj1") ?
 					adj1 : 50000d;
 				adjAdjust =
 					new global::ShapeGeometry.AdjustHandle3(
@@ -73,13 +73,13 @@ namespace PresetShapes
 					false), "Adj1", 0d, 100000d, dValue, m_shShape,
 					true);
 				adjAdjust.DefaultValue = 50000d;
-				m_shShape.ᜀ()
-					.ᜀ().ᜀ(adjAdjust);
+				m_shShape.GetGeometry()
+					.GetAdjustHandles().Add(adjAdjust);
 				dValue = 
-					m_shShape.ᜀ()
-					.ᜀ() != null &&
-					m_shShape.ᜀ()
-					.ᜀ().ContainsKey("adj2") ?
+					m_shShape.GetGeometry()
+					.GetAdjustValues() != null &&
+					m_shShape.GetGeometry()
+					.GetAdjustValues().ContainsKey("adj2") ?
 					adj2 : 50000d;
 				adjAdjust =
 					new global::ShapeGeometry.AdjustHandle2(
@@ -87,26 +87,26 @@ namespace PresetShapes
 					false), "Adj2", 0d, maxAdjust2, dValue, m_shShape, 
 					true);
 				adjAdjust.DefaultValue = 50000d;
-				m_shShape.ᜀ()
-					.ᜀ().ᜀ(adjAdjust);
+				m_shShape.GetGeometry()
+					.GetAdjustHandles().Add(adjAdjust);
 			}
 			else
 			{
-				m_shShape.ᜀ()
-					.ᜀ().ᜀ(0).AdjustRectangle.ᜀ()
-					.ᜁ(new global::ShapeGeometry.AdjustPoint(l / 12700d, 
+				m_shShape.GetGeometry()
+					.GetAdjustHandles()[0].AdjustRectangle.Handle
+					.SetPosition(new global::ShapeGeometry.AdjustPoint(l / 12700d, 
 					bodyTopY / 12700d, 
 					false));
-				m_shShape.ᜀ()
-					.ᜀ().ᜀ(1).AdjustRectangle.ᜀ()
-					.ᜁ(new global::ShapeGeometry.AdjustPoint(headStartX / 12700d, 
+				m_shShape.GetGeometry()
+					.GetAdjustHandles()[1].AdjustRectangle.Handle
+					.SetPosition(new global::ShapeGeometry.AdjustPoint(headStartX / 12700d, 
 					t / 12700d, 
 					false));
 			}
 			// The dictionary is nulled once the handles exist. The creation branch treats null as
 			// "no loaded values" and falls back to the defaults.
-			m_shShape.ᜀ()
-				.ᜀ((System.Collections.Generic.Dictionary<string, string>)null);
+			m_shShape.GetGeometry()
+				.SetAdjustValues(null);
 			pPathArray = new global::ShapeGeometry.ShapePath[1];
 			pgPath = new System.Windows.Media.PathGeometry();
 			pfPath = NorvoZo.WPF.Drawing.DrawHelper.PathBegin();
@@ -153,12 +153,12 @@ namespace PresetShapes
 				stripeEndX, bodyBottomY);
 			NorvoZo.WPF.Drawing.DrawHelper.Close(pfPath);
 			pgPath.Figures.Add(pfPath);
-			((System.Collections.Generic.List<object>)pPath.ᜀ())
+			((System.Collections.Generic.List<object>)pPath.PathManager)
 				.Add(pgPath);
 			pPathArray[0] = pPath;
 			pgPath = new System.Windows.Media.PathGeometry();
-			m_shShape.ᜀ()
-				.ᜀ(pPathArray);
+			m_shShape.GetGeometry()
+				.SetPaths(pPathArray);
 		}
 	}
 	internal class GearShape
@@ -214,8 +214,8 @@ namespace PresetShapes
 		public GearShape(NorvoZo.Drawing.Shape shape)
 		{
 			m_shShape = shape;
-			((System.Collections.CollectionBase)m_shShape.ᜀ()
-			.ᜀ()).Clear();
+			((System.Collections.CollectionBase)m_shShape.GetGeometry()
+			.GetAdjustHandles()).Clear();
 			adj = NorvoZo.Drawing.Helper.FmlaLiteralValue(25000d);
 			base.SetLoadedAvLstValues(m_shShape);
 		}
@@ -294,15 +294,15 @@ namespace PresetShapes
 			System.Windows.Media.PathGeometry pgPath = null;
 			// Handles are built only when the collection is empty, as after the constructor. Later
 			// passes only move handle 0.
-			if (((System.Collections.CollectionBase)m_shShape.ᜀ()
-				.ᜀ()).Count == 0)
+			if (((System.Collections.CollectionBase)m_shShape.GetGeometry()
+				.GetAdjustHandles()).Count == 0)
 			{
 				NorvoZo.Drawing.AdjustObject
 					adjAdjust;
-				double dValue = m_shShape.ᜀ()
-					.ᜀ() != null &&
-					m_shShape.ᜀ()
-					.ᜀ().ContainsKey("adj") ?
+				double dValue = m_shShape.GetGeometry()
+					.GetAdjustValues() != null &&
+					m_shShape.GetGeometry()
+					.GetAdjustValues().ContainsKey("adj") ?
 					adj : 25000d;
 				adjAdjust =
 					new global::ShapeGeometry.AdjustHandle2(
@@ -311,18 +311,18 @@ namespace PresetShapes
 					"Adj", 12500d, 46875d, dValue, m_shShape, 
 					false);
 				adjAdjust.DefaultValue = 25000d;
-				m_shShape.ᜀ()
-					.ᜀ().ᜀ(adjAdjust);
+				m_shShape.GetGeometry()
+					.GetAdjustHandles().Add(adjAdjust);
 			}
 			else
 			{
-				m_shShape.ᜀ()
-					.ᜀ().ᜀ(0).AdjustRectangle.ᜀ()
-					.ᜁ(new global::ShapeGeometry.AdjustPoint(sunLeftX / 12700d, 
+				m_shShape.GetGeometry()
+					.GetAdjustHandles()[0].AdjustRectangle.Handle
+					.SetPosition(new global::ShapeGeometry.AdjustPoint(sunLeftX / 12700d, 
 					vc / 12700d, false));
 			}
-			m_shShape.ᜀ()
-				.ᜀ((System.Collections.Generic.Dictionary<string, string>)null);
+			m_shShape.GetGeometry()
+				.SetAdjustValues(null);
 			pPathArray = new global::ShapeGeometry.ShapePath[1];
 			pgPath = new System.Windows.Media.PathGeometry();
 			pfPath = NorvoZo.WPF.Drawing.DrawHelper.PathBegin();
@@ -448,11 +448,11 @@ namespace PresetShapes
 			NorvoZo.WPF.Drawing.DrawHelper.Close(pfPath);
 			pgPath.Figures.Add(pfPath);
 			((System.Collections.Generic.List<object>)pPath1
-				.ᜀ()).Add(pgPath);
+				.PathManager).Add(pgPath);
 			pPathArray[0] = pPath1;
 			pgPath = new System.Windows.Media.PathGeometry();
-			m_shShape.ᜀ()
-				.ᜀ(pPathArray);
+			m_shShape.GetGeometry()
+				.SetPaths(pPathArray);
 		}
 	}
 }

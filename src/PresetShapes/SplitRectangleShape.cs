@@ -18,7 +18,7 @@ namespace PresetShapes
 		public SplitRectangleShape(NorvoZo.Drawing.Shape e)
 		{
 			this.m_shShape = e;
-			((System.Collections.CollectionBase)this.m_shShape.ᜀ().ᜀ()).Clear();
+			((System.Collections.CollectionBase)this.m_shShape.GetGeometry().GetAdjustHandles()).Clear();
 		}
 
 		/// <summary>
@@ -51,7 +51,7 @@ namespace PresetShapes
 			// This second PathBegin replaces the figure from the line above, so only this one is
 			// used.
 			shpfigFigure = NorvoZo.WPF.Drawing.DrawHelper.PathBegin();
-			frm = new global::ShapeGeometry.ShapePath(false, global::ShapeGeometry.PathSegmentKind.lt);
+			frm = new global::ShapeGeometry.ShapePath(false, global::ShapeGeometry.PathSegmentKind.Normal);
 			NorvoZo.WPF.Drawing.DrawHelper.MoveTo(shpfigFigure, l, t, pthgeo, out shpfigFigure);
 			NorvoZo.WPF.Drawing.DrawHelper.LnTo(shpfigFigure, r, t);
 			NorvoZo.WPF.Drawing.DrawHelper.LnTo(shpfigFigure, r, b);
@@ -69,7 +69,7 @@ namespace PresetShapes
 			// Only the figure current after the last MoveTo is added here. The earlier figures
 			// reach pthgeo through the MoveTo calls that take pthgeo.
 			pthgeo.Figures.Add(shpfigFigure);
-			((List<object>)frm.ᜀ()).Add(pthgeo);
+			((List<object>)frm.PathManager).Add(pthgeo);
 			afrm[0] = frm;
 
 
@@ -78,7 +78,7 @@ namespace PresetShapes
 
 			// The triangle alone is given as a separate layer, so it can be drawn apart from the
 			// frame.
-			frm = new global::ShapeGeometry.ShapePath(false, global::ShapeGeometry.PathSegmentKind.vi);
+			frm = new global::ShapeGeometry.ShapePath(false, global::ShapeGeometry.PathSegmentKind.Darken);
 			NorvoZo.WPF.Drawing.DrawHelper.MoveTo(shpfigFigure, this.right, vc, pthgeo, out shpfigFigure);
 			NorvoZo.WPF.Drawing.DrawHelper.LnTo(shpfigFigure, this.left, this.top);
 			NorvoZo.WPF.Drawing.DrawHelper.LnTo(shpfigFigure, this.left, this.bottom);
@@ -87,7 +87,7 @@ namespace PresetShapes
 
 
 			pthgeo.Figures.Add(shpfigFigure);
-			((List<object>)frm.ᜀ()).Add(pthgeo);
+			((List<object>)frm.PathManager).Add(pthgeo);
 			afrm[1] = frm;
 
 
@@ -95,7 +95,7 @@ namespace PresetShapes
 			shpfigFigure = NorvoZo.WPF.Drawing.DrawHelper.PathBegin();
 
 			// Same triangle as above, but the winding runs bottom before top.
-			frm = new global::ShapeGeometry.ShapePath(true, global::ShapeGeometry.PathSegmentKind.de);
+			frm = new global::ShapeGeometry.ShapePath(true, global::ShapeGeometry.PathSegmentKind.None);
 			NorvoZo.WPF.Drawing.DrawHelper.MoveTo(shpfigFigure, this.right, vc, pthgeo, out shpfigFigure);
 			NorvoZo.WPF.Drawing.DrawHelper.LnTo(shpfigFigure, this.left, this.bottom);
 			NorvoZo.WPF.Drawing.DrawHelper.LnTo(shpfigFigure, this.left, this.top);
@@ -104,7 +104,7 @@ namespace PresetShapes
 
 
 			pthgeo.Figures.Add(shpfigFigure);
-			((List<object>)frm.ᜀ()).Add(pthgeo);
+			((List<object>)frm.PathManager).Add(pthgeo);
 			afrm[2] = frm;
 
 
@@ -112,7 +112,7 @@ namespace PresetShapes
 			shpfigFigure = NorvoZo.WPF.Drawing.DrawHelper.PathBegin();
 
 			// The last layer is the outer frame on its own.
-			frm = new global::ShapeGeometry.ShapePath(true, global::ShapeGeometry.PathSegmentKind.de);
+			frm = new global::ShapeGeometry.ShapePath(true, global::ShapeGeometry.PathSegmentKind.None);
 			NorvoZo.WPF.Drawing.DrawHelper.MoveTo(shpfigFigure, l, t, pthgeo, out shpfigFigure);
 			NorvoZo.WPF.Drawing.DrawHelper.LnTo(shpfigFigure, r, t);
 			NorvoZo.WPF.Drawing.DrawHelper.LnTo(shpfigFigure, r, b);
@@ -122,14 +122,14 @@ namespace PresetShapes
 
 
 			pthgeo.Figures.Add(shpfigFigure);
-			((List<object>)frm.ᜀ()).Add(pthgeo);
+			((List<object>)frm.PathManager).Add(pthgeo);
 			afrm[3] = frm;
 
 
 			pthgeo = new System.Windows.Media.PathGeometry();
 			// Hands the four layers to the shape in array order. Their order must stay index 0 to
 			// 3.
-			this.m_shShape.ᜀ().ᜀ(afrm);
+			this.m_shShape.GetGeometry().SetPaths(afrm);
 		}
 	}
 }

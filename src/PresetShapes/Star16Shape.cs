@@ -66,7 +66,7 @@ namespace PresetShapes
 		public Star16Shape(Shape shShape)
 		{
 			m_shShape = shShape;
-			m_shShape.ShapeProperties.AdjustItems.Clear();
+			m_shShape.GetGeometry().GetAdjustHandles().Clear();
 
 			adj = Helper.FmlaLiteralValue(37500);
 			SetLoadedAvLstValues(m_shShape);
@@ -140,24 +140,24 @@ namespace PresetShapes
 			yAdj = Helper.FmlaAddSubtract(vc, 0, innerHd2);
 			// Add the handle on first build only; afterwards just reposition it for the current
 			// size.
-			if (m_shShape.ShapeProperties.AdjustItems.Count == 0)
+			if (m_shShape.GetGeometry().GetAdjustHandles().Count == 0)
 			{
 				// Seed the handle from adj only when the loaded value list supplied it, else from
 				// the 37500 default.
-				double adVal = ((m_shShape.ShapeProperties.Avlst != null) && m_shShape.ShapeProperties.Avlst.ContainsKey("adj")) ? adj : 37500;
+				double adVal = ((m_shShape.GetGeometry().GetAdjustValues() != null) && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj")) ? adj : 37500;
 				// 12700 converts internal units to handle units; limits 0..50000 match the pin
 				// range.
 				var adAdj = new ShapeGeometry.AdjustHandle3(new ShapeGeometry.AdjustPoint((hc / 12700), (yAdj / 12700), false), "Adj", 0.0, 50000, adVal, m_shShape, true);
 				adAdj.DefaultValue = 37500;
-				m_shShape.ShapeProperties.AdjustItems.Add(adAdj);
+				m_shShape.GetGeometry().GetAdjustHandles().Add(adAdj);
 			}
 			else
 			{
-				m_shShape.ShapeProperties.AdjustItems[0].AdjustRectangle.ConnectorMetrics.ConnectorOffsetAdjust = new ShapeGeometry.AdjustPoint((hc / 12700), (yAdj / 12700), false);
+				m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint((hc / 12700), (yAdj / 12700), false));
 			}
 
 			// Clear the loaded value list after the handle is seeded.
-			m_shShape.ShapeProperties.Avlst = null;
+			m_shShape.GetGeometry().SetAdjustValues(null);
 			ShapeGeometry.ShapePath[] goPath = new ShapeGeometry.ShapePath[1];
 			var pgGeom = new PathGeometry();
 			var pfPath = DrawHelper.PathBegin();
@@ -199,10 +199,10 @@ namespace PresetShapes
 			DrawHelper.LnTo(pfPath, sx1, sy5);
 			DrawHelper.Close(pfPath);
 			pgGeom.Figures.Add(pfPath);
-			geoPath.Path.Add(pgGeom);
+			geoPath.PathManager.Add(pgGeom);
 			goPath[0] = geoPath;
 			pgGeom = new PathGeometry();
-			m_shShape.ShapeProperties.Path = goPath;
+			m_shShape.GetGeometry().SetPaths(goPath);
 		}
 	}
 }

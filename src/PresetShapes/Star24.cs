@@ -19,7 +19,7 @@ namespace PresetShapes
             m_shShape = shape;
             
             // Clear fixed AdjustValues
-            m_shShape.GetAdjustHandles().GetAdjusts().Clear();
+            m_shShape.GetGeometry().GetAdjustHandles().Clear();
         }
         
         #endregion
@@ -72,7 +72,7 @@ namespace PresetShapes
             
             // fill: "norm"
             // stroke: 1
-            ShapeGeometry.ShapePath shapePath = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.Norm);
+            ShapeGeometry.ShapePath shapePath = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.Normal);
             
             // <moveTo>
             // <pt x="11462" y="4342" />
@@ -141,10 +141,10 @@ namespace PresetShapes
             DrawHelper.Close(pfg);
             // Only one figure and one path; paths has length 1 to match.
             path.Figures.Add(pfg);
-            shapePath.GetGeometries().Add(path);
+            shapePath.PathManager.Add(path);
             paths[0] = shapePath;
             // </pathLst>
-            m_shShape.GetGraphicsPaths().SetGraphicsPaths(paths);
+            m_shShape.GetGeometry().SetPaths(paths);
         }
         #endregion
     }

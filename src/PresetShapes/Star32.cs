@@ -20,7 +20,7 @@ namespace PresetShapes
             m_shShape = shape;
             
             // Clear fixed AdjustValues
-            m_shShape.GetAdjustHandles().GetAdjusts().Clear();
+            m_shShape.GetGeometry().GetAdjustHandles().Clear();
         }
         
         #endregion
@@ -67,7 +67,7 @@ namespace PresetShapes
             
             // fill: "norm"
             // stroke: 1
-            ShapeGeometry.ShapePath shapePath = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.Norm);
+            ShapeGeometry.ShapePath shapePath = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.Normal);
             
             // <moveTo>
             // <pt x="10800" y="5800" />
@@ -129,12 +129,12 @@ namespace PresetShapes
             // The figure is added only after Close so the last vertex joins back to the start
             // point.
             path.Figures.Add(pfg);
-            shapePath.GetGeometries().Add(path);
+            shapePath.PathManager.Add(path);
             // One stroked path with normal fill; the array length must match the number of slots
             // filled.
             paths[0] = shapePath;
             // </pathLst>
-            m_shShape.GetGraphicsPaths().SetGraphicsPaths(paths);
+            m_shShape.GetGeometry().SetPaths(paths);
         }
         #endregion
     }

@@ -29,7 +29,7 @@ namespace PresetShapes
         public StarShape2(NorvoZo.Drawing.Shape shape)
         {
             m_shShape = shape;
-            m_shShape.ShapeGeometry.AdjustValues.Clear();
+            m_shShape.GetGeometry().GetAdjustHandles().Clear();
         }
 
         internal override void CreateGraphicsPaths()
@@ -59,7 +59,7 @@ namespace PresetShapes
             pathFigure = DrawHelper.PathBegin();
             pathFigure = DrawHelper.PathBegin();
 
-            adjustment = new ShapePath(true, PathSegmentKind.Line);
+            adjustment = new ShapePath(true, PathSegmentKind.Normal);
             // The vertices are literal coordinates in a 0 to 21600 range. They run from (8472, 0)
             // to the far corner (21600, 21600).
             DrawHelper.MoveTo(pathFigure, (double)8472, (double)0, pathGeometry, out pathFigure);
@@ -79,10 +79,10 @@ namespace PresetShapes
             // shape.
             DrawHelper.Close(pathFigure);
             pathGeometry.Figures.Add(pathFigure);
-            adjustment.PathGeometry.Add(pathGeometry);
+            adjustment.PathManager.Add(pathGeometry);
             graphics[0] = adjustment;
 
-            m_shShape.ShapeGeometry.Graphics = graphics;
+            m_shShape.GetGeometry().SetPaths(graphics);
         }
     }
 

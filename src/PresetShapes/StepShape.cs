@@ -34,7 +34,7 @@ namespace PresetShapes
         {
             this.m_shShape = shape;
 
-            this.m_shShape.ᜀ().ᜀ().Clear();
+            this.m_shShape.GetGeometry().GetAdjustHandles().Clear();
 
             // adj1 is the shaft width, adj2 the head width, adj3 the head length and adj4 the box
             // height. Handle indices 0..3 follow this order.
@@ -89,51 +89,51 @@ namespace PresetShapes
 
             // Handles are created once and in fixed order. The else branch moves them by index
             // 0..3, so adding or reordering them here must match.
-            if (this.m_shShape.ᜀ().ᜀ().Count == 0)
+            if (this.m_shShape.GetGeometry().GetAdjustHandles().Count == 0)
             {
                 AdjustObject ao;
 
-                double value = this.m_shShape.ᜀ().ᜀ() != null && this.m_shShape.ᜀ().ᜀ().ContainsKey("adj1") ? this.adj1 : 25000;
+                double value = this.m_shShape.GetGeometry().GetAdjustValues() != null && this.m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj1") ? this.adj1 : 25000;
 
                 ao = new ShapeGeometry.AdjustHandle2(new ShapeGeometry.AdjustPoint(shaftLeft / 12700, headBottom / 12700, false), "Adj1", 0, shaftMaxAdj, value, this.m_shShape /*parent*/, true);
                 ao.DefaultValue = 25000;
 
-                this.m_shShape.ᜀ().ᜀ().ᜀ(ao); ;
+                this.m_shShape.GetGeometry().GetAdjustHandles().Add(ao); ;
 
 
-                value = this.m_shShape.ᜀ().ᜀ() != null && this.m_shShape.ᜀ().ᜀ().ContainsKey("adj2") ? this.adj2 : 25000;
+                value = this.m_shShape.GetGeometry().GetAdjustValues() != null && this.m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj2") ? this.adj2 : 25000;
 
                 ao = new ShapeGeometry.AdjustHandle2(new ShapeGeometry.AdjustPoint(headLeft / 12700, t / 12700, false), "Adj2", 0, headMaxAdj, value, this.m_shShape /*parent*/, true);
                 ao.DefaultValue = 25000;
 
-                this.m_shShape.ᜀ().ᜀ().ᜀ(ao); ;
+                this.m_shShape.GetGeometry().GetAdjustHandles().Add(ao); ;
 
 
-                value = this.m_shShape.ᜀ().ᜀ() != null && this.m_shShape.ᜀ().ᜀ().ContainsKey("adj3") ? this.adj3 : 25000;
+                value = this.m_shShape.GetGeometry().GetAdjustValues() != null && this.m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj3") ? this.adj3 : 25000;
 
                 ao = new ShapeGeometry.AdjustHandle3(new ShapeGeometry.AdjustPoint(r / 12700, headBottom / 12700, false), "Adj3", 0, headLengthMaxAdj, value, this.m_shShape /*parent*/, false);
                 ao.DefaultValue = 25000;
 
-                this.m_shShape.ᜀ().ᜀ().ᜀ(ao); ;
+                this.m_shShape.GetGeometry().GetAdjustHandles().Add(ao); ;
 
 
-                value = this.m_shShape.ᜀ().ᜀ() != null && this.m_shShape.ᜀ().ᜀ().ContainsKey("adj4") ? this.adj4 : 64977;
+                value = this.m_shShape.GetGeometry().GetAdjustValues() != null && this.m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj4") ? this.adj4 : 64977;
 
                 ao = new ShapeGeometry.AdjustHandle3(new ShapeGeometry.AdjustPoint(l / 12700, boxTop / 12700, false), "Adj4", 0, boxMaxAdj, value, this.m_shShape /*parent*/, true);
                 ao.DefaultValue = 64977;
 
-                this.m_shShape.ᜀ().ᜀ().ᜀ(ao); ;
+                this.m_shShape.GetGeometry().GetAdjustHandles().Add(ao); ;
             }
             else
             {
-                this.m_shShape.ᜀ().ᜀ().ᜀ(0).AdjustRectangle.ᜀ().ᜁ(new ShapeGeometry.AdjustPoint(shaftLeft / 12700, headBottom / 12700, false));
-                this.m_shShape.ᜀ().ᜀ().ᜀ(1).AdjustRectangle.ᜀ().ᜁ(new ShapeGeometry.AdjustPoint(headLeft / 12700, t / 12700, false));
-                this.m_shShape.ᜀ().ᜀ().ᜀ(2).AdjustRectangle.ᜀ().ᜁ(new ShapeGeometry.AdjustPoint(r / 12700, headBottom / 12700, false));
-                this.m_shShape.ᜀ().ᜀ().ᜀ(3).AdjustRectangle.ᜀ().ᜁ(new ShapeGeometry.AdjustPoint(l / 12700, boxTop / 12700, false));
+                this.m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(shaftLeft / 12700, headBottom / 12700, false));
+                this.m_shShape.GetGeometry().GetAdjustHandles()[1].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(headLeft / 12700, t / 12700, false));
+                this.m_shShape.GetGeometry().GetAdjustHandles()[2].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(r / 12700, headBottom / 12700, false));
+                this.m_shShape.GetGeometry().GetAdjustHandles()[3].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(l / 12700, boxTop / 12700, false));
             }
 
             // Clears the loaded values so later rebuilds use the existing-handle branch.
-            this.m_shShape.ᜀ().ᜀ((Dictionary<string, string>)null);
+            this.m_shShape.GetGeometry().SetAdjustValues(null);
 
 
             vShapePath = new ShapeGeometry.ShapePath[1];
@@ -141,7 +141,7 @@ namespace PresetShapes
             p = DrawHelper.PathBegin();
 
             p = DrawHelper.PathBegin();
-            o = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.Darken);
+            o = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.Normal);
 
             // The outline runs along the box top, up the shaft, around the head and apex, back
             // down to the box top, and then around the box bottom.
@@ -160,7 +160,7 @@ namespace PresetShapes
             DrawHelper.Close(p);
             gp.Figures.Add(p);
 
-            o.ᜀ().Add(gp);
+            o.PathManager.Add(gp);
 
 
 
@@ -168,7 +168,7 @@ namespace PresetShapes
 
             gp = new PathGeometry();
 
-            this.m_shShape.ᜀ().ᜀ(vShapePath);
+            this.m_shShape.GetGeometry().SetPaths(vShapePath);
         }
 
     }

@@ -78,7 +78,7 @@ namespace PresetShapes
 		public ThreeHandleFrameShape(Shape shape)
 		{
 			m_shShape = shape;
-			m_shShape.PathList.AdjustList.Clear();
+			m_shShape.GetGeometry().GetAdjustHandles().Clear();
 			this.adj1 = Helper.FmlaLiteralValue((double)23520);
 			this.adj2 = Helper.FmlaLiteralValue((double)6600000);
 			this.adj3 = Helper.FmlaLiteralValue((double)11760);
@@ -177,39 +177,39 @@ namespace PresetShapes
 
 			// Handles are added in the order Adj1, Adj2, Adj3; the relocation branch depends on
 			// those indices.
-			if (m_shShape.PathList.AdjustList.Count == 0) {
+			if (m_shShape.GetGeometry().GetAdjustHandles().Count == 0) {
 				// Add Adjust List
 				AdjustObject ao;
 				double defaultValue;
 				
 				// Each default takes a loaded value only if the document carried that key.
-				defaultValue = (m_shShape.PathList.AvLstValues != null && m_shShape.PathList.AvLstValues.ContainsKey("adj1")) ? this.adj1 : ((double)23520);
+				defaultValue = (m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj1")) ? this.adj1 : ((double)23520);
 				ao = new ShapeGeometry.AdjustHandle3(new ShapeGeometry.AdjustPoint((double)this.l / 12700, (double)this.y1 / 12700, false), "Adj1", (double)0, (double)50000, defaultValue, m_shShape, true);
 				ao.DefaultValue = (double)23520;
-				m_shShape.PathList.AdjustList.Add(ao);
+				m_shShape.GetGeometry().GetAdjustHandles().Add(ao);
 				
-				defaultValue = (m_shShape.PathList.AvLstValues != null && m_shShape.PathList.AvLstValues.ContainsKey("adj2")) ? this.adj2 : ((double)6600000);
+				defaultValue = (m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj2")) ? this.adj2 : ((double)6600000);
 				ao = new ShapeGeometry.AdjustHandle(new ShapeGeometry.AdjustPoint((double)this.lx / 12700, (double)this.t / 12700, false), "Adj2", (double)4200000, (double)6600000, defaultValue, m_shShape, true);
 				ao.DefaultValue = (double)6600000;
-				m_shShape.PathList.AdjustList.Add(ao);
+				m_shShape.GetGeometry().GetAdjustHandles().Add(ao);
 				
-				defaultValue = (m_shShape.PathList.AvLstValues != null && m_shShape.PathList.AvLstValues.ContainsKey("adj3")) ? this.adj3 : ((double)11760);
+				defaultValue = (m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj3")) ? this.adj3 : ((double)11760);
 				// The Adj3 limit is maxAdj3 at creation time, so it is taken from adj1 as it was
 				// then.
 				ao = new ShapeGeometry.AdjustHandle3(new ShapeGeometry.AdjustPoint((double)this.r / 12700, (double)this.y2 / 12700, false), "Adj3", (double)0, this.maxAdj3, defaultValue, m_shShape, true);
 				ao.DefaultValue = (double)11760;
-				m_shShape.PathList.AdjustList.Add(ao);
+				m_shShape.GetGeometry().GetAdjustHandles().Add(ao);
 			} else {
 				// Modify Adjust List
-				m_shShape.PathList.AdjustList[0].AdjustRectangle.Handle.Relocate(new ShapeGeometry.AdjustPoint((double)this.l / 12700, (double)this.y1 / 12700, false));
+				m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint((double)this.l / 12700, (double)this.y1 / 12700, false));
 				
-				m_shShape.PathList.AdjustList[1].AdjustRectangle.Handle.Relocate(new ShapeGeometry.AdjustPoint((double)this.lx / 12700, (double)this.t / 12700, false));
+				m_shShape.GetGeometry().GetAdjustHandles()[1].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint((double)this.lx / 12700, (double)this.t / 12700, false));
 				
-				m_shShape.PathList.AdjustList[2].AdjustRectangle.Handle.Relocate(new ShapeGeometry.AdjustPoint((double)this.r / 12700, (double)this.y2 / 12700, false));
+				m_shShape.GetGeometry().GetAdjustHandles()[2].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint((double)this.r / 12700, (double)this.y2 / 12700, false));
 			}
 
 			// Clear loaded adjust values
-			m_shShape.PathList.AvLstValues = null;
+			m_shShape.GetGeometry().SetAdjustValues(null);
 
 			// Set Shape objects
 			shp = new ShapeGeometry.ShapePath[1];
@@ -248,12 +248,12 @@ namespace PresetShapes
 			DrawHelper.Close(gp);
 
 			gr.Figures.Add(gp);
-			sp.PathGeometry.Add(gr);
+			sp.PathManager.Add(gr);
 			shp[0] = sp;
 			gr = new PathGeometry();
 			// End Creating paths 
 
-			m_shShape.PathList.PathList = shp;
+			m_shShape.GetGeometry().SetPaths(shp);
 		
 		}
 

@@ -52,7 +52,7 @@ namespace PresetShapes
 		public TiltedCornerShape(Shape shape)
 		{
 			m_shShape = shape;
-			m_shShape.PathList.AdjustList.Clear();
+			m_shShape.GetGeometry().GetAdjustHandles().Clear();
 			this.adj1 = Helper.FmlaLiteralValue((double)23520);
 
 			this.SetLoadedAvLstValues(m_shShape);
@@ -121,25 +121,25 @@ namespace PresetShapes
 
 			// Handles are created only on the first layout and later only moved, so index 0 must
 			// stay the Adj1 handle.
-			if (m_shShape.PathList.AdjustList.Count == 0) {
+			if (m_shShape.GetGeometry().GetAdjustHandles().Count == 0) {
 				// Add Adjust List
 				AdjustObject ao;
 				// A value loaded from the document wins only when it carried adj1; otherwise the
 				// preset default is used.
-				double defaultValue = (m_shShape.PathList.AvLstValues != null && m_shShape.PathList.AvLstValues.ContainsKey("adj1")) ? this.adj1 : ((double)23520);
+				double defaultValue = (m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj1")) ? this.adj1 : ((double)23520);
 				
 				// Positions are divided by 12700, the EMUs per point. The handle sits on the left
 				// edge at height th and moves between 0 and 51965.
 				ao = new ShapeGeometry.AdjustHandle3(new ShapeGeometry.AdjustPoint((double)this.l / 12700, (double)this.th / 12700, false), "Adj1", (double)0, (double)51965, defaultValue, m_shShape, false);
 				ao.DefaultValue = (double)23520;
-				m_shShape.PathList.AdjustList.Add(ao);
+				m_shShape.GetGeometry().GetAdjustHandles().Add(ao);
 			} else {
 				// Modify Adjust List
-				m_shShape.PathList.AdjustList[0].AdjustRectangle.Handle.Relocate(new ShapeGeometry.AdjustPoint((double)this.l / 12700, (double)this.th / 12700, false));
+				m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint((double)this.l / 12700, (double)this.th / 12700, false));
 			}
 
 			// Clear loaded adjust values
-			m_shShape.PathList.AvLstValues = null;
+			m_shShape.GetGeometry().SetAdjustValues(null);
 
 			// Set Shape objects
 			shp = new ShapeGeometry.ShapePath[1];
@@ -170,12 +170,12 @@ namespace PresetShapes
 			DrawHelper.Close(gp);
 
 			gr.Figures.Add(gp);
-			sp.PathGeometry.Add(gr);
+			sp.PathManager.Add(gr);
 			shp[0] = sp;
 			gr = new PathGeometry();
 			// End Creating paths 
 
-			m_shShape.PathList.PathList = shp;
+			m_shShape.GetGeometry().SetPaths(shp);
 		
 		}
 

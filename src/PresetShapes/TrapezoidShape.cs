@@ -27,7 +27,7 @@ namespace PresetShapes
         {
             this.m_shShape = shape;
 
-            this.m_shShape.ᜀ().ᜀ().Clear();
+            this.m_shShape.GetGeometry().GetAdjustHandles().Clear();
 
             this.adj = Helper.FmlaLiteralValue(25000);
 
@@ -59,27 +59,27 @@ namespace PresetShapes
 
             // The handle is created once. After that, the handle at index 0 only follows the
             // top-left corner.
-            if (this.m_shShape.ᜀ().ᜀ().Count == 0)
+            if (this.m_shShape.GetGeometry().GetAdjustHandles().Count == 0)
             {
                 AdjustObject ao;
 
-                double value = this.m_shShape.ᜀ().ᜀ() != null && this.m_shShape.ᜀ().ᜀ().ContainsKey("adj") ? this.adj : 25000;
+                double value = this.m_shShape.GetGeometry().GetAdjustValues() != null && this.m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj") ? this.adj : 25000;
 
 
                 // The drag range is 0..insetMax, so it tracks the current aspect ratio.
                 ao = new ShapeGeometry.AdjustHandle2(new ShapeGeometry.AdjustPoint(inset / 12700, t / 12700, false), "Adj", 0, insetMax, value, this.m_shShape /*parent*/, false);
                 ao.DefaultValue = 25000;
 
-                this.m_shShape.ᜀ().ᜀ().ᜀ(ao); ;
+                this.m_shShape.GetGeometry().GetAdjustHandles().Add(ao); ;
             }
             else
             {
-                this.m_shShape.ᜀ().ᜀ().ᜀ(0).AdjustRectangle.ᜀ().ᜁ(new ShapeGeometry.AdjustPoint(inset / 12700, t / 12700, false));
+                this.m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(inset / 12700, t / 12700, false));
             }
 
 
             // Clears the loaded values so later rebuilds use the existing-handle branch.
-            this.m_shShape.ᜀ().ᜀ((Dictionary<string, string>)null);
+            this.m_shShape.GetGeometry().SetAdjustValues(null);
 
 
 
@@ -91,7 +91,7 @@ namespace PresetShapes
 
             p = DrawHelper.PathBegin();
 
-            o = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.Darken);
+            o = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.Normal);
 
             // The wide side is at the bottom and the narrow side at the top. The path runs
             // counter-clockwise in screen terms from the bottom-left corner.
@@ -103,7 +103,7 @@ namespace PresetShapes
             DrawHelper.Close(p);
             gp.Figures.Add(p);
 
-            o.ᜀ().Add(gp);
+            o.PathManager.Add(gp);
 
 
 
@@ -111,7 +111,7 @@ namespace PresetShapes
 
             gp = new PathGeometry();
 
-            this.m_shShape.ᜀ().ᜀ(vShapePath);
+            this.m_shShape.GetGeometry().SetPaths(vShapePath);
         }
 
     }

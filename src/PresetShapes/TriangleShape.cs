@@ -23,7 +23,7 @@ namespace PresetShapes
             this.m_shShape = shShape;
             // Handles are rebuilt on the first path pass, so any left from an earlier construction
             // are dropped here.
-            this.m_shShape.Adjustments.Clear();
+            this.m_shShape.GetGeometry().GetAdjustHandles().Clear();
 
             // --- init default adj value
             this.adj = Helper.FmlaLiteralValue(50000);
@@ -44,30 +44,30 @@ namespace PresetShapes
             double y2 = Helper.FmlaAddDivide(hf, b, 2);
 
             // --- calculate adjustment
-            if (this.m_shShape.Adjustments.Count == 0)
+            if (this.m_shShape.GetGeometry().GetAdjustHandles().Count == 0)
             {
                 // A value loaded with the shape is used only while the default list still names
                 // "adj"; otherwise the handle starts at 50000.
-                double ad = (m_shShape.Shapetype.DefaultAdjustmentsList != null && m_shShape.Shapetype.DefaultAdjustmentsList.ContainsKey("adj")  ? adj : 50000);
+                double ad = (m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj")  ? adj : 50000);
                 // Handle positions are divided by 12700 to change drawing units into handle
                 // coordinates.
                 AdjustObject AdjVal = new AdjustHandle3(new AdjustPoint(l / 12700, hf / 12700, false), "Adj", 0, 100000, ad, m_shShape, false);
                 AdjVal.DefaultValue = 50000;
-                this.m_shShape.Adjustments.Add(AdjVal);
+                this.m_shShape.GetGeometry().GetAdjustHandles().Add(AdjVal);
             }
             else
-                this.m_shShape.Adjustments[0].AdjustRectangle.SetNewPosition(new AdjustPoint(l / 12700, hf / 12700, false));
+                this.m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(new AdjustPoint(l / 12700, hf / 12700, false));
 
             // Clearing the list after the first pass means later passes keep the handle's own
             // value instead of the loaded one.
-            this.m_shShape.Shapetype.DefaultAdjustmentsList = null;
+            this.m_shShape.GetGeometry().SetAdjustValues(null);
 
             ShapePath[] gps = new ShapePath[1];
             PathGeometry graphicsPath = new PathGeometry();
 
             PathFigure gp;
             gp = DrawHelper.PathBegin();
-            ShapePath subPath = new ShapePath(true, PathSegmentKind.Winding);
+            ShapePath subPath = new ShapePath(true, PathSegmentKind.Normal);
             // The path starts on the left edge at hf, runs to vf on the top, along to the right
             // corner, then down to the bottom-left corner.
             DrawHelper.MoveTo(gp, l, hf, graphicsPath, out gp);
@@ -77,11 +77,11 @@ namespace PresetShapes
             DrawHelper.Close(gp);
 
             graphicsPath.Figures.Add(gp);
-            subPath.Data.Add(graphicsPath);
+            subPath.PathManager.Add(graphicsPath);
 
             gps[0] = subPath;
 
-            this.m_shShape.Paths = gps;
+            this.m_shShape.GetGeometry().SetPaths(gps);
         }
     }
 }

@@ -19,7 +19,7 @@ namespace PresetShapes
         {
             this.m_shShape = shape;
 
-            this.m_shShape.ᜀ().ᜀ().Clear();
+            this.m_shShape.GetGeometry().GetAdjustHandles().Clear();
 
             // The default 50000 places the apex at mid-width.
             this.adj = Helper.FmlaLiteralValue(50000);
@@ -48,25 +48,25 @@ namespace PresetShapes
 
             // The single handle is created once and later only repositioned to the apex on the top
             // edge.
-            if (this.m_shShape.ᜀ().ᜀ().Count == 0)
+            if (this.m_shShape.GetGeometry().GetAdjustHandles().Count == 0)
             {
                 AdjustObject ao;
 
-                double value = this.m_shShape.ᜀ().ᜀ() != null && this.m_shShape.ᜀ().ᜀ().ContainsKey("adj") ? this.adj : 50000;
+                double value = this.m_shShape.GetGeometry().GetAdjustValues() != null && this.m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj") ? this.adj : 50000;
 
 
                 ao = new ShapeGeometry.AdjustHandle2(new ShapeGeometry.AdjustPoint(apexX / 12700, t / 12700, false), "Adj", 0, 100000, value, this.m_shShape /*parent*/, false);
                 ao.DefaultValue = 50000;
 
-                this.m_shShape.ᜀ().ᜀ().ᜀ(ao); ;
+                this.m_shShape.GetGeometry().GetAdjustHandles().Add(ao); ;
             }
             else
             {
-                this.m_shShape.ᜀ().ᜀ().ᜀ(0).AdjustRectangle.ᜀ().ᜁ(new ShapeGeometry.AdjustPoint(apexX / 12700, t / 12700, false));
+                this.m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(apexX / 12700, t / 12700, false));
             }
 
            // Clears the loaded values so later rebuilds use the existing-handle branch.
-           this.m_shShape.ᜀ().ᜀ((Dictionary<string, string>)null);
+           this.m_shShape.GetGeometry().SetAdjustValues(null);
 
             vShapePath = new ShapeGeometry.ShapePath[1];
 
@@ -74,7 +74,7 @@ namespace PresetShapes
             p = DrawHelper.PathBegin();
 
             p = DrawHelper.PathBegin();
-            o = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.Darken);
+            o = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.Normal);
 
             DrawHelper.MoveTo(p, l /*左*/, b /*上*/, gp /*path*/, out p);
             DrawHelper.LnTo(p, apexX /*左*/, t /*上*/);
@@ -83,12 +83,12 @@ namespace PresetShapes
             DrawHelper.Close(p);
             gp.Figures.Add(p);
 
-            o.ᜀ().Add(gp);
+            o.PathManager.Add(gp);
 
             vShapePath[0] = o;
 
             gp = new PathGeometry();
-            this.m_shShape.ᜀ().ᜀ(vShapePath);
+            this.m_shShape.GetGeometry().SetPaths(vShapePath);
         }
     }
 }

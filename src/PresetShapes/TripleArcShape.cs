@@ -18,7 +18,7 @@ namespace PresetShapes
       m_shShape = shShape;
       // Cleared so that the first CreateGraphicsPaths call sees zero handles and builds them
       // fresh, rather than moving stale ones.
-      m_shShape.AdjustObject.AdjustValues.Clear();
+      m_shShape.GetGeometry().GetAdjustHandles().Clear();
 
       adj1 = Helper.FmlaLiteralValue(25000);
       adj2 = Helper.FmlaLiteralValue(50000);
@@ -34,7 +34,7 @@ namespace PresetShapes
     /// </summary>
     private double LoadedValue(string key, double value, double defaultValue)
     {
-      var loaded = m_shShape.AdjustObject.LoadedAdjustValues;
+      var loaded = m_shShape.GetGeometry().GetAdjustValues();
       return loaded != null && loaded.ContainsKey(key) ? value : defaultValue;
     }
 
@@ -98,7 +98,7 @@ namespace PresetShapes
 
       // Handles are built once. Later calls only move them, so their order (0, 1, 2 = Adj1, Adj2,
       // Adj3) must stay in step with the else branch.
-      if (m_shShape.AdjustObject.AdjustValues.Count == 0)
+      if (m_shShape.GetGeometry().GetAdjustHandles().Count == 0)
       {
         AdjustObject handle;
 
@@ -107,35 +107,35 @@ namespace PresetShapes
         handle = new ShapeGeometry.AdjustHandle2(new ShapeGeometry.AdjustPoint(headFar / 12700, headBase / 12700, false),
           "Adj1", 0, adj2, LoadedValue("adj1", adj1, 25000), m_shShape, false);
         handle.DefaultValue = 25000;
-        m_shShape.AdjustObject.AdjustValues.Add(handle);
+        m_shShape.GetGeometry().GetAdjustHandles().Add(handle);
 
         handle = new ShapeGeometry.AdjustHandle2(new ShapeGeometry.AdjustPoint(headOuterNear / 12700, b / 12700, false),
           "Adj2", 0, maxAdj2, LoadedValue("adj2", adj2, 50000), m_shShape, true);
         handle.DefaultValue = 50000;
-        m_shShape.AdjustObject.AdjustValues.Add(handle);
+        m_shShape.GetGeometry().GetAdjustHandles().Add(handle);
 
         handle = new ShapeGeometry.AdjustHandle3(new ShapeGeometry.AdjustPoint(r / 12700, headBase / 12700, false),
           "Adj3", 0, maxAdj3, LoadedValue("adj3", adj3, 25000), m_shShape, true);
         handle.DefaultValue = 25000;
-        m_shShape.AdjustObject.AdjustValues.Add(handle);
+        m_shShape.GetGeometry().GetAdjustHandles().Add(handle);
       }
       else
       {
-        m_shShape.AdjustObject.AdjustValues[0].AdjustRectangle.Handle.MoveTo(new ShapeGeometry.AdjustPoint(headFar / 12700, headBase / 12700, false));
-        m_shShape.AdjustObject.AdjustValues[1].AdjustRectangle.Handle.MoveTo(new ShapeGeometry.AdjustPoint(headOuterNear / 12700, b / 12700, false));
-        m_shShape.AdjustObject.AdjustValues[2].AdjustRectangle.Handle.MoveTo(new ShapeGeometry.AdjustPoint(r / 12700, headBase / 12700, false));
+        m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(headFar / 12700, headBase / 12700, false));
+        m_shShape.GetGeometry().GetAdjustHandles()[1].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(headOuterNear / 12700, b / 12700, false));
+        m_shShape.GetGeometry().GetAdjustHandles()[2].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(r / 12700, headBase / 12700, false));
       }
 
       // Cleared once the handles have taken their loaded values, so later rebuilds use the values
       // set on the handles.
-      m_shShape.AdjustObject.LoadedAdjustValues = null;
+      m_shShape.GetGeometry().SetAdjustValues(null);
 
       var gpSet = new ShapeGeometry.ShapePath[3];
 
       PathGeometry pg = new PathGeometry();
       PathFigure pf = DrawHelper.PathBegin();
 
-      var gp = new ShapeGeometry.ShapePath(false, ShapeGeometry.PathSegmentKind.Norm);
+      var gp = new ShapeGeometry.ShapePath(false, ShapeGeometry.PathSegmentKind.Normal);
 
       ShapeGeometry.AdjustPoint p1 = DrawHelper.MoveTo(pf, headTip, b, pg, out pf);
       p1 = DrawHelper.LnTo(pf, headOuterNear, headBase);
@@ -149,7 +149,7 @@ namespace PresetShapes
       DrawHelper.Close(pf);
 
       pg.Figures.Add(pf);
-      gp.Figures.Add(pg);
+      gp.PathManager.Add(pg);
 
       gpSet[0] = gp;
 
@@ -169,7 +169,7 @@ namespace PresetShapes
       DrawHelper.Close(pf);
 
       pg.Figures.Add(pf);
-      gp.Figures.Add(pg);
+      gp.PathManager.Add(pg);
 
       gpSet[1] = gp;
 
@@ -196,11 +196,11 @@ namespace PresetShapes
       // Left open and not closed. The last arc ends where the path started, and closing it would
       // add a stroked seam across the fold.
       pg.Figures.Add(pf);
-      gp.Figures.Add(pg);
+      gp.PathManager.Add(pg);
 
       gpSet[2] = gp;
 
-      m_shShape.AdjustObject.GraphicsPaths = gpSet;
+      m_shShape.GetGeometry().SetPaths(gpSet);
     }
   }
 }

@@ -24,7 +24,7 @@ namespace PresetShapes
         public TwoStepShape(Shape e)
         {
             m_shShape = e;
-            ((CollectionBase)m_shShape.ᜀ().ᜀ()).Clear();
+            ((CollectionBase)m_shShape.GetGeometry().GetAdjustHandles()).Clear();
             adj1 = Helper.FmlaLiteralValue(50000d);
             adj2 = Helper.FmlaLiteralValue(50000d);
             adj3 = Helper.FmlaLiteralValue(50000d);
@@ -49,40 +49,40 @@ namespace PresetShapes
 
             // Handles 0 to 2 are addressed by index in the else branch, so they must keep the
             // order in which they are added here.
-            if (((CollectionBase)m_shShape.ᜀ().ᜀ()).Count == 0)
+            if (((CollectionBase)m_shShape.GetGeometry().GetAdjustHandles()).Count == 0)
             {
                 AdjustObject e;
-                double _aj1 = m_shShape.ᜀ().ᜀ() != null && m_shShape.ᜀ().ᜀ().ContainsKey("adj1") ? adj1 : 50000;
+                double _aj1 = m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj1") ? adj1 : 50000;
                 e = new ShapeGeometry.AdjustHandle2(new ShapeGeometry.AdjustPoint(x1 / 12700d, y1 / 12700d, false), "Adj1", -int.MaxValue, int.MaxValue, _aj1, m_shShape, false);
                 e.DefaultValue = 50000;
-                m_shShape.ᜀ().ᜀ().ᜀ(e);
+                m_shShape.GetGeometry().GetAdjustHandles().Add(e);
 
-                double _aj2 = m_shShape.ᜀ().ᜀ() != null && m_shShape.ᜀ().ᜀ().ContainsKey("adj2") ? adj2 : 50000;
+                double _aj2 = m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj2") ? adj2 : 50000;
                 e = new ShapeGeometry.AdjustHandle3(new ShapeGeometry.AdjustPoint(x2 / 12700d, y2 / 12700d, false), "Adj2", -int.MaxValue, int.MaxValue, _aj2, m_shShape, false);
                 e.DefaultValue = 50000;
-                m_shShape.ᜀ().ᜀ().ᜀ(e);
+                m_shShape.GetGeometry().GetAdjustHandles().Add(e);
 
-                double _aj3 = m_shShape.ᜀ().ᜀ() != null && m_shShape.ᜀ().ᜀ().ContainsKey("adj3") ? adj3 : 50000;
+                double _aj3 = m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj3") ? adj3 : 50000;
                 e = new ShapeGeometry.AdjustHandle2(new ShapeGeometry.AdjustPoint(x3 / 12700d, y3 / 12700d, false), "Adj3", -int.MaxValue, int.MaxValue, _aj3, m_shShape, false);
                 e.DefaultValue = 50000;
-                m_shShape.ᜀ().ᜀ().ᜀ(e);
+                m_shShape.GetGeometry().GetAdjustHandles().Add(e);
             }
             else
             {
-                m_shShape.ᜀ().ᜀ().ᜀ(0).AdjustRectangle.ᜀ().ᜁ(new ShapeGeometry.AdjustPoint(x1 / 12700d, y1 / 12700d, false));
-                m_shShape.ᜀ().ᜀ().ᜀ(1).AdjustRectangle.ᜀ().ᜁ(new ShapeGeometry.AdjustPoint(x2 / 12700d, y2 / 12700d, false));
-                m_shShape.ᜀ().ᜀ().ᜀ(2).AdjustRectangle.ᜀ().ᜁ(new ShapeGeometry.AdjustPoint(x3 / 12700d, y3 / 12700d, false));
+                m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(x1 / 12700d, y1 / 12700d, false));
+                m_shShape.GetGeometry().GetAdjustHandles()[1].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(x2 / 12700d, y2 / 12700d, false));
+                m_shShape.GetGeometry().GetAdjustHandles()[2].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(x3 / 12700d, y3 / 12700d, false));
             }
             // Clearing the loaded values means every later call goes through the handle-moving
             // branch.
-            m_shShape.ᜀ().ᜀ((Dictionary<string, string>)null);
+            m_shShape.GetGeometry().SetAdjustValues(null);
 
             ShapeGeometry.ShapePath[] cpPoints = new ShapeGeometry.ShapePath[1];
             PathGeometry shapeGeometry2 = new PathGeometry();
 
             var f0 = DrawHelper.PathBegin();
             var f1 = DrawHelper.PathBegin();
-            cpPoints[0] = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.Stroke);
+            cpPoints[0] = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.None);
             DrawHelper.MoveTo(f0, l, t, shapeGeometry2, out f0);
             DrawHelper.LnTo(f0, x1, t);
             DrawHelper.LnTo(f0, x1, y2);
@@ -90,9 +90,9 @@ namespace PresetShapes
             DrawHelper.LnTo(f0, x3, b);
             DrawHelper.LnTo(f0, r, b);
             shapeGeometry2.Figures.Add(f0);
-            ((List<object>)cpPoints[0].ᜀ()).Add(shapeGeometry2);
+            ((List<object>)cpPoints[0].PathManager).Add(shapeGeometry2);
 
-            m_shShape.ᜀ().ᜀ(cpPoints);
+            m_shShape.GetGeometry().SetPaths(cpPoints);
 
         }
 

@@ -123,7 +123,7 @@ namespace PresetShapes
             this.m_shShape = shape;
 
             // empty the AdjustEntities collection
-            this.m_shShape.ᜀ().ᜀ().Clear();
+            this.m_shShape.GetGeometry().GetAdjustHandles().Clear();
 
             // store the startup adjustment values
             adj = Helper.FmlaLiteralValue(37500);
@@ -265,14 +265,14 @@ namespace PresetShapes
             yAdj = Helper.FmlaAddSubtract(vc, 0, ihd2);
 
             // check if the AdjustEntities collection has been filled
-            if (m_shShape.ᜀ().ᜀ().Count == 0)
+            if (m_shShape.GetGeometry().GetAdjustHandles().Count == 0)
             {
                 // create a new Adjust object
                 AdjustObject adjust;
                 // A value loaded from avLst is used only when the stored list holds an "adj" key.
                 // Otherwise the preset start value is used.
-                double adjValue = m_shShape.ᜀ().ᜀ() != null &&
-                    m_shShape.ᜀ().ᜀ().ContainsKey("adj") ? adj : (long)37500;
+                double adjValue = m_shShape.GetGeometry().GetAdjustValues() != null &&
+                    m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj") ? adj : (long)37500;
                 // The handle is limited to 0..50000, the same range that FmlaPinTo enforces above.
                 // Dividing by 1.27e+04 puts the handle coordinates in the unit that AdjustPoint
                 // expects rather than the shape's internal unit.
@@ -284,18 +284,18 @@ namespace PresetShapes
                 // The default must match the start value set in the constructor, so resetting the
                 // handle gives back the preset outline.
                 adjust.DefaultValue = 37500;
-                m_shShape.ᜀ().ᜀ().ᜀ(adjust);
+                m_shShape.GetGeometry().GetAdjustHandles().Add(adjust);
             }
             else
             {
                 // Change the Adjust Point's position
-                m_shShape.ᜀ().ᜀ().ᜀ(0).AdjustRectangle.ᜀ().ᜁ(new ShapeGeometry.AdjustPoint(
+                m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(
                                 this.hc / 1.27e+04,
                                 (yAdj) / 1.27e+04, false));
             }
             // Clearing the stored list after it has been consumed stops later rebuilds from
             // overriding the value that the user has dragged.
-            m_shShape.ᜀ().ᜀ((Dictionary<string, string>)null);
+            m_shShape.GetGeometry().SetAdjustValues(null);
 
             #region Start Creating Paths
 
@@ -309,7 +309,7 @@ namespace PresetShapes
             pf = DrawHelper.PathBegin();
             pf = DrawHelper.PathBegin();
 
-            p = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.Norm);
+            p = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.Normal);
 
             // The outline starts at the left tip and runs clockwise through top, right and bottom.
             // Outer tips (x, y) alternate with inner vertices (sx, sy), giving 32 tips in total.
@@ -386,13 +386,13 @@ namespace PresetShapes
 
             pg.Figures.Add(pf);
 
-            ((List<object>)p.GetGeometries()).Add(pg);
+            ((List<object>)p.PathManager).Add(pg);
 
             paths[0] = p;
 
             pg = new PathGeometry();
 
-            m_shShape.ᜀ().ᜀ(paths);
+            m_shShape.GetGeometry().SetPaths(paths);
             #endregion
         }
     }
@@ -430,7 +430,7 @@ namespace PresetShapes
             this.m_shShape = shape;
 
             // empty the AdjustEntities collection
-            this.m_shShape.ᜀ().ᜀ().Clear();
+            this.m_shShape.GetGeometry().GetAdjustHandles().Clear();
 
             // store the startup adjustment values
             adj = Helper.FmlaLiteralValue(12500);
@@ -463,12 +463,12 @@ namespace PresetShapes
             yAdj = Helper.FmlaAddSubtract(vc, 0, ihd2);
 
             // check if the AdjustEntities collection has been filled
-            if (m_shShape.ᜀ().ᜀ().Count == 0)
+            if (m_shShape.GetGeometry().GetAdjustHandles().Count == 0)
             {
                 // create a new Adjust object
                 AdjustObject adjust;
-                double adjValue = m_shShape.ᜀ().ᜀ() != null &&
-                    m_shShape.ᜀ().ᜀ().ContainsKey("adj") ? adj : (long)12500;
+                double adjValue = m_shShape.GetGeometry().GetAdjustValues() != null &&
+                    m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj") ? adj : (long)12500;
                 adjust = new ShapeGeometry.AdjustHandle3(new ShapeGeometry.AdjustPoint(
                     this.hc / 1.27e+04,
                     (yAdj) / 1.27e+04,
@@ -476,16 +476,16 @@ namespace PresetShapes
                     "Adj", 0, 50000, adjValue, m_shShape, true);
                 // This must match the constructor's start value of 12500.
                 adjust.DefaultValue = 12500;
-                m_shShape.ᜀ().ᜀ().ᜀ(adjust);
+                m_shShape.GetGeometry().GetAdjustHandles().Add(adjust);
             }
             else
             {
                 // Change the Adjust Point's position
-                m_shShape.ᜀ().ᜀ().ᜀ(0).AdjustRectangle.ᜀ().ᜁ(new ShapeGeometry.AdjustPoint(
+                m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(
                                 this.hc / 1.27e+04,
                                 (yAdj) / 1.27e+04, false));
             }
-            m_shShape.ᜀ().ᜀ((Dictionary<string, string>)null);
+            m_shShape.GetGeometry().SetAdjustValues(null);
 
             #region Start Creating Paths
 
@@ -498,7 +498,7 @@ namespace PresetShapes
             pf = DrawHelper.PathBegin();
             pf = DrawHelper.PathBegin();
 
-            p = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.Norm);
+            p = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.Normal);
 
             // The path runs left tip, upper-left inner vertex, top tip and so on clockwise. This
             // gives eight vertices that alternate between a tip and an inner vertex.
@@ -514,13 +514,13 @@ namespace PresetShapes
 
             pg.Figures.Add(pf);
 
-            ((List<object>)p.GetGeometries()).Add(pg);
+            ((List<object>)p.PathManager).Add(pg);
 
             paths[0] = p;
 
             pg = new PathGeometry();
 
-            m_shShape.ᜀ().ᜀ(paths);
+            m_shShape.GetGeometry().SetPaths(paths);
             #endregion
         }
     }

@@ -19,7 +19,7 @@ namespace PresetShapes
         {
             this.m_shShape = shShape;
             // This shape has no handles, so any left over from earlier are removed.
-            this.m_shShape.Adjustments.Clear();
+            this.m_shShape.GetGeometry().GetAdjustHandles().Clear();
         }
 
         internal override void CreateGraphicsPaths()
@@ -34,7 +34,7 @@ namespace PresetShapes
 
             PathFigure gp;
             gp = DrawHelper.PathBegin();
-            ShapePath subPath = new ShapePath(true, PathSegmentKind.Winding);
+            ShapePath subPath = new ShapePath(true, PathSegmentKind.Normal);
             // Each corner sits at the middle of one side of the bounds, which gives a diamond for
             // any width or height.
             DrawHelper.MoveTo(gp, l, vc, graphicsPath, out gp);
@@ -44,11 +44,11 @@ namespace PresetShapes
             DrawHelper.Close(gp);
 
             graphicsPath.Figures.Add(gp);
-            subPath.Data.Add(graphicsPath);
+            subPath.PathManager.Add(graphicsPath);
 
             gps[0] = subPath;
 
-            this.m_shShape.Paths = gps;
+            this.m_shShape.GetGeometry().SetPaths(gps);
         }			
     }
    
@@ -62,7 +62,7 @@ namespace PresetShapes
         public Star12Shape(Shape shShape)
         {
             this.m_shShape = shShape;
-            this.m_shShape.Adjustments.Clear();
+            this.m_shShape.GetGeometry().GetAdjustHandles().Clear();
         }
 
         internal override void CreateGraphicsPaths()
@@ -83,7 +83,7 @@ namespace PresetShapes
 
             PathFigure gp;
             gp = DrawHelper.PathBegin();
-            ShapePath subPath = new ShapePath(true, PathSegmentKind.Winding);
+            ShapePath subPath = new ShapePath(true, PathSegmentKind.Normal);
             // Points are visited in order around the bounds, starting on the left side, so that
             // the figure does not cross itself.
             DrawHelper.MoveTo(gp, l, hd, graphicsPath, out gp);
@@ -101,11 +101,11 @@ namespace PresetShapes
             DrawHelper.Close(gp);
 
             graphicsPath.Figures.Add(gp);
-            subPath.Data.Add(graphicsPath);
+            subPath.PathManager.Add(graphicsPath);
 
             gps[0] = subPath;
 
-            this.m_shShape.Paths = gps;
+            this.m_shShape.GetGeometry().SetPaths(gps);
         }
     }
 }

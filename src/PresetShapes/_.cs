@@ -24,7 +24,7 @@ namespace PresetShapes
         public CurvedTabShape(Shape e)
         {
             base.m_shShape = e;
-            base.m_shShape.ᜀ().ᜀ().Clear();
+            base.m_shShape.GetGeometry().GetAdjustHandles().Clear();
         }
         /// <summary>
         /// Builds three paths in order: fill plus outline first, then the detail stroke, then the
@@ -51,7 +51,7 @@ namespace PresetShapes
             pth = DrawHelper.PathBegin();
             // The first flag is false here and true on the detail paths, so this path and the
             // detail paths are handled differently.
-            _pl[0] = new global::ShapeGeometry.ShapePath(false, global::ShapeGeometry.PathSegmentKind.pathExtrusionAndStroke);
+            _pl[0] = new global::ShapeGeometry.ShapePath(false, global::ShapeGeometry.PathSegmentKind.Normal);
             // The bottom edge is a curve from (0, 20782) through controls at x = 9298 to (18595,
             // 18022). The two control y values, 23542 and 18022, pull the curve below and then
             // above its ends, which gives it a wave.
@@ -94,12 +94,12 @@ namespace PresetShapes
             DrawHelper.Close(pth);
 
             _pt.Figures.Add(pth);
-            _pl[0].ᜀ().Add(_pt);
+            _pl[0].PathManager.Add(_pt);
 
             // The figures below are left open, with no Close call, so only their visible edges are
             // stroked and the sides they share with the front panel are not drawn twice.
             _pl[1] = new global::ShapeGeometry.ShapePath(true, 
-                global::ShapeGeometry.PathSegmentKind.pathStroke);
+                global::ShapeGeometry.PathSegmentKind.None);
             _pt = new PathGeometry();
             pth = DrawHelper.PathBegin();
             // This is the front panel outline traced the other way round, so it ends at (0, 20782)
@@ -131,12 +131,12 @@ namespace PresetShapes
             ipt4 = new global::ShapeGeometry.AdjustPoint(20000d, 14467d, true);
             DrawHelper.CubicBezTo(pth, ipt2, ipt3, ipt4);
             _pt.Figures.Add(pth);
-            _pl[1].ᜀ().Add(_pt);
+            _pl[1].PathManager.Add(_pt);
 
             // One continuous outline around the whole silhouette. It follows all three panel
             // edges, including both small curves, so the stroke has no gaps where the panels meet.
             _pl[2] = new global::ShapeGeometry.ShapePath(false, 
-                global::ShapeGeometry.PathSegmentKind.pathStroke);
+                global::ShapeGeometry.PathSegmentKind.None);
             _pt = new PathGeometry();
             pth = DrawHelper.PathBegin();
             ipt = DrawHelper.MoveTo(pth, 0d, 20782d, _pt, out pth);
@@ -164,11 +164,11 @@ namespace PresetShapes
             ipt = DrawHelper.LnTo(pth, 0f, (float)0xe5b);
             DrawHelper.Close(pth);
             _pt.Figures.Add(pth);
-            _pl[2].ᜀ().Add(_pt);
+            _pl[2].PathManager.Add(_pt);
 
             _pt = new PathGeometry();
             // The full three-slot array replaces the shape's path list in one call.
-            m_shShape.ᜀ().ᜀ(_pl);
+            m_shShape.GetGeometry().SetPaths(_pl);
         }
     }
     /// <summary>
@@ -182,7 +182,7 @@ namespace PresetShapes
         public TriangleWithAxisShape(Shape e)
         {
             base.m_shShape = e;
-            base.m_shShape.ᜀ().ᜀ().Clear();
+            base.m_shShape.GetGeometry().GetAdjustHandles().Clear();
         }
         internal override void CreateGraphicsPaths()
         {
@@ -198,16 +198,16 @@ namespace PresetShapes
             pth = DrawHelper.PathBegin();
             // The fill path and the closing outline at slot 2 use the same three points, so the
             // stroke follows the fill edge exactly.
-            _pl[0] = new global::ShapeGeometry.ShapePath(false, global::ShapeGeometry.PathSegmentKind.pathExtrusionAndStroke);
+            _pl[0] = new global::ShapeGeometry.ShapePath(false, global::ShapeGeometry.PathSegmentKind.Normal);
             ipt = DrawHelper.MoveTo(pth, 0f, 0f, _pt, out pth);
             ipt = DrawHelper.LnTo(pth, 63500d, 0f);
             ipt = DrawHelper.LnTo(pth, 31750d, 63500d);
             DrawHelper.Close(pth);
             _pt.Figures.Add(pth);
-            _pl[0].ᜀ().Add(_pt);
+            _pl[0].PathManager.Add(_pt);
 
             _pl[1] = new global::ShapeGeometry.ShapePath(true, 
-                global::ShapeGeometry.PathSegmentKind.pathStroke);
+                global::ShapeGeometry.PathSegmentKind.None);
             _pt = new PathGeometry();
             pth = DrawHelper.PathBegin();
             // The bar runs from 25400 to 38100 at y = 50800. That makes it 12700 wide and centred
@@ -215,10 +215,10 @@ namespace PresetShapes
             ipt = DrawHelper.MoveTo(pth, 25400d, 50800d, _pt, out pth);
             ipt = DrawHelper.LnTo(pth, 38100d, 50800d);
             _pt.Figures.Add(pth);
-            _pl[1].ᜀ().Add(_pt);
+            _pl[1].PathManager.Add(_pt);
 
             _pl[2] = new global::ShapeGeometry.ShapePath(true, 
-                global::ShapeGeometry.PathSegmentKind.pathStroke);
+                global::ShapeGeometry.PathSegmentKind.None);
             _pt = new PathGeometry();
             pth = DrawHelper.PathBegin();
             ipt = DrawHelper.MoveTo(pth, 0f, 0f, _pt, out pth);
@@ -226,10 +226,10 @@ namespace PresetShapes
             ipt = DrawHelper.LnTo(pth, 31750d, 63500d);
             DrawHelper.Close(pth);
             _pt.Figures.Add(pth);
-            _pl[2].ᜀ().Add(_pt);
+            _pl[2].PathManager.Add(_pt);
 
             _pt = new PathGeometry();
-            m_shShape.ᜀ().ᜀ(_pl);
+            m_shShape.GetGeometry().SetPaths(_pl);
         }
     }
     /// <summary>
@@ -243,7 +243,7 @@ namespace PresetShapes
         public PentagonShape(Shape e)
         {
             base.m_shShape = e;
-            base.m_shShape.ᜀ().ᜀ().Clear();
+            base.m_shShape.GetGeometry().GetAdjustHandles().Clear();
         }
         internal override void CreateGraphicsPaths()
         {
@@ -258,7 +258,7 @@ namespace PresetShapes
             PathGeometry _pt = new PathGeometry();
             pth = DrawHelper.PathBegin();
             pth = DrawHelper.PathBegin();
-            _pl[0] = new global::ShapeGeometry.ShapePath(true, global::ShapeGeometry.PathSegmentKind.pathExtrusionAndStroke);
+            _pl[0] = new global::ShapeGeometry.ShapePath(true, global::ShapeGeometry.PathSegmentKind.Normal);
             ipt = DrawHelper.MoveTo(pth, 0f, 0f, _pt, out pth);
             ipt = DrawHelper.LnTo(pth, 127000d, 0f);
             ipt = DrawHelper.LnTo(pth, 127000d, 101600d);
@@ -267,10 +267,10 @@ namespace PresetShapes
             ipt = DrawHelper.LnTo(pth, 0f, 101600d);
             DrawHelper.Close(pth);
             _pt.Figures.Add(pth);
-            _pl[0].ᜀ().Add(_pt);
+            _pl[0].PathManager.Add(_pt);
 
             _pt = new PathGeometry();
-            m_shShape.ᜀ().ᜀ(_pl);
+            m_shShape.GetGeometry().SetPaths(_pl);
         }
     }
     /// <summary>
@@ -284,7 +284,7 @@ namespace PresetShapes
         public ArcCornerShape(Shape e)
         {
             base.m_shShape = e;
-            base.m_shShape.ᜀ().ᜀ().Clear();
+            base.m_shShape.GetGeometry().GetAdjustHandles().Clear();
         }
         internal override void CreateGraphicsPaths()
         {
@@ -298,7 +298,7 @@ namespace PresetShapes
             PathGeometry _pt = new PathGeometry();
             pth = DrawHelper.PathBegin();
             pth = DrawHelper.PathBegin();
-            _pl[0] = new global::ShapeGeometry.ShapePath(true, global::ShapeGeometry.PathSegmentKind.pathExtrusionAndStroke);
+            _pl[0] = new global::ShapeGeometry.ShapePath(true, global::ShapeGeometry.PathSegmentKind.Normal);
             ipt = DrawHelper.MoveTo(pth, 12700d, 0f, _pt, out pth);
             ipt = DrawHelper.LnTo(pth, 76200d, 0f);
             // The near-half-turn negative sweep turns the right end inward, so the line to x =
@@ -310,10 +310,10 @@ namespace PresetShapes
             ipt = DrawHelper.ArcTo(pth, 12700d, 38100d, this.cd4, this.cd2, ipt);
             DrawHelper.Close(pth);
             _pt.Figures.Add(pth);
-            _pl[0].ᜀ().Add(_pt);
+            _pl[0].PathManager.Add(_pt);
 
             _pt = new PathGeometry();
-            m_shShape.ᜀ().ᜀ(_pl);
+            m_shShape.GetGeometry().SetPaths(_pl);
         }
     }
     /// <summary>
@@ -332,7 +332,7 @@ namespace PresetShapes
         public CrossedEllipseShape(Shape e)
         {
             base.m_shShape = e;
-            base.m_shShape.ᜀ().ᜀ().Clear();
+            base.m_shShape.GetGeometry().GetAdjustHandles().Clear();
         }
         internal override void CreateGraphicsPaths()
         {
@@ -355,7 +355,7 @@ namespace PresetShapes
             PathGeometry _pt = new PathGeometry();
             pth = DrawHelper.PathBegin();
             pth = DrawHelper.PathBegin();
-            _pl[0] = new global::ShapeGeometry.ShapePath(false, global::ShapeGeometry.PathSegmentKind.pathExtrusionAndStroke);
+            _pl[0] = new global::ShapeGeometry.ShapePath(false, global::ShapeGeometry.PathSegmentKind.Normal);
             // The arcs go from the left middle point, starting at cd2. Each one sweeps cd4, and
             // the four together close the ellipse back at the start.
             ipt = DrawHelper.MoveTo(pth, this.l, this.vc, _pt, out pth);
@@ -365,12 +365,12 @@ namespace PresetShapes
             ipt = DrawHelper.ArcTo(pth, this.wd2, this.hd2, this.cd4, this.cd4, ipt);
             DrawHelper.Close(pth);
             _pt.Figures.Add(pth);
-            _pl[0].ᜀ().Add(_pt);
+            _pl[0].PathManager.Add(_pt);
 
             _pt = new PathGeometry();
             pth = DrawHelper.PathBegin();
             _pl[1] = new global::ShapeGeometry.ShapePath(true, 
-                global::ShapeGeometry.PathSegmentKind.pathStroke);
+                global::ShapeGeometry.PathSegmentKind.None);
             // Two separate figures, one vertical and one horizontal, each spanning the full
             // bounds. The second MoveTo starts a new figure, so the lines are not joined.
             ipt = DrawHelper.MoveTo(pth, this.hc, this.t, _pt, out pth);
@@ -378,12 +378,12 @@ namespace PresetShapes
             ipt = DrawHelper.MoveTo(pth, this.l, this.vc, _pt, out pth);
             ipt = DrawHelper.LnTo(pth, this.r, this.vc);
             _pt.Figures.Add(pth);
-            _pl[1].ᜀ().Add(_pt);
+            _pl[1].PathManager.Add(_pt);
 
             _pt = new PathGeometry();
             pth = DrawHelper.PathBegin();
             _pl[2] = new global::ShapeGeometry.ShapePath(true, 
-                global::ShapeGeometry.PathSegmentKind.pathStroke);
+                global::ShapeGeometry.PathSegmentKind.None);
             ipt = DrawHelper.MoveTo(pth, this.l, this.vc, _pt, out pth);
             ipt = DrawHelper.ArcTo(pth, this.wd2, this.hd2, this.cd2, this.cd4, ipt);
             ipt = DrawHelper.ArcTo(pth, this.wd2, this.hd2, this._3cd4, this.cd4, ipt);
@@ -391,10 +391,10 @@ namespace PresetShapes
             ipt = DrawHelper.ArcTo(pth, this.wd2, this.hd2, this.cd4, this.cd4, ipt);
             DrawHelper.Close(pth);
             _pt.Figures.Add(pth);
-            _pl[2].ᜀ().Add(_pt);
+            _pl[2].PathManager.Add(_pt);
 
             _pt = new PathGeometry();
-            m_shShape.ᜀ().ᜀ(_pl);
+            m_shShape.GetGeometry().SetPaths(_pl);
         }
     }
     /// <summary>
@@ -408,7 +408,7 @@ namespace PresetShapes
         public DoubleBarSquareShape(Shape e)
         {
             base.m_shShape = e;
-            base.m_shShape.ᜀ().ᜀ().Clear();
+            base.m_shShape.GetGeometry().GetAdjustHandles().Clear();
         }
         internal override void CreateGraphicsPaths()
         {
@@ -422,40 +422,40 @@ namespace PresetShapes
             PathGeometry _pt = new PathGeometry();
             pth = DrawHelper.PathBegin();
             pth = DrawHelper.PathBegin();
-            _pl[0] = new global::ShapeGeometry.ShapePath(false, global::ShapeGeometry.PathSegmentKind.pathExtrusionAndStroke);
+            _pl[0] = new global::ShapeGeometry.ShapePath(false, global::ShapeGeometry.PathSegmentKind.Normal);
             ipt = DrawHelper.MoveTo(pth, 0f, 0f, _pt, out pth);
             ipt = DrawHelper.LnTo(pth, 101600d, 0f);
             ipt = DrawHelper.LnTo(pth, 101600d, 101600d);
             ipt = DrawHelper.LnTo(pth, 0f, 101600d);
             DrawHelper.Close(pth);
             _pt.Figures.Add(pth);
-            _pl[0].ᜀ().Add(_pt);
+            _pl[0].PathManager.Add(_pt);
 
             _pt = new PathGeometry();
             pth = DrawHelper.PathBegin();
             _pl[1] = new global::ShapeGeometry.ShapePath(true, 
-                global::ShapeGeometry.PathSegmentKind.pathStroke);
+                global::ShapeGeometry.PathSegmentKind.None);
             ipt = DrawHelper.MoveTo(pth, 12700d, 0f, _pt, out pth);
             ipt = DrawHelper.LnTo(pth, 12700d, 101600d);
             ipt = DrawHelper.MoveTo(pth, 88900d, 0f, _pt, out pth);
             ipt = DrawHelper.LnTo(pth, 88900d, 101600d);
             _pt.Figures.Add(pth);
-            _pl[1].ᜀ().Add(_pt);
+            _pl[1].PathManager.Add(_pt);
 
             _pt = new PathGeometry();
             pth = DrawHelper.PathBegin();
             _pl[2] = new global::ShapeGeometry.ShapePath(true, 
-                global::ShapeGeometry.PathSegmentKind.pathStroke);
+                global::ShapeGeometry.PathSegmentKind.None);
             ipt = DrawHelper.MoveTo(pth, 0f, 0f, _pt, out pth);
             ipt = DrawHelper.LnTo(pth, 101600d, 0f);
             ipt = DrawHelper.LnTo(pth, 101600d, 101600d);
             ipt = DrawHelper.LnTo(pth, 0f, 101600d);
             DrawHelper.Close(pth);
             _pt.Figures.Add(pth);
-            _pl[2].ᜀ().Add(_pt);
+            _pl[2].PathManager.Add(_pt);
 
             _pt = new PathGeometry();
-            m_shShape.ᜀ().ᜀ(_pl);
+            m_shShape.GetGeometry().SetPaths(_pl);
         }
     }
     /// <summary>
@@ -469,7 +469,7 @@ namespace PresetShapes
         public HexagonShape(Shape e)
         {
             base.m_shShape = e;
-            base.m_shShape.ᜀ().ᜀ().Clear();
+            base.m_shShape.GetGeometry().GetAdjustHandles().Clear();
         }
         internal override void CreateGraphicsPaths()
         {
@@ -484,7 +484,7 @@ namespace PresetShapes
             PathGeometry _pt = new PathGeometry();
             pth = DrawHelper.PathBegin();
             pth = DrawHelper.PathBegin();
-            _pl[0] = new global::ShapeGeometry.ShapePath(true, global::ShapeGeometry.PathSegmentKind.pathExtrusionAndStroke);
+            _pl[0] = new global::ShapeGeometry.ShapePath(true, global::ShapeGeometry.PathSegmentKind.Normal);
             ipt = DrawHelper.MoveTo(pth, 0f, 63500d, _pt, out pth);
             ipt = DrawHelper.LnTo(pth, 25400d, 0f);
             ipt = DrawHelper.LnTo(pth, 101600d, 0f);
@@ -493,10 +493,10 @@ namespace PresetShapes
             ipt = DrawHelper.LnTo(pth, 25400d, 127000d);
             DrawHelper.Close(pth);
             _pt.Figures.Add(pth);
-            _pl[0].ᜀ().Add(_pt);
+            _pl[0].PathManager.Add(_pt);
 
             _pt = new PathGeometry();
-            m_shShape.ᜀ().ᜀ(_pl);
+            m_shShape.GetGeometry().SetPaths(_pl);
         }
     }
     /// <summary>
@@ -507,7 +507,7 @@ namespace PresetShapes
         public SmallSquareShape(Shape e)
         {
             base.m_shShape = e;
-            base.m_shShape.ᜀ().ᜀ().Clear();
+            base.m_shShape.GetGeometry().GetAdjustHandles().Clear();
         }
         internal override void CreateGraphicsPaths()
         {
@@ -519,17 +519,17 @@ namespace PresetShapes
             PathGeometry _pt = new PathGeometry();
             pth = DrawHelper.PathBegin();
             pth = DrawHelper.PathBegin();
-            _pl[0] = new global::ShapeGeometry.ShapePath(true, global::ShapeGeometry.PathSegmentKind.pathExtrusionAndStroke);
+            _pl[0] = new global::ShapeGeometry.ShapePath(true, global::ShapeGeometry.PathSegmentKind.Normal);
             ipt = DrawHelper.MoveTo(pth, 0f, 0f, _pt, out pth);
             ipt = DrawHelper.LnTo(pth, 12700d, 0f);
             ipt = DrawHelper.LnTo(pth, 12700d, 12700d);
             ipt = DrawHelper.LnTo(pth, 0f, 12700d);
             DrawHelper.Close(pth);
             _pt.Figures.Add(pth);
-            _pl[0].ᜀ().Add(_pt);
+            _pl[0].PathManager.Add(_pt);
 
             _pt = new PathGeometry();
-            m_shShape.ᜀ().ᜀ(_pl);
+            m_shShape.GetGeometry().SetPaths(_pl);
         }
     }
     /// <summary>
@@ -540,7 +540,7 @@ namespace PresetShapes
         public RightTriangleShape(Shape e)
         {
             base.m_shShape = e;
-            base.m_shShape.ᜀ().ᜀ().Clear();
+            base.m_shShape.GetGeometry().GetAdjustHandles().Clear();
         }
         internal override void CreateGraphicsPaths()
         {
@@ -552,7 +552,7 @@ namespace PresetShapes
             PathGeometry _pt = new PathGeometry();
             pth = DrawHelper.PathBegin();
             pth = DrawHelper.PathBegin();
-            _pl[0] = new global::ShapeGeometry.ShapePath(true, global::ShapeGeometry.PathSegmentKind.pathExtrusionAndStroke);
+            _pl[0] = new global::ShapeGeometry.ShapePath(true, global::ShapeGeometry.PathSegmentKind.Normal);
             ipt = DrawHelper.MoveTo(pth, 0f, 12700d, _pt, out pth);
             ipt = DrawHelper.LnTo(pth, 12700d, 0f);
             ipt = DrawHelper.LnTo(pth, 63500d, 0f);
@@ -560,10 +560,10 @@ namespace PresetShapes
             ipt = DrawHelper.LnTo(pth, 0f, 63500d);
             DrawHelper.Close(pth);
             _pt.Figures.Add(pth);
-            _pl[0].ᜀ().Add(_pt);
+            _pl[0].PathManager.Add(_pt);
 
             _pt = new PathGeometry();
-            m_shShape.ᜀ().ᜀ(_pl);
+            m_shShape.GetGeometry().SetPaths(_pl);
         }
     }
     /// <summary>
@@ -578,7 +578,7 @@ namespace PresetShapes
         public CylinderShape(Shape e)
         {
             base.m_shShape = e;
-            base.m_shShape.ᜀ().ᜀ().Clear();
+            base.m_shShape.GetGeometry().GetAdjustHandles().Clear();
         }
         internal override void CreateGraphicsPaths()
         {
@@ -594,7 +594,7 @@ namespace PresetShapes
             PathGeometry _pt = new PathGeometry();
             pth = DrawHelper.PathBegin();
             pth = DrawHelper.PathBegin();
-            _pl[0] = new global::ShapeGeometry.ShapePath(true, global::ShapeGeometry.PathSegmentKind.pathExtrusionAndStroke);
+            _pl[0] = new global::ShapeGeometry.ShapePath(true, global::ShapeGeometry.PathSegmentKind.Normal);
             ipt = DrawHelper.MoveTo(pth, 0f, 25400d, _pt, out pth);
             // A negative near-half-turn sweep followed by a positive half turn of the same radii
             // takes the outline round the top ellipse and back to its right side.
@@ -607,10 +607,10 @@ namespace PresetShapes
             ipt = DrawHelper.ArcTo(pth, 63500d, 25400d, 0f, this.cd2, ipt);
             DrawHelper.Close(pth);
             _pt.Figures.Add(pth);
-            _pl[0].ᜀ().Add(_pt);
+            _pl[0].PathManager.Add(_pt);
 
             _pt = new PathGeometry();
-            m_shShape.ᜀ().ᜀ(_pl);
+            m_shShape.GetGeometry().SetPaths(_pl);
         }
     }
 }

@@ -52,7 +52,7 @@ namespace PresetShapes
             m_shShape = value;
             // Any handles left over from a previous shape are dropped, so CreateGraphicsPaths
             // always builds them afresh on its first run.
-            m_shShape.AdjustValues.Clear();
+            m_shShape.GetGeometry().GetAdjustHandles().Clear();
             adj = Helper.FmlaLiteralValue(50000);
             // The default is set first so that a value loaded from the document can overwrite it
             // here.
@@ -117,29 +117,29 @@ namespace PresetShapes
 
             // The first run creates the handle. Later runs only move the existing handle, which
             // keeps the value the user has dragged it to.
-            if (m_shShape.AdjustValues.Count == 0)
+            if (m_shShape.GetGeometry().GetAdjustHandles().Count == 0)
             {
                 AdjustObject Adj;
                 // A value read from the file is used only when the loaded value table holds this
                 // key. Otherwise the preset default is used.
-                double loadedValue = m_shShape.Values != null && m_shShape.Values.ContainsKey("adj") ? adj : 50000;
+                double loadedValue = m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj") ? adj : 50000;
                 // Handle positions are divided by 12700 to turn EMU into points.
                 Adj = new AdjustHandle2(new AdjustPoint(gapWidth / 12700, vc / 12700, false), "Adj", 0, 87500, loadedValue, m_shShape, false);
                 Adj.DefaultValue = 50000;
-                m_shShape.AdjustValues.Add(Adj);
+                m_shShape.GetGeometry().GetAdjustHandles().Add(Adj);
             }
             else
             {
-                m_shShape.AdjustValues[0].AdjustRectangle.ValuePointF = new AdjustPoint(gapWidth / 12700, vc / 12700, false);
+                m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(new AdjustPoint(gapWidth / 12700, vc / 12700, false));
             }
             // Loaded values are cleared once the handles exist, so later recomputations never
             // apply them again.
-            m_shShape.Values = null;
+            m_shShape.GetGeometry().SetAdjustValues(null);
 
             frames = new ShapePath[1];
             gFrame = new PathGeometry();
             figure = DrawHelper.PathBegin();
-            shapePath = new ShapePath(true, PathSegmentKind.Default);
+            shapePath = new ShapePath(true, PathSegmentKind.Normal);
             lastPoint = DrawHelper.MoveTo(figure, r, b, gFrame, out figure);
             // The outer half-ellipse runs from the bottom-right corner through the left edge, over
             // a quarter-turn start and a half-turn sweep.
@@ -149,9 +149,9 @@ namespace PresetShapes
             lastPoint = DrawHelper.ArcTo(figure, arcHalfSpan, innerHeightRadius, startAngle, sweepAngle, lastPoint);
             DrawHelper.Close(figure);
             gFrame.Figures.Add(figure);
-            ((List<object>)shapePath.Elements).Add(gFrame);
+            ((List<object>)shapePath.PathManager).Add(gFrame);
             frames[0] = shapePath;
-            m_shShape.Frames = frames;
+            m_shShape.GetGeometry().SetPaths(frames);
         }
     }
 
@@ -177,7 +177,7 @@ namespace PresetShapes
         public AdjustableTrapezoid(Shape value)
         {
             m_shShape = value;
-            m_shShape.AdjustValues.Clear();
+            m_shShape.GetGeometry().GetAdjustHandles().Clear();
             adj1 = Helper.FmlaLiteralValue(25000);
             adj2 = Helper.FmlaLiteralValue(25000);
             base.SetLoadedAvLstValues(m_shShape);
@@ -211,31 +211,31 @@ namespace PresetShapes
             ShapePath[] frames;
             PathGeometry gFrame;
 
-            if (m_shShape.AdjustValues.Count == 0)
+            if (m_shShape.GetGeometry().GetAdjustHandles().Count == 0)
             {
                 AdjustObject Adj;
-                double loadedValue = m_shShape.Values != null && m_shShape.Values.ContainsKey("adj1") ? adj1 : 25000;
+                double loadedValue = m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj1") ? adj1 : 25000;
                 Adj = new AdjustHandle2(new AdjustPoint(leftInset / 12700, t / 12700, false), "Adj1", 0, maxAdj, loadedValue, m_shShape, false);
                 Adj.DefaultValue = 25000;
-                m_shShape.AdjustValues.Add(Adj);
-                loadedValue = m_shShape.Values != null && m_shShape.Values.ContainsKey("adj2") ? adj2 : 25000;
+                m_shShape.GetGeometry().GetAdjustHandles().Add(Adj);
+                loadedValue = m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj2") ? adj2 : 25000;
                 // The last argument is true here, unlike the left handle, so this handle is driven
                 // from the right-hand side.
                 Adj = new AdjustHandle2(new AdjustPoint(rightTopX / 12700, t / 12700, false), "Adj2", 0, maxAdj, loadedValue, m_shShape, true);
                 Adj.DefaultValue = 25000;
-                m_shShape.AdjustValues.Add(Adj);
+                m_shShape.GetGeometry().GetAdjustHandles().Add(Adj);
             }
             else
             {
-                m_shShape.AdjustValues[0].AdjustRectangle.ValuePointF = new AdjustPoint(leftInset / 12700, t / 12700, false);
-                m_shShape.AdjustValues[1].AdjustRectangle.ValuePointF = new AdjustPoint(rightTopX / 12700, t / 12700, false);
+                m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(new AdjustPoint(leftInset / 12700, t / 12700, false));
+                m_shShape.GetGeometry().GetAdjustHandles()[1].AdjustRectangle.Handle.SetPosition(new AdjustPoint(rightTopX / 12700, t / 12700, false));
             }
-            m_shShape.Values = null;
+            m_shShape.GetGeometry().SetAdjustValues(null);
 
             frames = new ShapePath[1];
             gFrame = new PathGeometry();
             figure = DrawHelper.PathBegin();
-            shapePath = new ShapePath(true, PathSegmentKind.Default);
+            shapePath = new ShapePath(true, PathSegmentKind.Normal);
             // The outline runs from bottom-left to the inset top corners, then to bottom-right.
             // The bottom edge always spans the full width.
             DrawHelper.MoveTo(figure, l, b, gFrame, out figure);
@@ -244,9 +244,9 @@ namespace PresetShapes
             DrawHelper.LnTo(figure, r, b);
             DrawHelper.Close(figure);
             gFrame.Figures.Add(figure);
-            ((List<object>)shapePath.Elements).Add(gFrame);
+            ((List<object>)shapePath.PathManager).Add(gFrame);
             frames[0] = shapePath;
-            m_shShape.Frames = frames;
+            m_shShape.GetGeometry().SetPaths(frames);
         }
     }
 
@@ -292,7 +292,7 @@ namespace PresetShapes
         public DonutArc(Shape value)
         {
             m_shShape = value;
-            m_shShape.AdjustValues.Clear();
+            m_shShape.GetGeometry().GetAdjustHandles().Clear();
             adj = Helper.FmlaLiteralValue(18750);
             base.SetLoadedAvLstValues(m_shShape);
         }
@@ -352,24 +352,24 @@ namespace PresetShapes
             ShapePath[] frames;
             PathGeometry gFrame;
 
-            if (m_shShape.AdjustValues.Count == 0)
+            if (m_shShape.GetGeometry().GetAdjustHandles().Count == 0)
             {
                 AdjustObject Adj;
-                double loadedValue = m_shShape.Values != null && m_shShape.Values.ContainsKey("adj") ? adj : 18750;
+                double loadedValue = m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj") ? adj : 18750;
                 Adj = new AdjustAngle(new AdjustPoint(thickness / 12700, vc / 12700, false), "Adj", 0, 50000, loadedValue, m_shShape, false);
                 Adj.DefaultValue = 18750;
-                m_shShape.AdjustValues.Add(Adj);
+                m_shShape.GetGeometry().GetAdjustHandles().Add(Adj);
             }
             else
             {
-                m_shShape.AdjustValues[0].AdjustRectangle.ValuePointF = new AdjustPoint(thickness / 12700, vc / 12700, false);
+                m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(new AdjustPoint(thickness / 12700, vc / 12700, false));
             }
-            m_shShape.Values = null;
+            m_shShape.GetGeometry().SetAdjustValues(null);
 
             frames = new ShapePath[1];
             gFrame = new PathGeometry();
             figure = DrawHelper.PathBegin();
-            shapePath = new ShapePath(true, PathSegmentKind.Default);
+            shapePath = new ShapePath(true, PathSegmentKind.Normal);
             lastPoint = DrawHelper.MoveTo(figure, l, vc, gFrame, out figure);
             // Four quarter arcs trace the full outer ellipse, starting at the left edge.
             lastPoint = DrawHelper.ArcTo(figure, wd2, hd2, cd2, cd4, lastPoint);
@@ -386,9 +386,9 @@ namespace PresetShapes
             lastPoint = DrawHelper.ArcTo(figure, innerWidthRadius, innerHeightRadius, secondStartAngle, sweepAngle, lastPoint);
             DrawHelper.Close(figure);
             gFrame.Figures.Add(figure);
-            ((List<object>)shapePath.Elements).Add(gFrame);
+            ((List<object>)shapePath.PathManager).Add(gFrame);
             frames[0] = shapePath;
-            m_shShape.Frames = frames;
+            m_shShape.GetGeometry().SetPaths(frames);
         }
     }
 }

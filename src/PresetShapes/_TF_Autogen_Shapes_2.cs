@@ -26,7 +26,7 @@ namespace PresetShapes
         public DiagonalArrow(Shape value)
         {
             m_shShape = value;
-            m_shShape.AdjustValues.Clear();
+            m_shShape.GetGeometry().GetAdjustHandles().Clear();
             adj1 = Helper.FmlaLiteralValue(50000);
             adj2 = Helper.FmlaLiteralValue(50000);
             base.SetLoadedAvLstValues(m_shShape);
@@ -56,29 +56,29 @@ namespace PresetShapes
             ShapePath[] frames;
             PathGeometry gFrame;
 
-            if (m_shShape.AdjustValues.Count == 0)
+            if (m_shShape.GetGeometry().GetAdjustHandles().Count == 0)
             {
                 AdjustObject Adj;
-                double loadedValue = m_shShape.Values != null && m_shShape.Values.ContainsKey("adj1") ? adj1 : 50000;
+                double loadedValue = m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj1") ? adj1 : 50000;
                 Adj = new AdjustHandle3(new AdjustPoint(r / 12700, shaftTop / 12700, false), "Adj1", 0, 100000, loadedValue, m_shShape, true);
                 Adj.DefaultValue = 50000;
-                m_shShape.AdjustValues.Add(Adj);
-                loadedValue = m_shShape.Values != null && m_shShape.Values.ContainsKey("adj2") ? adj2 : 50000;
+                m_shShape.GetGeometry().GetAdjustHandles().Add(Adj);
+                loadedValue = m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj2") ? adj2 : 50000;
                 Adj = new AdjustHandle2(new AdjustPoint(headX / 12700, t / 12700, false), "Adj2", 0, maxHeadAdj, loadedValue, m_shShape, true);
                 Adj.DefaultValue = 50000;
-                m_shShape.AdjustValues.Add(Adj);
+                m_shShape.GetGeometry().GetAdjustHandles().Add(Adj);
             }
             else
             {
-                m_shShape.AdjustValues[0].AdjustRectangle.ValuePointF = new AdjustPoint(r / 12700, shaftTop / 12700, false);
-                m_shShape.AdjustValues[1].AdjustRectangle.ValuePointF = new AdjustPoint(headX / 12700, t / 12700, false);
+                m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(new AdjustPoint(r / 12700, shaftTop / 12700, false));
+                m_shShape.GetGeometry().GetAdjustHandles()[1].AdjustRectangle.Handle.SetPosition(new AdjustPoint(headX / 12700, t / 12700, false));
             }
-            m_shShape.Values = null;
+            m_shShape.GetGeometry().SetAdjustValues(null);
 
             frames = new ShapePath[1];
             gFrame = new PathGeometry();
             figure = DrawHelper.PathBegin();
-            shapePath = new ShapePath(true, PathSegmentKind.Default);
+            shapePath = new ShapePath(true, PathSegmentKind.Normal);
             DrawHelper.MoveTo(figure, l, shaftTop, gFrame, out figure);
             DrawHelper.LnTo(figure, headX, shaftTop);
             DrawHelper.LnTo(figure, headX, t);
@@ -91,9 +91,9 @@ namespace PresetShapes
             DrawHelper.LnTo(figure, notchDepth, vc);
             DrawHelper.Close(figure);
             gFrame.Figures.Add(figure);
-            ((List<object>)shapePath.Elements).Add(gFrame);
+            ((List<object>)shapePath.PathManager).Add(gFrame);
             frames[0] = shapePath;
-            m_shShape.Frames = frames;
+            m_shShape.GetGeometry().SetPaths(frames);
         }
     }
 
@@ -114,7 +114,7 @@ namespace PresetShapes
         public CornerCutRectangle(Shape value)
         {
             m_shShape = value;
-            m_shShape.AdjustValues.Clear();
+            m_shShape.GetGeometry().GetAdjustHandles().Clear();
             // The default is 29289/100000, about 1 - 1/sqrt(2). On a square this gives eight sides
             // of equal length.
             adj = Helper.FmlaLiteralValue(29289);
@@ -141,24 +141,24 @@ namespace PresetShapes
             ShapePath[] frames;
             PathGeometry gFrame;
 
-            if (m_shShape.AdjustValues.Count == 0)
+            if (m_shShape.GetGeometry().GetAdjustHandles().Count == 0)
             {
                 AdjustObject Adj;
-                double loadedValue = m_shShape.Values != null && m_shShape.Values.ContainsKey("adj") ? adj : 29289;
+                double loadedValue = m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj") ? adj : 29289;
                 Adj = new AdjustHandle2(new AdjustPoint(cornerSize / 12700, t / 12700, false), "Adj", 0, 50000, loadedValue, m_shShape, false);
                 Adj.DefaultValue = 29289;
-                m_shShape.AdjustValues.Add(Adj);
+                m_shShape.GetGeometry().GetAdjustHandles().Add(Adj);
             }
             else
             {
-                m_shShape.AdjustValues[0].AdjustRectangle.ValuePointF = new AdjustPoint(cornerSize / 12700, t / 12700, false);
+                m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(new AdjustPoint(cornerSize / 12700, t / 12700, false));
             }
-            m_shShape.Values = null;
+            m_shShape.GetGeometry().SetAdjustValues(null);
 
             frames = new ShapePath[1];
             gFrame = new PathGeometry();
             figure = DrawHelper.PathBegin();
-            shapePath = new ShapePath(true, PathSegmentKind.Default);
+            shapePath = new ShapePath(true, PathSegmentKind.Normal);
             // The outline starts on the left edge below the top-left cut and runs clockwise
             // through all eight vertices.
             DrawHelper.MoveTo(figure, l, cornerSize, gFrame, out figure);
@@ -171,9 +171,9 @@ namespace PresetShapes
             DrawHelper.LnTo(figure, l, bottomCut);
             DrawHelper.Close(figure);
             gFrame.Figures.Add(figure);
-            ((List<object>)shapePath.Elements).Add(gFrame);
+            ((List<object>)shapePath.PathManager).Add(gFrame);
             frames[0] = shapePath;
-            m_shShape.Frames = frames;
+            m_shShape.GetGeometry().SetPaths(frames);
         }
     }
 }

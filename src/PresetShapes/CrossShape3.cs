@@ -32,7 +32,7 @@ namespace PresetShapes
 		public CrossShape3(Shape shape)
 		{
 			m_shShape = shape;
-			m_shShape.PathList.AdjustList.Clear();
+			m_shShape.GetGeometry().GetAdjustHandles().Clear();
 			this.adj1 = Helper.FmlaLiteralValue((double)23520);
 
 			this.SetLoadedAvLstValues(m_shShape);
@@ -75,23 +75,23 @@ namespace PresetShapes
 			PathGeometry gr;
 
 			// The handle is created once and later only moved, so index 0 must stay Adj1.
-			if (m_shShape.PathList.AdjustList.Count == 0) {
+			if (m_shShape.GetGeometry().GetAdjustHandles().Count == 0) {
 				// Add Adjust List
 				AdjustObject ao;
-				double defaultValue = (m_shShape.PathList.AvLstValues != null && m_shShape.PathList.AvLstValues.ContainsKey("adj1")) ? this.adj1 : ((double)23520);
+				double defaultValue = (m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj1")) ? this.adj1 : ((double)23520);
 				
 				// The handle sits on the left edge at the top of the horizontal bar; positions are
 				// in points (12700 EMUs each).
 				ao = new ShapeGeometry.AdjustHandle3(new ShapeGeometry.AdjustPoint((double)this.l / 12700, (double)this.y2 / 12700, false), "Adj1", (double)0, (double)73490, defaultValue, m_shShape, true);
 				ao.DefaultValue = (double)23520;
-				m_shShape.PathList.AdjustList.Add(ao);
+				m_shShape.GetGeometry().GetAdjustHandles().Add(ao);
 			} else {
 				// Modify Adjust List
-				m_shShape.PathList.AdjustList[0].AdjustRectangle.Handle.Relocate(new ShapeGeometry.AdjustPoint((double)this.l / 12700, (double)this.y2 / 12700, false));
+				m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint((double)this.l / 12700, (double)this.y2 / 12700, false));
 			}
 
 			// Clear loaded adjust values
-			m_shShape.PathList.AvLstValues = null;
+			m_shShape.GetGeometry().SetAdjustValues(null);
 
 			// Set Shape objects
 			shp = new ShapeGeometry.ShapePath[1];
@@ -121,12 +121,12 @@ namespace PresetShapes
 			DrawHelper.Close(gp);
 
 			gr.Figures.Add(gp);
-			sp.PathGeometry.Add(gr);
+			sp.PathManager.Add(gr);
 			shp[0] = sp;
 			gr = new PathGeometry();
 			// End Creating paths 
 
-			m_shShape.PathList.PathList = shp;
+			m_shShape.GetGeometry().SetPaths(shp);
 		
 		}
 

@@ -25,7 +25,7 @@ namespace PresetShapes
         {
             this.m_shShape = shape;
 
-            this.m_shShape.ᜀ().ᜀ().Clear();
+            this.m_shShape.GetGeometry().GetAdjustHandles().Clear();
 
             // adj1 is the shaft width and adj2 is the head length, both defaulting to 50000.
             this.adj1 = Helper.FmlaLiteralValue(50000);
@@ -63,34 +63,34 @@ namespace PresetShapes
 
             // Handles must stay in the order adj1 then adj2, because the else branch moves them by
             // index 0 and 1.
-            if (this.m_shShape.ᜀ().ᜀ().Count == 0)
+            if (this.m_shShape.GetGeometry().GetAdjustHandles().Count == 0)
             {
                 AdjustObject ao;
 
-                double value = this.m_shShape.ᜀ().ᜀ() != null && this.m_shShape.ᜀ().ᜀ().ContainsKey("adj1") ? this.adj1 : 50000;
+                double value = this.m_shShape.GetGeometry().GetAdjustValues() != null && this.m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj1") ? this.adj1 : 50000;
 
                 ao = new ShapeGeometry.AdjustHandle2(new ShapeGeometry.AdjustPoint(shaftLeft / 12700, b / 12700, false), "Adj1", 0, 100000, value, this.m_shShape /*parent*/, true);
                 ao.DefaultValue = 50000;
 
-                this.m_shShape.ᜀ().ᜀ().ᜀ(ao); ;
+                this.m_shShape.GetGeometry().GetAdjustHandles().Add(ao); ;
 
-                value = this.m_shShape.ᜀ().ᜀ() != null && this.m_shShape.ᜀ().ᜀ().ContainsKey("adj2") ? this.adj2 : 50000;
+                value = this.m_shShape.GetGeometry().GetAdjustValues() != null && this.m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj2") ? this.adj2 : 50000;
 
                 // The head handle sits on the left edge at the base of the head. Its range is
                 // re-evaluated from the current h/ss only when it is first created.
                 ao = new ShapeGeometry.AdjustHandle3(new ShapeGeometry.AdjustPoint(l / 12700, headBottom / 12700, false), "Adj2", 0, headMaxAdj, value, this.m_shShape /*parent*/, false);
                 ao.DefaultValue = 50000;
 
-                this.m_shShape.ᜀ().ᜀ().ᜀ(ao); ;
+                this.m_shShape.GetGeometry().GetAdjustHandles().Add(ao); ;
             }
             else
             {
-                this.m_shShape.ᜀ().ᜀ().ᜀ(0).AdjustRectangle.ᜀ().ᜁ(new ShapeGeometry.AdjustPoint(shaftLeft / 12700, b / 12700, false));
-                this.m_shShape.ᜀ().ᜀ().ᜀ(1).AdjustRectangle.ᜀ().ᜁ(new ShapeGeometry.AdjustPoint(l / 12700, headBottom / 12700, false));
+                this.m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(shaftLeft / 12700, b / 12700, false));
+                this.m_shShape.GetGeometry().GetAdjustHandles()[1].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(l / 12700, headBottom / 12700, false));
             }
 
             // Clears the loaded values so later rebuilds use the existing-handle branch.
-            this.m_shShape.ᜀ().ᜀ((Dictionary<string, string>)null);
+            this.m_shShape.GetGeometry().SetAdjustValues(null);
 
             vShapePath = new ShapeGeometry.ShapePath[1];
             gp = new PathGeometry();
@@ -98,7 +98,7 @@ namespace PresetShapes
 
 
             p = DrawHelper.PathBegin();
-            o = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.Darken);
+            o = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.Normal);
 
             // The outline goes from the left corner of the head to the apex and the right corner,
             // then down the shaft and back.
@@ -112,13 +112,13 @@ namespace PresetShapes
             DrawHelper.Close(p);
             gp.Figures.Add(p);
 
-            o.ᜀ().Add(gp);
+            o.PathManager.Add(gp);
 
             vShapePath[0] = o;
 
             gp = new PathGeometry();
 
-            this.m_shShape.ᜀ().ᜀ(vShapePath);
+            this.m_shShape.GetGeometry().SetPaths(vShapePath);
         }
 
     }

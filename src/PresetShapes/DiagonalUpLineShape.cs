@@ -17,7 +17,7 @@ namespace PresetShapes
             m_shShape = shape;
             // Clearing the list leaves the shape without handles, because CreateGraphicsPaths
             // never adds any.
-            m_shShape.ShapeGeometry.AdjustValues.Clear();
+            m_shShape.GetGeometry().GetAdjustHandles().Clear();
         }
 
         internal override void CreateGraphicsPaths()
@@ -34,15 +34,15 @@ namespace PresetShapes
             pthTemp = DrawHelper.PathBegin();
             pthTemp = DrawHelper.PathBegin();
 
-            cacheAdjustment = new ShapePath(true, PathSegmentKind.Line);
+            cacheAdjustment = new ShapePath(true, PathSegmentKind.Normal);
             
             DrawHelper.MoveTo(pthTemp, this.l, this.b, pthGeoGraphic, out pthTemp);
             DrawHelper.LnTo(pthTemp, this.r, this.t);
             pthGeoGraphic.Figures.Add(pthTemp);
-            cacheAdjustment.PathGeometry.Add(pthGeoGraphic);
+            cacheAdjustment.PathManager.Add(pthGeoGraphic);
             aGraphicsPath[0] = cacheAdjustment;
 
-            m_shShape.ShapeGeometry.Graphics = aGraphicsPath;
+            m_shShape.GetGeometry().SetPaths(aGraphicsPath);
         }
     }
 

@@ -15,7 +15,7 @@ internal class CrossShape5 : ShapeObject
         m_shShape = shShape;
         // Clearing the handle list makes the first CreateGraphicsPaths build new handles instead
         // of moving ones already in the list.
-        m_shShape.GetGeometry().GetAdjustObjects().Clear();
+        m_shShape.GetGeometry().GetAdjustHandles().Clear();
         adj1 = NorvoZo.Drawing.Helper.FmlaLiteralValue(25000);
         adj2 = NorvoZo.Drawing.Helper.FmlaLiteralValue(25000);
         adj3 = NorvoZo.Drawing.Helper.FmlaLiteralValue(12500);
@@ -65,7 +65,7 @@ internal class CrossShape5 : ShapeObject
         double hc2 = NorvoZo.Drawing.Helper.FmlaAddSubtract(vc, dx3b, 0.0);
 
         // adjust values
-        if (m_shShape.GetGeometry().GetAdjustObjects().Count == 0)
+        if (m_shShape.GetGeometry().GetAdjustHandles().Count == 0)
         {
             // create the missing adjust value object
             AdjustObject aoadj;
@@ -79,32 +79,32 @@ internal class CrossShape5 : ShapeObject
               "Adj1", 0, dx6, dDefaultValue, m_shShape, true);
             // DefaultValue stays the literal even when a loaded start value was used.
             aoadj.DefaultValue = 25000;
-            m_shShape.GetGeometry().GetAdjustObjects().Add(aoadj);
+            m_shShape.GetGeometry().GetAdjustHandles().Add(aoadj);
             dDefaultValue = m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj2") ? adj2 : 25000.0;
             aoadj = new global::ShapeGeometry.AdjustHandle2(new global::ShapeGeometry.AdjustPoint((vc1) / 12700.0, (t) / 12700.0, false),
               "Adj2", 0, dx5, dDefaultValue, m_shShape, true);
             aoadj.DefaultValue = 25000;
-            m_shShape.GetGeometry().GetAdjustObjects().Add(aoadj);
+            m_shShape.GetGeometry().GetAdjustHandles().Add(aoadj);
             dDefaultValue = m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj3") ? adj3 : 12500.0;
             aoadj = new global::ShapeGeometry.AdjustHandle3(new global::ShapeGeometry.AdjustPoint((r) / 12700.0, (dx2) / 12700.0, false),
               "Adj3", 0, dx7, dDefaultValue, m_shShape, false);
             aoadj.DefaultValue = 12500;
-            m_shShape.GetGeometry().GetAdjustObjects().Add(aoadj);
+            m_shShape.GetGeometry().GetAdjustHandles().Add(aoadj);
             dDefaultValue = m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj4") ? adj4 : 48123.0;
             aoadj = new global::ShapeGeometry.AdjustHandle3(new global::ShapeGeometry.AdjustPoint((l) / 12700.0, (hc1) / 12700.0, false),
               "Adj4", 0, dx9, dDefaultValue, m_shShape, true);
             aoadj.DefaultValue = 48123;
-            m_shShape.GetGeometry().GetAdjustObjects().Add(aoadj);
+            m_shShape.GetGeometry().GetAdjustHandles().Add(aoadj);
         }
         else
         {
             // refresh adjust values
-            m_shShape.GetGeometry().GetAdjustObjects().GetItem(0).AdjustRectangle.GetHandle().SetPosition(new global::ShapeGeometry.AdjustPoint((vc2) / 12700.0, (dx2) / 12700.0, false));
+            m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(new global::ShapeGeometry.AdjustPoint((vc2) / 12700.0, (dx2) / 12700.0, false));
             // Positions repeat the creation expressions, so a handle sits in the same place
             // whether it was just created or moved.
-            m_shShape.GetGeometry().GetAdjustObjects().GetItem(1).AdjustRectangle.GetHandle().SetPosition(new global::ShapeGeometry.AdjustPoint((vc1) / 12700.0, (t) / 12700.0, false));
-            m_shShape.GetGeometry().GetAdjustObjects().GetItem(2).AdjustRectangle.GetHandle().SetPosition(new global::ShapeGeometry.AdjustPoint((r) / 12700.0, (dx2) / 12700.0, false));
-            m_shShape.GetGeometry().GetAdjustObjects().GetItem(3).AdjustRectangle.GetHandle().SetPosition(new global::ShapeGeometry.AdjustPoint((l) / 12700.0, (hc1) / 12700.0, false));
+            m_shShape.GetGeometry().GetAdjustHandles()[1].AdjustRectangle.Handle.SetPosition(new global::ShapeGeometry.AdjustPoint((vc1) / 12700.0, (t) / 12700.0, false));
+            m_shShape.GetGeometry().GetAdjustHandles()[2].AdjustRectangle.Handle.SetPosition(new global::ShapeGeometry.AdjustPoint((r) / 12700.0, (dx2) / 12700.0, false));
+            m_shShape.GetGeometry().GetAdjustHandles()[3].AdjustRectangle.Handle.SetPosition(new global::ShapeGeometry.AdjustPoint((l) / 12700.0, (hc1) / 12700.0, false));
         }
 
         // Clearing the loaded values here means they are consulted only when the handles are
@@ -142,7 +142,7 @@ internal class CrossShape5 : ShapeObject
 
         spcPath1.Figures.Add(spcPath2);
 
-        spcPath0.GetGeometries().Add(spcPath1);
+        spcPath0.PathManager.Add(spcPath1);
         m_shShape.GetGeometry().SetPaths(new global::ShapeGeometry.ShapePath[] { spcPath0 });
     }
 }

@@ -33,7 +33,7 @@ namespace PresetShapes
 		public CrossShape6(Shape shape)
 		{
 			m_shShape = shape;
-			m_shShape.GetGeometryAdjustments().GetAdjusts().Clear();
+			m_shShape.GetGeometry().GetAdjustHandles().Clear();
 			adj1 = Helper.FmlaLiteralValue(25000);
 			adj2 = Helper.FmlaLiteralValue(25000);
 			adj3 = Helper.FmlaLiteralValue(25000);
@@ -72,41 +72,41 @@ namespace PresetShapes
 			ShapePath segment;
 			ShapePath[] segments;
 			PathGeometry geometry;
-			if (m_shShape.GetGeometryAdjustments().GetAdjusts().Count == 0)
+			if (m_shShape.GetGeometry().GetAdjustHandles().Count == 0)
 			{
 				AdjustObject adjust;
-				double adjustValue = m_shShape.GetGeometryAdjustments().GetAdjusts() != null && m_shShape.GetGeometryAdjustments().GetAdjusts().ContainsKey("adj1") ? adj1 : 25000;
+				double adjustValue = m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj1") ? adj1 : 25000;
 				adjust = new AdjustHandle3(new AdjustPoint((x3 /12700), (y2 /12700), false), "Adj1", 0, maxAdj1, adjustValue, m_shShape, true);
 				adjust.DefaultValue = 25000;
-				m_shShape.GetGeometryAdjustments().GetAdjusts().Add(adjust);
-				adjustValue = m_shShape.GetGeometryAdjustments().GetAdjusts() != null && m_shShape.GetGeometryAdjustments().GetAdjusts().ContainsKey("adj2") ? adj2 : 25000;
+				m_shShape.GetGeometry().GetAdjustHandles().Add(adjust);
+				adjustValue = m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj2") ? adj2 : 25000;
 				adjust = new AdjustHandle3(new AdjustPoint((r /12700), (y1 /12700), false), "Adj2", 0, maxAdj2, adjustValue, m_shShape, true);
 				adjust.DefaultValue = 25000;
-				m_shShape.GetGeometryAdjustments().GetAdjusts().Add(adjust);
-				adjustValue = m_shShape.GetGeometryAdjustments().GetAdjusts() != null && m_shShape.GetGeometryAdjustments().GetAdjusts().ContainsKey("adj3") ? adj3 : 25000;
+				m_shShape.GetGeometry().GetAdjustHandles().Add(adjust);
+				adjustValue = m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj3") ? adj3 : 25000;
 				adjust = new AdjustHandle2(new AdjustPoint((x3 /12700), (t /12700), false), "Adj3", 0, maxAdj3, adjustValue, m_shShape, true);
 				adjust.DefaultValue = 25000;
-				m_shShape.GetGeometryAdjustments().GetAdjusts().Add(adjust);
-				adjustValue = m_shShape.GetGeometryAdjustments().GetAdjusts() != null && m_shShape.GetGeometryAdjustments().GetAdjusts().ContainsKey("adj4") ? adj4 : 64977;
+				m_shShape.GetGeometry().GetAdjustHandles().Add(adjust);
+				adjustValue = m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj4") ? adj4 : 64977;
 				adjust = new AdjustHandle2(new AdjustPoint((x2 /12700), (b /12700), false), "Adj4", 0, maxAdj4, adjustValue, m_shShape, false);
 				adjust.DefaultValue = 64977;
-				m_shShape.GetGeometryAdjustments().GetAdjusts().Add(adjust);
+				m_shShape.GetGeometry().GetAdjustHandles().Add(adjust);
 			}
 			else
 			{
 				// Handles are updated by index, so they must stay in creation order: adj1, adj2,
 				// adj3, adj4.
-				m_shShape.GetGeometryAdjustments().GetAdjusts().GetAdjust(0).AdjustRectangle.GetRectangleF().Set(new AdjustPoint((x3 /12700), (y2 /12700), false));
-				m_shShape.GetGeometryAdjustments().GetAdjusts().GetAdjust(1).AdjustRectangle.GetRectangleF().Set(new AdjustPoint((r /12700), (y1 /12700), false));
-				m_shShape.GetGeometryAdjustments().GetAdjusts().GetAdjust(2).AdjustRectangle.GetRectangleF().Set(new AdjustPoint((x3 /12700), (t /12700), false));
-				m_shShape.GetGeometryAdjustments().GetAdjusts().GetAdjust(3).AdjustRectangle.GetRectangleF().Set(new AdjustPoint((x2 /12700), (b /12700), false));
+				m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(new AdjustPoint((x3 /12700), (y2 /12700), false));
+				m_shShape.GetGeometry().GetAdjustHandles()[1].AdjustRectangle.Handle.SetPosition(new AdjustPoint((r /12700), (y1 /12700), false));
+				m_shShape.GetGeometry().GetAdjustHandles()[2].AdjustRectangle.Handle.SetPosition(new AdjustPoint((x3 /12700), (t /12700), false));
+				m_shShape.GetGeometry().GetAdjustHandles()[3].AdjustRectangle.Handle.SetPosition(new AdjustPoint((x2 /12700), (b /12700), false));
 			}
-			m_shShape.GetGeometryAdjustments().SetGeomAdjustments(null);
+			m_shShape.GetGeometry().SetAdjustValues(null);
 			segments = new ShapePath[1];
 			geometry = new PathGeometry();
 			figure = DrawHelper.PathBegin();
 			figure = DrawHelper.PathBegin();
-			segment = new ShapePath(true, PathSegmentKind.Start);
+			segment = new ShapePath(true, PathSegmentKind.Normal);
 			// The outline runs clockwise from the top left: along the box top, down to the neck,
 			// out to the head tip, then back along the bottom.
 			DrawHelper.MoveTo(figure, l, t, geometry, out figure);
@@ -122,9 +122,9 @@ namespace PresetShapes
 			DrawHelper.LnTo(figure, l, b);
 			DrawHelper.Close(figure);
 			geometry.Figures.Add(figure);
-			segment.GetPathData().Add(geometry);
+			segment.PathManager.Add(geometry);
 			segments[0] = segment;
-			m_shShape.GetGeometryAdjustments().SetGeomSegs(segments);
+			m_shShape.GetGeometry().SetPaths(segments);
 		}
 	}
 }

@@ -44,7 +44,7 @@ namespace PresetShapes
 		public CurvedBandShape(Shape shApplicationShape)
 		{
 			this.m_shShape = shApplicationShape;
-			this.m_shShape.Geometry.Adjustments.Clear();
+			this.m_shShape.GetGeometry().GetAdjustHandles().Clear();
 
 			this.adj1 = Helper.FmlaLiteralValue(12500);
 			this.adj2 = Helper.FmlaLiteralValue(0);
@@ -102,30 +102,30 @@ namespace PresetShapes
 			PathGeometry pathGeometry;
 
 			// AdjustObjects
-			if (this.m_shShape.Geometry.Adjustments.Count == 0)
+			if (this.m_shShape.GetGeometry().GetAdjustHandles().Count == 0)
 			{
 				AdjustObject adjObject;
-				double dValue = (this.m_shShape.Geometry.AdjustValues != null && this.m_shShape.Geometry.AdjustValues.ContainsKey("adj1")) ? adj1 : 12500;
+				double dValue = (this.m_shShape.GetGeometry().GetAdjustValues() != null && this.m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj1")) ? adj1 : 12500;
 				adjObject = new ShapeGeometry.AdjustHandle3(new ShapeGeometry.AdjustPoint(l / 12700, gdY1 / 12700, false), "Adj1", 0, 20000, dValue, this.m_shShape, false);
 				adjObject.DefaultValue = 12500;
-				this.m_shShape.Geometry.Adjustments.Add(adjObject);
+				this.m_shShape.GetGeometry().GetAdjustHandles().Add(adjObject);
 
-				dValue = (this.m_shShape.Geometry.AdjustValues != null && this.m_shShape.Geometry.AdjustValues.ContainsKey("adj2")) ? adj2 : 0;
+				dValue = (this.m_shShape.GetGeometry().GetAdjustValues() != null && this.m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj2")) ? adj2 : 0;
 				// This handle sits on the bottom edge at hc + dx1, so it moves half as far as the
 				// ends shift.
 				adjObject = new ShapeGeometry.AdjustHandle2(new ShapeGeometry.AdjustPoint(gdXAdj / 12700, b / 12700, false), "Adj2", -10000, 10000, dValue, this.m_shShape, false);
 				adjObject.DefaultValue = 0;
-				this.m_shShape.Geometry.Adjustments.Add(adjObject);
+				this.m_shShape.GetGeometry().GetAdjustHandles().Add(adjObject);
 			}
 			else
 			{
-				this.m_shShape.Geometry.Adjustments[0].AdjustRectangle.Handle.Point = new ShapeGeometry.AdjustPoint(l / 12700, gdY1 / 12700, false);
-				this.m_shShape.Geometry.Adjustments[1].AdjustRectangle.Handle.Point = new ShapeGeometry.AdjustPoint(gdXAdj / 12700, b / 12700, false);
+				this.m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(l / 12700, gdY1 / 12700, false));
+				this.m_shShape.GetGeometry().GetAdjustHandles()[1].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(gdXAdj / 12700, b / 12700, false));
 			}
 
 			// Cleared after use, so the ContainsKey checks above only see values loaded before the
 			// first build.
-			this.m_shShape.Geometry.AdjustValues = null;
+			this.m_shShape.GetGeometry().SetAdjustValues(null);
 
 			// graphics paths
 			paths = new ShapeGeometry.ShapePath[1];
@@ -152,12 +152,12 @@ namespace PresetShapes
 
 			// add figures
 			pathGeometry.Figures.Add(pxPathFigure);
-			pxPath.Figures.Add(pathGeometry);
+			pxPath.PathManager.Add(pathGeometry);
 			paths[0] = pxPath;
 			pathGeometry = new PathGeometry();
 
 			// set paths
-			this.m_shShape.Geometry.Paths = paths;
+			this.m_shShape.GetGeometry().SetPaths(paths);
 		}
 	}
 }

@@ -95,7 +95,7 @@ namespace PresetShapes
             this.m_shShape = shShape;
 
             // remove all existing handles
-            this.m_shShape.AdjustHandles.Clear();
+            this.m_shShape.GetGeometry().GetAdjustHandles().Clear();
 
             // Adjust values are in 1/100000 of the shape size: -20833 puts the tip about 20.8% of
             // the width left of centre, 62500 about 62.5% of the height below it.
@@ -164,12 +164,12 @@ namespace PresetShapes
 
 			// Handles are built once; later rebuilds only move them so that values being dragged
 			// are kept.
-			if (this.m_shShape.AdjustHandles.Count == 0)
+			if (this.m_shShape.GetGeometry().GetAdjustHandles().Count == 0)
 			{
 				double dValue;
 				// A value read from AvLst is passed on only when that key was saved, otherwise the
 				// default is used.
-				dValue = this.m_shShape.AvLst != null && this.m_shShape.AvLst.ContainsKey("adj1") ? this.adj1 : -20833;
+				dValue = this.m_shShape.GetGeometry().GetAdjustValues() != null && this.m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj1") ? this.adj1 : -20833;
 				AdjustObject aoAdjust1 = new AdjustHandle2(
 
 					new AdjustPoint(this.xPos / 12700, this.yPos / 12700, false),
@@ -183,9 +183,9 @@ namespace PresetShapes
 				// Both handles sit on the tail tip; each one drives a different adjust value.
 				aoAdjust1.DefaultValue = -20833;
 				
-				this.m_shShape.AdjustHandles.Add(aoAdjust1);
+				this.m_shShape.GetGeometry().GetAdjustHandles().Add(aoAdjust1);
 			
-				dValue = this.m_shShape.AvLst != null && this.m_shShape.AvLst.ContainsKey("adj2") ? this.adj2 : 62500;
+				dValue = this.m_shShape.GetGeometry().GetAdjustValues() != null && this.m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj2") ? this.adj2 : 62500;
 				AdjustObject aoAdjust2 = new AdjustHandle3(
 					
 					new AdjustPoint(this.xPos / 12700, this.yPos / 12700, false),
@@ -198,17 +198,17 @@ namespace PresetShapes
 
 				aoAdjust2.DefaultValue = 62500;
 
-				this.m_shShape.AdjustHandles.Add(aoAdjust2);
+				this.m_shShape.GetGeometry().GetAdjustHandles().Add(aoAdjust2);
 			}
 			else
 			{
 				// Index 0 and 1 match the creation order above.
-				this.m_shShape.AdjustHandles[0].AdjustRectangle.CenterPoint = new AdjustPoint(this.xPos / 12700, this.yPos / 12700, false);
-				this.m_shShape.AdjustHandles[1].AdjustRectangle.CenterPoint = new AdjustPoint(this.xPos / 12700, this.yPos / 12700, false);
+				this.m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(new AdjustPoint(this.xPos / 12700, this.yPos / 12700, false));
+				this.m_shShape.GetGeometry().GetAdjustHandles()[1].AdjustRectangle.Handle.SetPosition(new AdjustPoint(this.xPos / 12700, this.yPos / 12700, false));
 			}
 
             // reset AvLst
-            this.m_shShape.AvLst = null;
+            this.m_shShape.GetGeometry().SetAdjustValues(null);
             #endregion
 			
 			#region Path List
@@ -243,13 +243,13 @@ namespace PresetShapes
 			DrawHelper.LnTo(figure, (l), (y1));
 			DrawHelper.Close(figure);
             pathGeometry.Figures.Add(figure);
-			ggpGraphicsPath.Paths.Add(pathGeometry);
+			ggpGraphicsPath.PathManager.Add(pathGeometry);
 			arrGraphicsPaths[0] = ggpGraphicsPath;
             pathGeometry = new PathGeometry();
 			#endregion
 			#region Set Graphics Paths
 
-			this.m_shShape.GraphicsPaths = arrGraphicsPaths;
+			this.m_shShape.GetGeometry().SetPaths(arrGraphicsPaths);
 			#endregion
 		}
 		#endregion

@@ -20,7 +20,7 @@ namespace PresetShapes
         public DonutShape(Shape shShape)
         {
             this.m_shShape = shShape;
-            this.m_shShape.Adjustments.Clear();
+            this.m_shShape.GetGeometry().GetAdjustHandles().Clear();
 
             // --- init default adj value
             this.adj = Helper.FmlaLiteralValue(25000);
@@ -46,21 +46,21 @@ namespace PresetShapes
             double g10 = Helper.FmlaAddSubtract(vc, g6, 0);
 
             // --- calculate adjustment
-            if (this.m_shShape.Adjustments.Count == 0)
+            if (this.m_shShape.GetGeometry().GetAdjustHandles().Count == 0)
             {
                 // A value loaded with the shape counts only while the default list still names
                 // "adj"; otherwise 25000 is used.
-                double ad = (m_shShape.Shapetype.DefaultAdjustmentsList != null && m_shShape.Shapetype.DefaultAdjustmentsList.ContainsKey("adj") ? this.adj : 25000);
+                double ad = (m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj") ? this.adj : 25000);
                 AdjustObject AdjVal = new AdjustAngle(new AdjustPoint(((g2 / 12700)), (vc / 12700), false), "Adj", 0, 50000, ad, m_shShape, false);
                 AdjVal.DefaultValue = 25000;
-                this.m_shShape.Adjustments.Add(AdjVal);
+                this.m_shShape.GetGeometry().GetAdjustHandles().Add(AdjVal);
 
             }
             else
-                this.m_shShape.Adjustments[0].AdjustRectangle.SetNewPosition(new AdjustPoint(g2 / 12700, vc / 12700, false));
+                this.m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(new AdjustPoint(g2 / 12700, vc / 12700, false));
                
             // Once the handle exists, its own value takes over from the loaded defaults.
-            this.m_shShape.Shapetype.DefaultAdjustmentsList = null;
+            this.m_shShape.GetGeometry().SetAdjustValues(null);
 
             ShapePath[] gps = new ShapePath[1];
             PathGeometry graphicsPath = new PathGeometry();
@@ -68,7 +68,7 @@ namespace PresetShapes
             PathFigure gp;
 
             gp = DrawHelper.PathBegin();
-            ShapePath subPath = new ShapePath(true, PathSegmentKind.Winding);
+            ShapePath subPath = new ShapePath(true, PathSegmentKind.Normal);
             AdjustPoint CurrentPos = DrawHelper.MoveTo(gp, l, vc, graphicsPath, out gp);
             CurrentPos = DrawHelper.ArcTo(gp, wd2, hd2, cd2, cd4, CurrentPos);
             CurrentPos = DrawHelper.ArcTo(gp, wd2, hd2, _3cd4, cd4, CurrentPos);
@@ -85,11 +85,11 @@ namespace PresetShapes
             DrawHelper.Close(gp);
             
             graphicsPath.Figures.Add(gp);
-            subPath.Data.Add(graphicsPath);
+            subPath.PathManager.Add(graphicsPath);
 
             gps[0] = subPath;
 
-            this.m_shShape.Paths = gps;
+            this.m_shShape.GetGeometry().SetPaths(gps);
         }
     }
 }

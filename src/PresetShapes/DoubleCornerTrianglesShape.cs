@@ -24,7 +24,7 @@ namespace PresetShapes
 		public DoubleCornerTrianglesShape(Shape shape)
 		{
 			this.m_shShape = shape;
-			this.m_shShape.GetShapeGeometry().GetGraphicsPaths().Clear();
+			this.m_shShape.GetGeometry().GetAdjustHandles().Clear();
 		}
 
 		internal override void CreateGraphicsPaths()
@@ -53,7 +53,7 @@ namespace PresetShapes
 			ShapeGeometry.ShapePath[] pfea = new ShapeGeometry.ShapePath[4];
 
 			pf = DrawHelper.PathBegin();			
-			pfe = new ShapeGeometry.ShapePath(false, ShapeGeometry.PathSegmentKind.OutlineTypeDefined);
+			pfe = new ShapeGeometry.ShapePath(false, ShapeGeometry.PathSegmentKind.Normal);
 			DrawHelper.MoveTo(pf, l, t, pg, out pf);			
 			DrawHelper.LnTo(pf, r, t);
 			DrawHelper.LnTo(pf, r, b);
@@ -74,14 +74,14 @@ namespace PresetShapes
 
 			pg.Figures.Add(pf);
 
-			pfe.GetGraphicsPaths().Add(pg);
+			pfe.PathManager.Add(pg);
 
 			pfea[0] = pfe;
 
 
 			pg = new System.Windows.Media.PathGeometry();			
 			pf = DrawHelper.PathBegin();			
-			pfe = new ShapeGeometry.ShapePath(false, ShapeGeometry.PathSegmentKind.OutlineTypeGeometric);		
+			pfe = new ShapeGeometry.ShapePath(false, ShapeGeometry.PathSegmentKind.Darken);		
 			DrawHelper.MoveTo(pf, this.cx4, vc, pg, out pf);
 			DrawHelper.LnTo(pf, this.cx2, this.cy1);
 			DrawHelper.LnTo(pf, this.cx2, this.cy2);
@@ -95,14 +95,14 @@ namespace PresetShapes
 
 			pg.Figures.Add(pf);
 		
-			pfe.GetGraphicsPaths().Add(pg);
+			pfe.PathManager.Add(pg);
 
 			pfea[1] = pfe;
 
 			
 			pg = new System.Windows.Media.PathGeometry();			
 			pf = DrawHelper.PathBegin();
-			pfe = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.OutlineTypeNone);			
+			pfe = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.None);			
 			DrawHelper.MoveTo(pf, this.cx4, vc, pg, out pf);
 			DrawHelper.LnTo(pf, this.cx2, this.cy1);
 			DrawHelper.LnTo(pf, this.cx2, this.cy2);
@@ -118,13 +118,13 @@ namespace PresetShapes
 
 			pg.Figures.Add(pf);
 
-			pfe.GetGraphicsPaths().Add(pg);
+			pfe.PathManager.Add(pg);
 			pfea[2] = pfe;
 
 
 			pg = new System.Windows.Media.PathGeometry();			
 			pf = DrawHelper.PathBegin();
-			pfe = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.OutlineTypeNone);																	
+			pfe = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.None);																	
 			DrawHelper.MoveTo(pf, l, t, pg, out pf);			
 			DrawHelper.LnTo(pf, r, t);
 			DrawHelper.LnTo(pf, r, b);
@@ -133,13 +133,13 @@ namespace PresetShapes
 
 			pg.Figures.Add(pf);
 			
-			pfe.GetGraphicsPaths().Add(pg);
+			pfe.PathManager.Add(pg);
 
 			pfea[3] = pfe;
 
 			pg = new System.Windows.Media.PathGeometry();
 
-			this.m_shShape.GetShapeGeometry().SetExtendedPaths(pfea);
+			this.m_shShape.GetGeometry().SetPaths(pfea);
 		}
 	}
 }

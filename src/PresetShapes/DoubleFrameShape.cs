@@ -33,7 +33,7 @@ namespace PresetShapes
         public DoubleFrameShape(NorvoZo.Drawing.Shape shape)
         {
             m_shShape = shape;
-			m_shShape.ShapeGeometry.AdjustValues.Clear();
+			m_shShape.GetGeometry().GetAdjustHandles().Clear();
             
             // These defaults match the DefaultValue given to each handle in CreateGraphicsPaths.
             this.adj1 = Helper.FmlaLiteralValue((double)23520);
@@ -72,28 +72,28 @@ namespace PresetShapes
 
             // Handles are created only once. Later rebuilds just move them, and this relies on
             // Adj1 staying at index 0 and Adj2 at index 1.
-            if (m_shShape.ShapeGeometry.AdjustValues.Count == 0)
+            if (m_shShape.GetGeometry().GetAdjustHandles().Count == 0)
             {
                 NorvoZo.Drawing.AdjustObject adjustObject;
                 // The current adj value is kept only when that key was loaded. Otherwise the
                 // default is used.
-                double value = m_shShape.ShapeGeometry.LoadedAdjustValues != null && m_shShape.ShapeGeometry.LoadedAdjustValues.ContainsKey("adj1") ? this.adj1 : (double)23520;
+                double value = m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj1") ? this.adj1 : (double)23520;
                 adjustObject = new AdjustHandle3(new AdjustPoint(this.l / 12700d, this.upperBarTop / 12700d, false), "Adj1", (double)0, (double)36745, value, m_shShape, true);
                 adjustObject.DefaultValue = 23520;
-                m_shShape.ShapeGeometry.AdjustValues.Add(adjustObject);
+                m_shShape.GetGeometry().GetAdjustHandles().Add(adjustObject);
 
-                value = m_shShape.ShapeGeometry.LoadedAdjustValues != null && m_shShape.ShapeGeometry.LoadedAdjustValues.ContainsKey("adj2") ? this.adj2 : (double)11760;
+                value = m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj2") ? this.adj2 : (double)11760;
                 adjustObject = new AdjustHandle3(new AdjustPoint(this.r / 12700d, this.upperBarBottom / 12700d, false), "Adj2", (double)0, this.maxGap, value, m_shShape, true);
                 adjustObject.DefaultValue = 11760;
-                m_shShape.ShapeGeometry.AdjustValues.Add(adjustObject);
+                m_shShape.GetGeometry().GetAdjustHandles().Add(adjustObject);
             }
             else
             {
-                m_shShape.ShapeGeometry.AdjustValues[0].AdjustRectangle.Handle.SetLocation(new AdjustPoint(this.l / 12700d, this.upperBarTop / 12700d, false));
-                m_shShape.ShapeGeometry.AdjustValues[1].AdjustRectangle.Handle.SetLocation(new AdjustPoint(this.r / 12700d, this.upperBarBottom / 12700d, false));
+                m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(new AdjustPoint(this.l / 12700d, this.upperBarTop / 12700d, false));
+                m_shShape.GetGeometry().GetAdjustHandles()[1].AdjustRectangle.Handle.SetPosition(new AdjustPoint(this.r / 12700d, this.upperBarBottom / 12700d, false));
             }
             // Clearing the loaded values means they affect only the first build after loading.
-            m_shShape.ShapeGeometry.LoadedAdjustValues = null;
+            m_shShape.GetGeometry().SetAdjustValues(null);
 
             graphics = new ShapePath[1];
             pathGeometry = new PathGeometry();
@@ -101,7 +101,7 @@ namespace PresetShapes
             pathFigure = DrawHelper.PathBegin();
             pathFigure = DrawHelper.PathBegin();
 
-            adjustment = new ShapePath(true, PathSegmentKind.Line);
+            adjustment = new ShapePath(true, PathSegmentKind.Normal);
             DrawHelper.MoveTo(pathFigure, this.leftX, this.upperBarTop, pathGeometry, out pathFigure);
             DrawHelper.LnTo(pathFigure, this.rightX, this.upperBarTop);
             DrawHelper.LnTo(pathFigure, this.rightX, this.upperBarBottom);
@@ -113,10 +113,10 @@ namespace PresetShapes
             DrawHelper.LnTo(pathFigure, this.leftX, this.lowerBarBottom);
             DrawHelper.Close(pathFigure);
             pathGeometry.Figures.Add(pathFigure);
-            adjustment.PathGeometry.Add(pathGeometry);
+            adjustment.PathManager.Add(pathGeometry);
             graphics[0] = adjustment;
 
-            m_shShape.ShapeGeometry.Graphics = graphics;
+            m_shShape.GetGeometry().SetPaths(graphics);
         }
     }
 

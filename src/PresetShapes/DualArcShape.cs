@@ -211,7 +211,7 @@ using NorvoZo.Drawing;
 			// The adjust list is cleared before the defaults are set, so stale handles from an
 			// earlier shape are not reused. The stored values are applied on top by
 			// SetLoadedAvLstValues.
-			m_shShape.GetAVList().Clear();
+			m_shShape.GetGeometry().GetAdjustHandles().Clear();
 			// These are the defaults for thickness, head angle, end angle, start angle and head
 			// size. The angles are in the same units, where 21600000 is one full turn.
 			this.adj1 = Helper.FmlaLiteralValue(12500);
@@ -475,48 +475,48 @@ using NorvoZo.Drawing;
 			// Handles are created only once, on an empty list. They are added in a fixed order:
 			// adj2, adj4, adj1, adj3, adj5. The else branch relies on that order when it moves
 			// them by index.
-			if (m_shShape.GetAVList().Count == 0)
+			if (m_shShape.GetGeometry().GetAdjustHandles().Count == 0)
 			{
 				AdjustObject adjObject;
 				double adjFmla2;
 				// A stored adjust value is used when present; otherwise the hard-coded default is
 				// used. These defaults have to match the ones set in the constructor.
-				adjFmla2 = m_shShape.GetAVList() != null && m_shShape.GetAVList().ContainsKey("adj2") ? this.adj2 : 1142319;
+				adjFmla2 = m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj2") ? this.adj2 : 1142319;
 				// Coordinates are divided by 12700 to convert from the shape's internal units to
 				// the handle's units.
 				adjObject = new ShapeGeometry.AdjustHandle(new ShapeGeometry.AdjustPoint(xA/12700d, yA/12700d, false), "Adj2", 0, maxAng, adjFmla2, m_shShape, false);
 				adjObject.DefaultValue = 1142319;
-				m_shShape.GetAVList().Add(adjObject);
-				adjFmla2 = m_shShape.GetAVList() != null && m_shShape.GetAVList().ContainsKey("adj4") ? this.adj4 : 10800000;
+				m_shShape.GetGeometry().GetAdjustHandles().Add(adjObject);
+				adjFmla2 = m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj4") ? this.adj4 : 10800000;
 				adjObject = new ShapeGeometry.AdjustHandle(new ShapeGeometry.AdjustPoint(xE/12700d, yE/12700d, false), "Adj4", 0, 21599999, adjFmla2, m_shShape, false);
 				adjObject.DefaultValue = 10800000;
-				m_shShape.GetAVList().Add(adjObject);
-				adjFmla2 = m_shShape.GetAVList() != null && m_shShape.GetAVList().ContainsKey("adj1") ? this.adj1 : 12500;
+				m_shShape.GetGeometry().GetAdjustHandles().Add(adjObject);
+				adjFmla2 = m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj1") ? this.adj1 : 12500;
 				// The thickness handle's upper bound is maxAdj1, so its range follows the current
 				// head size.
 				adjObject = new ShapeGeometry.AdjustAngle(new ShapeGeometry.AdjustPoint(xF/12700d, yF/12700d, false), "Adj1", 0, maxAdj1, adjFmla2, m_shShape, false);
 				adjObject.DefaultValue = 12500;
-				m_shShape.GetAVList().Add(adjObject);
-				adjFmla2 = m_shShape.GetAVList() != null && m_shShape.GetAVList().ContainsKey("adj3") ? this.adj3 : 20457681;
+				m_shShape.GetGeometry().GetAdjustHandles().Add(adjObject);
+				adjFmla2 = m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj3") ? this.adj3 : 20457681;
 				adjObject = new ShapeGeometry.AdjustHandle(new ShapeGeometry.AdjustPoint(xF/12700d, yF/12700d, false), "Adj3", 0, 21599999, adjFmla2, m_shShape, false);
 				adjObject.DefaultValue = 20457681;
-				m_shShape.GetAVList().Add(adjObject);
-				adjFmla2 = m_shShape.GetAVList() != null && m_shShape.GetAVList().ContainsKey("adj5") ? this.adj5 : 12500;
+				m_shShape.GetGeometry().GetAdjustHandles().Add(adjObject);
+				adjFmla2 = m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj5") ? this.adj5 : 12500;
 				adjObject = new ShapeGeometry.AdjustAngle(new ShapeGeometry.AdjustPoint(xB/12700d, yB/12700d, false), "Adj5", 0, 25000, adjFmla2, m_shShape, true);
 				adjObject.DefaultValue = 12500;
-				m_shShape.GetAVList().Add(adjObject);
+				m_shShape.GetGeometry().GetAdjustHandles().Add(adjObject);
 			}
 			else
 			{
 				// Only the positions are refreshed here, and indexes 0 to 4 must line up with the
 				// creation order above.
-				m_shShape.GetAVList().Item(0).AdjustRectangle.SetLinear(new ShapeGeometry.AdjustPoint(xA/12700d, yA/12700d, false));
-				m_shShape.GetAVList().Item(1).AdjustRectangle.SetLinear(new ShapeGeometry.AdjustPoint(xE/12700d, yE/12700d, false));
-				m_shShape.GetAVList().Item(2).AdjustRectangle.SetLinear(new ShapeGeometry.AdjustPoint(xF/12700d, yF/12700d, false));
-				m_shShape.GetAVList().Item(3).AdjustRectangle.SetLinear(new ShapeGeometry.AdjustPoint(xF/12700d, yF/12700d, false));
-				m_shShape.GetAVList().Item(4).AdjustRectangle.SetLinear(new ShapeGeometry.AdjustPoint(xB/12700d, yB/12700d, false));
+				m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(xA/12700d, yA/12700d, false));
+				m_shShape.GetGeometry().GetAdjustHandles()[1].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(xE/12700d, yE/12700d, false));
+				m_shShape.GetGeometry().GetAdjustHandles()[2].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(xF/12700d, yF/12700d, false));
+				m_shShape.GetGeometry().GetAdjustHandles()[3].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(xF/12700d, yF/12700d, false));
+				m_shShape.GetGeometry().GetAdjustHandles()[4].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(xB/12700d, yB/12700d, false));
 			}
-			m_shShape.SetAVList(null);
+			m_shShape.GetGeometry().SetAdjustValues(null);
 			ShapeGeometry.ShapePath[] arrGeometry = new ShapeGeometry.ShapePath[1];
 			ShapeGeometry.AdjustPoint PathSegment_1;
 			PathGeometry pathGeometry = new PathGeometry();
@@ -537,10 +537,10 @@ using NorvoZo.Drawing;
 			PathSegment_1 = DrawHelper.ArcTo(PathFigure_1, rw2, rh2, istAng, iswAng, PathSegment_1);
 			DrawHelper.Close(PathFigure_1);
 			pathGeometry.Figures.Add(PathFigure_1);
-			pathObj.GetGeometry().Add(pathGeometry);
+			pathObj.PathManager.Add(pathGeometry);
 			arrGeometry[0] = pathObj;
 			pathGeometry = new PathGeometry();
-			m_shShape.SetGeometry(arrGeometry);
+			m_shShape.GetGeometry().SetPaths(arrGeometry);
 			
         }
 		

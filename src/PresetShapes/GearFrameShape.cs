@@ -58,7 +58,7 @@ namespace PresetShapes
       m_shShape = shape;
       // Clears paths from any earlier build so that each call to CreateGraphicsPaths starts from
       // an empty list.
-      m_shShape.ᜀ().ᜀ().Clear();
+      m_shShape.GetGeometry().GetAdjustHandles().Clear();
     }
 
     internal override void CreateGraphicsPaths()
@@ -145,7 +145,7 @@ namespace PresetShapes
       DrawHelper.LnTo(figure, this.x1, this.y1);
       DrawHelper.Close(figure);
       geometry.Figures.Add(figure);
-      path.ᜀ().Add((object) geometry);
+      path.PathManager.Add((object) geometry);
       paths[0] = path;
       geometry = new PathGeometry();
       figure = DrawHelper.PathBegin();
@@ -173,7 +173,7 @@ namespace PresetShapes
       DrawHelper.LnTo(figure, this.x1, this.y1);
       DrawHelper.Close(figure);
       geometry.Figures.Add(figure);
-      path.ᜀ().Add((object) geometry);
+      path.PathManager.Add((object) geometry);
       paths[1] = path;
       geometry = new PathGeometry();
       figure = DrawHelper.PathBegin();
@@ -202,7 +202,7 @@ namespace PresetShapes
       DrawHelper.LnTo(figure, this.left, this.y6);
       DrawHelper.Close(figure);
       geometry.Figures.Add(figure);
-      path.ᜀ().Add((object) geometry);
+      path.PathManager.Add((object) geometry);
       paths[2] = path;
       geometry = new PathGeometry();
       figure = DrawHelper.PathBegin();
@@ -213,11 +213,11 @@ namespace PresetShapes
       DrawHelper.LnTo(figure, l, b);
       DrawHelper.Close(figure);
       geometry.Figures.Add(figure);
-      path.ᜀ().Add((object) geometry);
+      path.PathManager.Add((object) geometry);
       paths[3] = path;
       // The layers are handed over in order. The frame outline comes last, so it is drawn over
       // everything else.
-      m_shShape.ᜀ().ᜀ(paths);
+      m_shShape.GetGeometry().SetPaths(paths);
     }
   }
 

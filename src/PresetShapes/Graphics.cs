@@ -19,7 +19,7 @@ namespace PresetShapes
             m_shShape = thisShape;
             // The handles are rebuilt on the first CreateGraphicsPaths call, which only happens
             // while this list is empty.
-            m_shShape.PathList.AdjustValueList.Clear();
+            m_shShape.GetGeometry().GetAdjustHandles().Clear();
 
             // set default adjustments
             this.adj = Helper.FmlaLiteralValue(25000);
@@ -54,25 +54,25 @@ namespace PresetShapes
             // if (d, y2, b)
             double Rect_b = Helper.FmlaIfElse(sum1, y2, this.b);
             // Adjust handle
-            if (this.m_shShape.PathList.AdjustValueList.Count == 0)
+            if (this.m_shShape.GetGeometry().GetAdjustHandles().Count == 0)
             {
                 // Only an "adj" value loaded from the shape is kept. Without one, the handle
                 // starts at the default, not at whatever this.adj holds.
-                double adjValue = (this.m_shShape.PathList.AdjustValues != null && this.m_shShape.PathList.AdjustValues.ContainsKey("adj") ? this.adj : 25000);
+                double adjValue = (this.m_shShape.GetGeometry().GetAdjustValues() != null && this.m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj") ? this.adj : 25000);
                 // Handle positions are the shape units divided by 12700. The handle value range
                 // 0..50000 matches the pin above.
                 NorvoZo.Drawing.AdjustObject adjustTL = new ShapeGeometry.AdjustHandle2(new ShapeGeometry.AdjustPoint(dy1 / 12700L, this.t / 12700L, false), "Adj", 0, 50000, adjValue, this.m_shShape, false);
                 adjustTL.DefaultValue = 25000;
-                this.m_shShape.PathList.AdjustValueList.Add(adjustTL);
+                this.m_shShape.GetGeometry().GetAdjustHandles().Add(adjustTL);
             }
             else
             {
                 // Existing AdjustObject updates relative position
-                this.m_shShape.PathList.AdjustValueList[0].AdjustRectangle.Anchor.TopLeftAnchorPoint = new ShapeGeometry.AdjustPoint(dy1 / 12700L, this.t / 12700L, false);
+                this.m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(dy1 / 12700L, this.t / 12700L, false));
             }
             // End Adjust handles
 
-            this.m_shShape.PathList.AdjustValues = null;
+            this.m_shShape.GetGeometry().SetAdjustValues(null);
 
             // define the shape path from this
             ShapeGeometry.ShapePath[] pfl = new ShapeGeometry.ShapePath[1];
@@ -81,7 +81,7 @@ namespace PresetShapes
             pathFigureBase = DrawHelper.PathBegin();
             pathFigureBase = DrawHelper.PathBegin();
             // Open
-            ShapeGeometry.ShapePath thisPFL = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.Lighten);
+            ShapeGeometry.ShapePath thisPFL = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.Normal);
             // <a:moveTo><a:pt x="l" y="dy1"/></a:moveTo>
             DrawHelper.MoveTo(pathFigureBase, this.l, dy1, thisPathGeometry, out pathFigureBase);
             // <a:lnTo><a:pt x="dy1" y="dy1"/></a:lnTo>
@@ -112,10 +112,10 @@ namespace PresetShapes
             // The figure is added to the geometry only after it is closed, and the single
             // ShapePath replaces any earlier paths on the shape.
             thisPathGeometry.Figures.Add(pathFigureBase);
-            thisPFL.Geometries.Add(thisPathGeometry);
+            thisPFL.PathManager.Add(thisPathGeometry);
             pfl[0] = thisPFL;
             thisPathGeometry = new PathGeometry();
-            this.m_shShape.PathList.Paths = pfl;
+            this.m_shShape.GetGeometry().SetPaths(pfl);
         }
     }
 
@@ -124,7 +124,7 @@ namespace PresetShapes
         public FourArrowCallout(Shape thisShape)
         {
             m_shShape = thisShape;
-            m_shShape.PathList.AdjustValueList.Clear();
+            m_shShape.GetGeometry().GetAdjustHandles().Clear();
 
             // set default adjustments
             this.adj1 = Helper.FmlaLiteralValue(22500);
@@ -188,41 +188,41 @@ namespace PresetShapes
             double y9 = Helper.FmlaAddSubtract(r, 0, d);
 
             // Adjust Handles
-            if (this.m_shShape.PathList.AdjustValueList.Count == 0)
+            if (this.m_shShape.GetGeometry().GetAdjustHandles().Count == 0)
             {
                 // Each handle takes its loaded value only when that key was on the shape.
                 // Otherwise it uses the 22500 default, whatever this.adj1 holds.
-                double adjValue = (this.m_shShape.PathList.AdjustValues != null && this.m_shShape.PathList.AdjustValues.ContainsKey("adj1") ? this.adj1 : 22500);
+                double adjValue = (this.m_shShape.GetGeometry().GetAdjustValues() != null && this.m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj1") ? this.adj1 : 22500);
                 // The adj1 handle's upper bound is y2, the same value used to pin adj1. The two
                 // must change together.
                 NorvoZo.Drawing.AdjustObject adjustLeft = new ShapeGeometry.AdjustHandle2(new ShapeGeometry.AdjustPoint(y1 / 12700L, dx3L / 12700L, false), "Adj1", 0, y2, adjValue, this.m_shShape, true);
                 adjustLeft.DefaultValue = 22500;
-                this.m_shShape.PathList.AdjustValueList.Add(adjustLeft);
+                this.m_shShape.GetGeometry().GetAdjustHandles().Add(adjustLeft);
 
-                adjValue = (this.m_shShape.PathList.AdjustValues != null && this.m_shShape.PathList.AdjustValues.ContainsKey("adj2") ? this.adj2 : 22500);
+                adjValue = (this.m_shShape.GetGeometry().GetAdjustValues() != null && this.m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj2") ? this.adj2 : 22500);
                 NorvoZo.Drawing.AdjustObject adjustRight = new ShapeGeometry.AdjustHandle2(new ShapeGeometry.AdjustPoint(y3y / 12700L, t / 12700L, false), "Adj2", 0, 50000, adjValue, this.m_shShape, true);
                 adjustRight.DefaultValue = 22500;
-                this.m_shShape.PathList.AdjustValueList.Add(adjustRight);
+                this.m_shShape.GetGeometry().GetAdjustHandles().Add(adjustRight);
 
-                adjValue = (this.m_shShape.PathList.AdjustValues != null && this.m_shShape.PathList.AdjustValues.ContainsKey("adj3") ? this.adj3 : 22500);
+                adjValue = (this.m_shShape.GetGeometry().GetAdjustValues() != null && this.m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj3") ? this.adj3 : 22500);
                 // The adj3 handle's upper bound is y3, matching the pin on adj3.
                 NorvoZo.Drawing.AdjustObject adjustDown = new ShapeGeometry.AdjustHandle3(new ShapeGeometry.AdjustPoint(r / 12700L, dx3L / 12700L, false), "Adj3", 0, y3, adjValue, this.m_shShape, false);
                 adjustDown.DefaultValue = 22500;
-                this.m_shShape.PathList.AdjustValueList.Add(adjustDown);
+                this.m_shShape.GetGeometry().GetAdjustHandles().Add(adjustDown);
 
             }
             else
             {
                 // Update existing AdjustObject values
-                this.m_shShape.PathList.AdjustValueList[0].AdjustRectangle.Anchor.TopLeftAnchorPoint = new ShapeGeometry.AdjustPoint(y1 / 12700L, dx3L / 12700L, false);
+                this.m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(y1 / 12700L, dx3L / 12700L, false));
                 // Indices 0 to 2 rely on the order adj1, adj2, adj3 used when the handles were
                 // added.
-                this.m_shShape.PathList.AdjustValueList[1].AdjustRectangle.Anchor.TopLeftAnchorPoint = new ShapeGeometry.AdjustPoint(y3y / 12700L, t / 12700L, false);
-                this.m_shShape.PathList.AdjustValueList[2].AdjustRectangle.Anchor.TopLeftAnchorPoint = new ShapeGeometry.AdjustPoint(r / 12700L, dx3L / 12700L, false);
+                this.m_shShape.GetGeometry().GetAdjustHandles()[1].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(y3y / 12700L, t / 12700L, false));
+                this.m_shShape.GetGeometry().GetAdjustHandles()[2].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(r / 12700L, dx3L / 12700L, false));
             }
             // End Adjust Handles
 
-            this.m_shShape.PathList.AdjustValues = null;
+            this.m_shShape.GetGeometry().SetAdjustValues(null);
 
             // define the shape path from this
             ShapeGeometry.ShapePath[] pfl = new ShapeGeometry.ShapePath[1];
@@ -231,7 +231,7 @@ namespace PresetShapes
             pathFigureBase = DrawHelper.PathBegin();
             pathFigureBase = DrawHelper.PathBegin();
             // Open
-            ShapeGeometry.ShapePath thisPFL = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.Lighten);
+            ShapeGeometry.ShapePath thisPFL = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.Normal);
             // <a:moveTo><a:pt x="l" y="vc"/></a:moveTo>
             DrawHelper.MoveTo(pathFigureBase, this.l, vc, thisPathGeometry, out pathFigureBase); // Start
             // <a:lnTo><a:pt x="dx3L" y="x5"/></a:lnTo>
@@ -284,10 +284,10 @@ namespace PresetShapes
             DrawHelper.Close(pathFigureBase);
 
             thisPathGeometry.Figures.Add(pathFigureBase);
-            thisPFL.Geometries.Add(thisPathGeometry);
+            thisPFL.PathManager.Add(thisPathGeometry);
             pfl[0] = thisPFL;
             thisPathGeometry = new PathGeometry();
-            this.m_shShape.PathList.Paths = pfl;
+            this.m_shShape.GetGeometry().SetPaths(pfl);
         }
     }
     /// <summary>
@@ -299,7 +299,7 @@ namespace PresetShapes
         public QuadArrowCallout(Shape thisShape)
         {
             m_shShape = thisShape;
-            m_shShape.PathList.AdjustValueList.Clear();
+            m_shShape.GetGeometry().GetAdjustHandles().Clear();
 
             // set default adjustments
             this.adj1 = Helper.FmlaLiteralValue(18515);
@@ -375,46 +375,46 @@ namespace PresetShapes
             double y8 = Helper.FmlaAddSubtract(vc, dx5, 0);
 
             // Adjust Handles
-            if (this.m_shShape.PathList.AdjustValueList.Count == 0)
+            if (this.m_shShape.GetGeometry().GetAdjustHandles().Count == 0)
             {
                 // A value loaded from the shape is used only when its key was present. Otherwise
                 // the 18515 (or 48123) default seeds the handle.
-                double adjValue = (this.m_shShape.PathList.AdjustValues != null && this.m_shShape.PathList.AdjustValues.ContainsKey("adj1") ? this.adj1 : 18515);
+                double adjValue = (this.m_shShape.GetGeometry().GetAdjustValues() != null && this.m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj1") ? this.adj1 : 18515);
                 NorvoZo.Drawing.AdjustObject adjustLeft = new ShapeGeometry.AdjustHandle2(new ShapeGeometry.AdjustPoint(x7 / 12700L, dx3L / 12700L, false), "Adj1", 0, y2, adjValue, this.m_shShape, true);
                 adjustLeft.DefaultValue = 18515;
-                this.m_shShape.PathList.AdjustValueList.Add(adjustLeft);
+                this.m_shShape.GetGeometry().GetAdjustHandles().Add(adjustLeft);
 
-                adjValue = (this.m_shShape.PathList.AdjustValues != null && this.m_shShape.PathList.AdjustValues.ContainsKey("adj2") ? this.adj2 : 18515);
+                adjValue = (this.m_shShape.GetGeometry().GetAdjustValues() != null && this.m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj2") ? this.adj2 : 18515);
                 NorvoZo.Drawing.AdjustObject adjustRight = new ShapeGeometry.AdjustHandle2(new ShapeGeometry.AdjustPoint(x5 / 12700L, t / 12700L, false), "Adj2", 0, 50000, adjValue, this.m_shShape, true);
                 adjustRight.DefaultValue = 18515;
-                this.m_shShape.PathList.AdjustValueList.Add(adjustRight);
+                this.m_shShape.GetGeometry().GetAdjustHandles().Add(adjustRight);
 
-                adjValue = (this.m_shShape.PathList.AdjustValues != null && this.m_shShape.PathList.AdjustValues.ContainsKey("adj3") ? this.adj3 : 18515);
+                adjValue = (this.m_shShape.GetGeometry().GetAdjustValues() != null && this.m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj3") ? this.adj3 : 18515);
                 // The adj3 handle is bounded by y4, the same limit used when pinning adj3.
                 NorvoZo.Drawing.AdjustObject adjustUp = new ShapeGeometry.AdjustHandle3(new ShapeGeometry.AdjustPoint(r / 12700L, dx3L / 12700L, false), "Adj3", 0, y4, adjValue, this.m_shShape, false);
                 adjustUp.DefaultValue = 18515;
-                this.m_shShape.PathList.AdjustValueList.Add(adjustUp);
+                this.m_shShape.GetGeometry().GetAdjustHandles().Add(adjustUp);
 
-                adjValue = (this.m_shShape.PathList.AdjustValues != null && this.m_shShape.PathList.AdjustValues.ContainsKey("adj4") ? this.adj4 : 48123);
+                adjValue = (this.m_shShape.GetGeometry().GetAdjustValues() != null && this.m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj4") ? this.adj4 : 48123);
                 // The adj4 handle uses the same bounds, adj1x to y4y, that pinned adj4 above. The
                 // handle and the pin must keep these in step.
                 NorvoZo.Drawing.AdjustObject adjustBottom = new ShapeGeometry.AdjustHandle3(new ShapeGeometry.AdjustPoint(l / 12700L, y4L / 12700L, false), "Adj4", adj1x, y4y, adjValue, this.m_shShape, true);
                 adjustBottom.DefaultValue = 48123;
-                this.m_shShape.PathList.AdjustValueList.Add(adjustBottom);
+                this.m_shShape.GetGeometry().GetAdjustHandles().Add(adjustBottom);
             }
             else
             {
                 // Update existing AdjustValue positioning
-                this.m_shShape.PathList.AdjustValueList[0].AdjustRectangle.Anchor.TopLeftAnchorPoint = new ShapeGeometry.AdjustPoint(x7 / 12700L, dx3L / 12700L, false);
+                this.m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(x7 / 12700L, dx3L / 12700L, false));
                 // The positional indices depend on the handles having been added in the order adj1
                 // to adj4.
-                this.m_shShape.PathList.AdjustValueList[1].AdjustRectangle.Anchor.TopLeftAnchorPoint = new ShapeGeometry.AdjustPoint(x5 / 12700L, t / 12700L, false);
-                this.m_shShape.PathList.AdjustValueList[2].AdjustRectangle.Anchor.TopLeftAnchorPoint = new ShapeGeometry.AdjustPoint(r / 12700L, dx3L / 12700L, false);
-                this.m_shShape.PathList.AdjustValueList[3].AdjustRectangle.Anchor.TopLeftAnchorPoint = new ShapeGeometry.AdjustPoint(l / 12700L, y4L / 12700L, false);
+                this.m_shShape.GetGeometry().GetAdjustHandles()[1].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(x5 / 12700L, t / 12700L, false));
+                this.m_shShape.GetGeometry().GetAdjustHandles()[2].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(r / 12700L, dx3L / 12700L, false));
+                this.m_shShape.GetGeometry().GetAdjustHandles()[3].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(l / 12700L, y4L / 12700L, false));
             }
             // End Adjust Handles
 
-            this.m_shShape.PathList.AdjustValues = null;
+            this.m_shShape.GetGeometry().SetAdjustValues(null);
 
             // define the shape path from this
             ShapeGeometry.ShapePath[] pfl = new ShapeGeometry.ShapePath[1];
@@ -423,7 +423,7 @@ namespace PresetShapes
             pathFigureBase = DrawHelper.PathBegin();
             pathFigureBase = DrawHelper.PathBegin();
             // Open
-            ShapeGeometry.ShapePath thisPFL = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.Lighten);
+            ShapeGeometry.ShapePath thisPFL = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.Normal);
             // <a:moveTo><a:pt x="l" y="vc"/></a:moveTo>
             DrawHelper.MoveTo(pathFigureBase, this.l, vc, thisPathGeometry, out pathFigureBase); // Start
             // <a:lnTo><a:pt x="dx3L" y="y5"/></a:lnTo>
@@ -492,11 +492,11 @@ namespace PresetShapes
             DrawHelper.Close(pathFigureBase);
 
             thisPathGeometry.Figures.Add(pathFigureBase);
-            thisPFL.Geometries.Add(thisPathGeometry);
+            thisPFL.PathManager.Add(thisPathGeometry);
             pfl[0] = thisPFL;
             thisPathGeometry = new PathGeometry();
             // Assigning Paths replaces the previous outline, so each call yields exactly one path.
-            this.m_shShape.PathList.Paths = pfl;
+            this.m_shShape.GetGeometry().SetPaths(pfl);
         }
     }
     /// <summary>
@@ -508,7 +508,7 @@ namespace PresetShapes
         public RectangleShape2(Shape thisShape)
         {
             m_shShape = thisShape;
-            m_shShape.PathList.AdjustValueList.Clear();
+            m_shShape.GetGeometry().GetAdjustHandles().Clear();
         }
 
         /// <summary>
@@ -524,7 +524,7 @@ namespace PresetShapes
             pathFigureBase = DrawHelper.PathBegin();
             pathFigureBase = DrawHelper.PathBegin();
             // Open
-            ShapeGeometry.ShapePath thisPFL = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.Lighten);
+            ShapeGeometry.ShapePath thisPFL = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.Normal);
             // <a:moveTo><a:pt x="l" y="t"/></a:moveTo>
             DrawHelper.MoveTo(pathFigureBase, this.l, t, thisPathGeometry, out pathFigureBase);
             // <a:lnTo><a:pt x="r" y="t"/></a:lnTo>
@@ -537,10 +537,10 @@ namespace PresetShapes
             DrawHelper.Close(pathFigureBase);
 
             thisPathGeometry.Figures.Add(pathFigureBase);
-            thisPFL.Geometries.Add(thisPathGeometry);
+            thisPFL.PathManager.Add(thisPathGeometry);
             pfl[0] = thisPFL;
             thisPathGeometry = new PathGeometry();
-            this.m_shShape.PathList.Paths = pfl;
+            this.m_shShape.GetGeometry().SetPaths(pfl);
         }
     }
     #endregion Shape adjustments

@@ -18,7 +18,7 @@ namespace PresetShapes
         public InsetLeftShape(Shape e)
         {
             m_shShape = e;
-            ((CollectionBase)m_shShape.ᜀ().ᜀ()).Clear();
+            ((CollectionBase)m_shShape.GetGeometry().GetAdjustHandles()).Clear();
             adj1 = Helper.FmlaLiteralValue(50000d);
             base.SetLoadedAvLstValues(m_shShape);
         }
@@ -30,37 +30,37 @@ namespace PresetShapes
             // 150000 gives x1 = 300.
             x1 = Helper.FmlaMultiplyDivide(w, adj1, 100000d);
 
-            if (((CollectionBase)m_shShape.ᜀ().ᜀ()).Count == 0)
+            if (((CollectionBase)m_shShape.GetGeometry().GetAdjustHandles()).Count == 0)
             {
                 AdjustObject e;
-                double _aj1 = m_shShape.ᜀ().ᜀ() != null && m_shShape.ᜀ().ᜀ().ContainsKey("adj1") ? adj1 : 50000;
+                double _aj1 = m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj1") ? adj1 : 50000;
                 // The handle limits are effectively unbounded, matching the unclamped adj1.
                 e = new ShapeGeometry.AdjustHandle2(new ShapeGeometry.AdjustPoint(x1 / 12700d, vc / 12700d, false), "Adj1", -int.MaxValue, int.MaxValue, _aj1, m_shShape, false);
                 e.DefaultValue = 50000;
-                m_shShape.ᜀ().ᜀ().ᜀ(e);
+                m_shShape.GetGeometry().GetAdjustHandles().Add(e);
             }
             else
             {
-                m_shShape.ᜀ().ᜀ().ᜀ(0).AdjustRectangle.ᜀ().ᜁ(new ShapeGeometry.AdjustPoint(x1 / 12700d, vc / 12700d, false));
+                m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(x1 / 12700d, vc / 12700d, false));
             }
             // Clearing the loaded values makes later redraws move the handle instead of recreating
             // it.
-            m_shShape.ᜀ().ᜀ((Dictionary<string, string>)null);
+            m_shShape.GetGeometry().SetAdjustValues((Dictionary<string, string>)null);
 
             ShapeGeometry.ShapePath[] cpPoints = new ShapeGeometry.ShapePath[1];
             PathGeometry shapeGeometry2 = new PathGeometry();
 
             var f0 = DrawHelper.PathBegin();
             var f1 = DrawHelper.PathBegin();
-            cpPoints[0] = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.Stroke);
+            cpPoints[0] = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.None);
             DrawHelper.MoveTo(f0, l, t, shapeGeometry2, out f0);
             DrawHelper.LnTo(f0, x1, t);
             DrawHelper.LnTo(f0, x1, b);
             DrawHelper.LnTo(f0, r, b);
             shapeGeometry2.Figures.Add(f0);
-            ((List<object>)cpPoints[0].ᜀ()).Add(shapeGeometry2);
+            ((List<object>)cpPoints[0].PathManager).Add(shapeGeometry2);
 
-            m_shShape.ᜀ().ᜀ(cpPoints);
+            m_shShape.GetGeometry().SetPaths(cpPoints);
 
         }
 

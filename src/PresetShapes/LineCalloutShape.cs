@@ -20,7 +20,7 @@ namespace PresetShapes
         public LineCalloutShape(Shape sh)
         {
             m_shShape = sh;
-            m_shShape.Path2DList.Adjustments.Clear();
+            m_shShape.GetGeometry().GetAdjustHandles().Clear();
 
             // Defaults put the leader start just left of the box (x -8.333%) and its end below and
             // further left (y 112.5%, x -38.333%).
@@ -45,64 +45,64 @@ namespace PresetShapes
 
             // Each leader end gets two handles, one per axis, anchored at the same point; order
             // Adj2, Adj1, Adj4, Adj3 must match the indices in the else branch.
-            if (m_shShape.Path2DList.Adjustments.Count == 0)
+            if (m_shShape.GetGeometry().GetAdjustHandles().Count == 0)
             {
                 // create adjustments
                 // adj2
                 AdjustObject s;
-                double defAdjValue = (this.m_shShape.Path2DList.Adjustments != null &&
-                    this.m_shShape.Path2DList.Adjustments.ContainsKey("adj2")) ?
+                double defAdjValue = (this.m_shShape.GetGeometry().GetAdjustValues() != null &&
+                    this.m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj2")) ?
                     this.adj2 : -8333;
 
                 s = new AdjustHandle2(new AdjustPoint(x1 / 12700, y1 / 12700, false),
                     "Adj2", -2147483647, 2147483647, defAdjValue, this.m_shShape, false);
                 s.DefaultValue = -8333;
-                this.m_shShape.Path2DList.Adjustments.Add(s);
+                this.m_shShape.GetGeometry().GetAdjustHandles().Add(s);
 
                 // adj1
-                defAdjValue = (this.m_shShape.Path2DList.Adjustments != null &&
-                    this.m_shShape.Path2DList.Adjustments.ContainsKey("adj1")) ?
+                defAdjValue = (this.m_shShape.GetGeometry().GetAdjustValues() != null &&
+                    this.m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj1")) ?
                     this.adj1 : 18750;
 
                 s = new AdjustHandle3(new AdjustPoint(x1 / 12700, y1 / 12700, false),
                     "Adj1", -2147483647, 2147483647, defAdjValue, this.m_shShape, false);
                 s.DefaultValue = 18750;
-                this.m_shShape.Path2DList.Adjustments.Add(s);
+                this.m_shShape.GetGeometry().GetAdjustHandles().Add(s);
 
                 // adj4
-                defAdjValue = (this.m_shShape.Path2DList.Adjustments != null &&
-                    this.m_shShape.Path2DList.Adjustments.ContainsKey("adj4")) ?
+                defAdjValue = (this.m_shShape.GetGeometry().GetAdjustValues() != null &&
+                    this.m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj4")) ?
                     this.adj4 : -38333;
 
                 s = new AdjustHandle2(new AdjustPoint(x2 / 12700, y2 / 12700, false),
                     "Adj4", -2147483647, 2147483647, defAdjValue, this.m_shShape, false);
                 s.DefaultValue = -38333;
-                this.m_shShape.Path2DList.Adjustments.Add(s);
+                this.m_shShape.GetGeometry().GetAdjustHandles().Add(s);
 
                 // adj3
-                defAdjValue = (this.m_shShape.Path2DList.Adjustments != null &&
-                    this.m_shShape.Path2DList.Adjustments.ContainsKey("adj3")) ?
+                defAdjValue = (this.m_shShape.GetGeometry().GetAdjustValues() != null &&
+                    this.m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj3")) ?
                     this.adj3 : 112500;
 
                 s = new AdjustHandle3(new AdjustPoint(x2 / 12700, y2 / 12700, false),
                     "Adj3", -2147483647, 2147483647, defAdjValue, this.m_shShape, false);
                 s.DefaultValue = 112500;
-                this.m_shShape.Path2DList.Adjustments.Add(s);
+                this.m_shShape.GetGeometry().GetAdjustHandles().Add(s);
             }
             else
             {
                 // adjust adjustments if size changed
-                this.m_shShape.Path2DList.Adjustments[0].AdjustRectangle.Anchor.SetPosition(
+                this.m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(
                     new AdjustPoint(x1 / 12700, y1 / 12700, false));
-                this.m_shShape.Path2DList.Adjustments[1].AdjustRectangle.Anchor.SetPosition(
+                this.m_shShape.GetGeometry().GetAdjustHandles()[1].AdjustRectangle.Handle.SetPosition(
                     new AdjustPoint(x1 / 12700, y1 / 12700, false));
-                this.m_shShape.Path2DList.Adjustments[2].AdjustRectangle.Anchor.SetPosition(
+                this.m_shShape.GetGeometry().GetAdjustHandles()[2].AdjustRectangle.Handle.SetPosition(
                     new AdjustPoint(x2 / 12700, y2 / 12700, false));
-                this.m_shShape.Path2DList.Adjustments[3].AdjustRectangle.Anchor.SetPosition(
+                this.m_shShape.GetGeometry().GetAdjustHandles()[3].AdjustRectangle.Handle.SetPosition(
                     new AdjustPoint(x2 / 12700, y2 / 12700, false));
             }
 
-            this.m_shShape.Path2DList.SetAdjustmentList(null);
+            this.m_shShape.GetGeometry().SetAdjustValues(null);
 
             ShapePath[] collection = new ShapePath[2];
 
@@ -121,7 +121,7 @@ namespace PresetShapes
             DrawHelper.Close(g);
 
             pg.Figures.Add(g);
-            xg.Figures.Add(pg);
+            xg.PathManager.Add(pg);
             collection[0] = xg;
 
             // leader line
@@ -134,11 +134,11 @@ namespace PresetShapes
             DrawHelper.LnTo(g, x2, y2);
 
             pg.Figures.Add(g);
-            xg.Figures.Add(pg);
+            xg.PathManager.Add(pg);
             collection[1] = xg;
 
             pg = new PathGeometry();
-            this.m_shShape.Path2DList.SetDrawingGeometry(collection);
+            this.m_shShape.GetGeometry().SetPaths(collection);
         }
     }
 }

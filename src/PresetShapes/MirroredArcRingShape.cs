@@ -92,7 +92,7 @@ namespace PresetShapes {
 
         public MirroredArcRingShape(NorvoZo.Drawing.Shape sh) {
             this.m_shShape = sh;
-            this.m_shShape.GetGraphicalPaths().GetGraphicsPaths().Clear();
+            this.m_shShape.GetGeometry().GetAdjustHandles().Clear();
             this.adj1 = NorvoZo.Drawing.Helper.FmlaLiteralValue(25000);
             this.adj2 = NorvoZo.Drawing.Helper.FmlaLiteralValue(50000);
             this.adj3 = NorvoZo.Drawing.Helper.FmlaLiteralValue(25000);
@@ -158,11 +158,11 @@ namespace PresetShapes {
             System.Windows.Media.PathFigure path = default(System.Windows.Media.PathFigure);
             ShapeGeometry.ShapePath[] graphicsPathObject = default(ShapeGeometry.ShapePath[]);
             System.Windows.Media.PathGeometry myPathGeometry = default(System.Windows.Media.PathGeometry);
-            if ((this.m_shShape.GetGraphicalPaths().GetGraphicsPaths().Count == 0)) {
+            if ((this.m_shShape.GetGeometry().GetAdjustHandles().Count == 0)) {
                 NorvoZo.Drawing.AdjustObject adj = default(NorvoZo.Drawing.AdjustObject);
                 double m_adj1;
-                if (((this.m_shShape.GetGraphicalPaths().GetAdjustmentValues() != null) 
-                            && this.m_shShape.GetGraphicalPaths().GetAdjustmentValues().ContainsKey("adj1"))) {
+                if (((this.m_shShape.GetGeometry().GetAdjustValues() != null) 
+                            && this.m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj1"))) {
                     m_adj1 = this.adj1;
                 }
                 else {
@@ -172,9 +172,9 @@ namespace PresetShapes {
                 // adjusted2, although adj1 itself is pinned only to 100000.
                 adj = new ShapeGeometry.AdjustHandle2(new ShapeGeometry.AdjustPoint((this.innerArrowX / 12700), (this.arrowBaseY / 12700), false), "Adj1", 0, this.adjusted2, m_adj1, this.m_shShape, false);
                 adj.DefaultValue = 25000;
-                this.m_shShape.GetGraphicalPaths().AppendAdjustmentObject(adj);
-                if (((this.m_shShape.GetGraphicalPaths().GetAdjustmentValues() != null) 
-                            && this.m_shShape.GetGraphicalPaths().GetAdjustmentValues().ContainsKey("adj2"))) {
+                this.m_shShape.GetGeometry().GetAdjustHandles().Add(adj);
+                if (((this.m_shShape.GetGeometry().GetAdjustValues() != null) 
+                            && this.m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj2"))) {
                     m_adj1 = this.adj2;
                 }
                 else {
@@ -182,9 +182,9 @@ namespace PresetShapes {
                 }
                 adj = new ShapeGeometry.AdjustHandle2(new ShapeGeometry.AdjustPoint((this.arrowLeftX / 12700), (this.t / 12700), false), "Adj2", 0, this.maxAdj2, m_adj1, this.m_shShape, true);
                 adj.DefaultValue = 50000;
-                this.m_shShape.GetGraphicalPaths().AppendAdjustmentObject(adj);
-                if (((this.m_shShape.GetGraphicalPaths().GetAdjustmentValues() != null) 
-                            && this.m_shShape.GetGraphicalPaths().GetAdjustmentValues().ContainsKey("adj3"))) {
+                this.m_shShape.GetGeometry().GetAdjustHandles().Add(adj);
+                if (((this.m_shShape.GetGeometry().GetAdjustValues() != null) 
+                            && this.m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj3"))) {
                     m_adj1 = this.adj3;
                 }
                 else {
@@ -192,22 +192,22 @@ namespace PresetShapes {
                 }
                 adj = new ShapeGeometry.AdjustHandle3(new ShapeGeometry.AdjustPoint((this.r / 12700), (this.arrowBaseY / 12700), false), "Adj3", 0, this.maxAdj3, m_adj1, this.m_shShape, false);
                 adj.DefaultValue = 25000;
-                this.m_shShape.GetGraphicalPaths().AppendAdjustmentObject(adj);
+                this.m_shShape.GetGeometry().GetAdjustHandles().Add(adj);
             }
             else {
                 // Indexes must match the creation order of the three handles above.
-                this.m_shShape.GetGraphicalPaths().GetAdjustmentObject(0).AdjustRectangle.CalculateAdjustmentValue(new ShapeGeometry.AdjustPoint((this.innerArrowX / 12700), (this.arrowBaseY / 12700), false));
-                this.m_shShape.GetGraphicalPaths().GetAdjustmentObject(1).AdjustRectangle.CalculateAdjustmentValue(new ShapeGeometry.AdjustPoint((this.arrowLeftX / 12700), (this.t / 12700), false));
-                this.m_shShape.GetGraphicalPaths().GetAdjustmentObject(2).AdjustRectangle.CalculateAdjustmentValue(new ShapeGeometry.AdjustPoint((this.r / 12700), (this.arrowBaseY / 12700), false));
+                this.m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint((this.innerArrowX / 12700), (this.arrowBaseY / 12700), false));
+                this.m_shShape.GetGeometry().GetAdjustHandles()[1].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint((this.arrowLeftX / 12700), (this.t / 12700), false));
+                this.m_shShape.GetGeometry().GetAdjustHandles()[2].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint((this.r / 12700), (this.arrowBaseY / 12700), false));
             }
             // Clears the loaded values so they are applied only on the first build.
-            this.m_shShape.GetGraphicalPaths().SetAdjustmentValues(null);
+            this.m_shShape.GetGeometry().SetAdjustValues(null);
             graphicsPathObject = new ShapeGeometry.ShapePath[3];
             myPathGeometry = new System.Windows.Media.PathGeometry();
             path = NorvoZo.WPF.Drawing.DrawHelper.PathBegin();
             // The earlier figure from the line before is replaced and never used.
             path = NorvoZo.WPF.Drawing.DrawHelper.PathBegin();
-            p = new ShapeGeometry.ShapePath(false, ShapeGeometry.PathSegmentKind.ShapePathStroke);
+            p = new ShapeGeometry.ShapePath(false, ShapeGeometry.PathSegmentKind.Normal);
             point = NorvoZo.WPF.Drawing.DrawHelper.MoveTo(path, this.arrowTipX, this.t, myPathGeometry, out path);
             point = NorvoZo.WPF.Drawing.DrawHelper.LnTo(path, this.arrowRightX, this.arrowBaseY);
             point = NorvoZo.WPF.Drawing.DrawHelper.LnTo(path, this.innerArrowX, this.arrowBaseY);
@@ -216,11 +216,11 @@ namespace PresetShapes {
             point = NorvoZo.WPF.Drawing.DrawHelper.LnTo(path, this.arrowLeftX, this.arrowBaseY);
             NorvoZo.WPF.Drawing.DrawHelper.Close(path);
             myPathGeometry.Figures.Add(path);
-            p.GetFigures().Add(myPathGeometry);
+            p.PathManager.Add(myPathGeometry);
             graphicsPathObject[0] = p;
             myPathGeometry = new System.Windows.Media.PathGeometry();
             path = NorvoZo.WPF.Drawing.DrawHelper.PathBegin();
-            p = new ShapeGeometry.ShapePath(false, ShapeGeometry.PathSegmentKind.ShapePathFill);
+            p = new ShapeGeometry.ShapePath(false, ShapeGeometry.PathSegmentKind.DarkenLess);
             point = NorvoZo.WPF.Drawing.DrawHelper.MoveTo(path, this.radiusX, this.b, myPathGeometry, out path);
             point = NorvoZo.WPF.Drawing.DrawHelper.ArcTo(path, this.radiusX, this.h, this.cd4, this.cd4, point);
             point = NorvoZo.WPF.Drawing.DrawHelper.LnTo(path, this.thickness, this.t);
@@ -229,13 +229,13 @@ namespace PresetShapes {
             point = NorvoZo.WPF.Drawing.DrawHelper.ArcTo(path, this.radiusX, this.h, this.cd2, -5400000, point);
             NorvoZo.WPF.Drawing.DrawHelper.Close(path);
             myPathGeometry.Figures.Add(path);
-            p.GetFigures().Add(myPathGeometry);
+            p.PathManager.Add(myPathGeometry);
             graphicsPathObject[1] = p;
             myPathGeometry = new System.Windows.Media.PathGeometry();
             path = NorvoZo.WPF.Drawing.DrawHelper.PathBegin();
             // Full outline for fill and stroke; left open so the two arc runs are not joined by a
             // closing edge.
-            p = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.BothShapePaths);
+            p = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.None);
             point = NorvoZo.WPF.Drawing.DrawHelper.MoveTo(path, this.innerPointX, this.innerPointY, myPathGeometry, out path);
             point = NorvoZo.WPF.Drawing.DrawHelper.ArcTo(path, this.radiusX, this.h, this.innerStartAngle, this.innerSweep, point);
             point = NorvoZo.WPF.Drawing.DrawHelper.LnTo(path, this.arrowLeftX, this.arrowBaseY);
@@ -248,11 +248,11 @@ namespace PresetShapes {
             point = NorvoZo.WPF.Drawing.DrawHelper.LnTo(path, this.thickness, this.t);
             point = NorvoZo.WPF.Drawing.DrawHelper.ArcTo(path, this.radiusX, this.h, this.cd2, -5400000, point);
             myPathGeometry.Figures.Add(path);
-            p.GetFigures().Add(myPathGeometry);
+            p.PathManager.Add(myPathGeometry);
             graphicsPathObject[2] = p;
             // This geometry is created but not used.
             myPathGeometry = new System.Windows.Media.PathGeometry();
-            this.m_shShape.GetGraphicalPaths().SetGraphicsPaths(graphicsPathObject);
+            this.m_shShape.GetGeometry().SetPaths(graphicsPathObject);
         }
     }
 }

@@ -18,7 +18,7 @@ namespace PresetShapes
       m_shShape = shShape;
       // Cleared so that the first CreateGraphicsPaths call builds the handles rather than moving
       // stale ones.
-      m_shShape.AdjustObject.AdjustValues.Clear();
+      m_shShape.GetGeometry().GetAdjustHandles().Clear();
 
       adj1 = Helper.FmlaLiteralValue(25000);
       adj2 = Helper.FmlaLiteralValue(50000);
@@ -34,7 +34,7 @@ namespace PresetShapes
     /// </summary>
     private double LoadedValue(string key, double value, double defaultValue)
     {
-      var loaded = m_shShape.AdjustObject.LoadedAdjustValues;
+      var loaded = m_shShape.GetGeometry().GetAdjustValues();
       return loaded != null && loaded.ContainsKey(key) ? value : defaultValue;
     }
 
@@ -91,7 +91,7 @@ namespace PresetShapes
       negativeInnerAngle = Helper.FmlaAddSubtract(0, 0, innerAngle);
 
       // Built once and moved on later calls. The index order must match the else branch.
-      if (m_shShape.AdjustObject.AdjustValues.Count == 0)
+      if (m_shShape.GetGeometry().GetAdjustHandles().Count == 0)
       {
         AdjustObject handle;
 
@@ -99,35 +99,35 @@ namespace PresetShapes
         handle = new ShapeGeometry.AdjustHandle3(new ShapeGeometry.AdjustPoint(headBase / 12700, headNear / 12700, false),
           "Adj1", 0, pinnedAdj2, LoadedValue("adj1", adj1, 25000), m_shShape, true);
         handle.DefaultValue = 25000;
-        m_shShape.AdjustObject.AdjustValues.Add(handle);
+        m_shShape.GetGeometry().GetAdjustHandles().Add(handle);
 
         handle = new ShapeGeometry.AdjustHandle3(new ShapeGeometry.AdjustPoint(r / 12700, headOuterNear / 12700, false),
           "Adj2", 0, maxAdj2, LoadedValue("adj2", adj2, 50000), m_shShape, true);
         handle.DefaultValue = 50000;
-        m_shShape.AdjustObject.AdjustValues.Add(handle);
+        m_shShape.GetGeometry().GetAdjustHandles().Add(handle);
 
         handle = new ShapeGeometry.AdjustHandle2(new ShapeGeometry.AdjustPoint(headBase / 12700, b / 12700, false),
           "Adj3", 0, maxAdj3, LoadedValue("adj3", adj3, 25000), m_shShape, false);
         handle.DefaultValue = 25000;
-        m_shShape.AdjustObject.AdjustValues.Add(handle);
+        m_shShape.GetGeometry().GetAdjustHandles().Add(handle);
       }
       else
       {
-        m_shShape.AdjustObject.AdjustValues[0].AdjustRectangle.Handle.MoveTo(new ShapeGeometry.AdjustPoint(headBase / 12700, headNear / 12700, false));
-        m_shShape.AdjustObject.AdjustValues[1].AdjustRectangle.Handle.MoveTo(new ShapeGeometry.AdjustPoint(r / 12700, headOuterNear / 12700, false));
-        m_shShape.AdjustObject.AdjustValues[2].AdjustRectangle.Handle.MoveTo(new ShapeGeometry.AdjustPoint(headBase / 12700, b / 12700, false));
+        m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(headBase / 12700, headNear / 12700, false));
+        m_shShape.GetGeometry().GetAdjustHandles()[1].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(r / 12700, headOuterNear / 12700, false));
+        m_shShape.GetGeometry().GetAdjustHandles()[2].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(headBase / 12700, b / 12700, false));
       }
 
       // Cleared once the handles have taken their loaded values, so later rebuilds use the handle
       // values.
-      m_shShape.AdjustObject.LoadedAdjustValues = null;
+      m_shShape.GetGeometry().SetAdjustValues(null);
 
       var gpSet = new ShapeGeometry.ShapePath[3];
 
       PathGeometry pg = new PathGeometry();
       PathFigure pf = DrawHelper.PathBegin();
 
-      var gp = new ShapeGeometry.ShapePath(false, ShapeGeometry.PathSegmentKind.Norm);
+      var gp = new ShapeGeometry.ShapePath(false, ShapeGeometry.PathSegmentKind.Normal);
 
       ShapeGeometry.AdjustPoint p1 = DrawHelper.MoveTo(pf, l, headTip, pg, out pf);
       p1 = DrawHelper.LnTo(pf, headBase, headOuterNear);
@@ -139,7 +139,7 @@ namespace PresetShapes
       DrawHelper.Close(pf);
 
       pg.Figures.Add(pf);
-      gp.Figures.Add(pg);
+      gp.PathManager.Add(pg);
 
       gpSet[0] = gp;
 
@@ -159,7 +159,7 @@ namespace PresetShapes
       DrawHelper.Close(pf);
 
       pg.Figures.Add(pf);
-      gp.Figures.Add(pg);
+      gp.PathManager.Add(pg);
 
       gpSet[1] = gp;
 
@@ -185,11 +185,11 @@ namespace PresetShapes
 
       // Left open, since the last arc ends where the path started.
       pg.Figures.Add(pf);
-      gp.Figures.Add(pg);
+      gp.PathManager.Add(pg);
 
       gpSet[2] = gp;
 
-      m_shShape.AdjustObject.GraphicsPaths = gpSet;
+      m_shShape.GetGeometry().SetPaths(gpSet);
     }
   }
 }

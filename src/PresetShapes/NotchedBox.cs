@@ -14,7 +14,7 @@ internal class NotchedBox : ShapeObject
     {
         m_shShape = shShape;
         // Clearing the handle list makes the first CreateGraphicsPaths create the handles.
-        m_shShape.GetGeometry().GetAdjustObjects().Clear();
+        m_shShape.GetGeometry().GetAdjustHandles().Clear();
         adj1 = NorvoZo.Drawing.Helper.FmlaLiteralValue(50000);
         adj2 = NorvoZo.Drawing.Helper.FmlaLiteralValue(20000);
         SetLoadedAvLstValues(m_shShape);
@@ -48,7 +48,7 @@ internal class NotchedBox : ShapeObject
         double dx11 = NorvoZo.Drawing.Helper.FmlaAddSubtract(dx6, dx8, 0.0);
 
         // adjust values
-        if (m_shShape.GetGeometry().GetAdjustObjects().Count == 0)
+        if (m_shShape.GetGeometry().GetAdjustHandles().Count == 0)
         {
             // create the missing adjust value object
             AdjustObject aoadj;
@@ -58,20 +58,20 @@ internal class NotchedBox : ShapeObject
             aoadj = new global::ShapeGeometry.AdjustHandle2(new global::ShapeGeometry.AdjustPoint((wc1) / 12700.0, (dx6) / 12700.0, false), "Adj1", 0, 100000.0, dDefaultValue,
               m_shShape, true);
             aoadj.DefaultValue = 50000;
-            m_shShape.GetGeometry().GetAdjustObjects().Add(aoadj);
+            m_shShape.GetGeometry().GetAdjustHandles().Add(aoadj);
             dDefaultValue = m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj2") ? adj2 : 20000.0;
             aoadj = new global::ShapeGeometry.AdjustHandle3(new global::ShapeGeometry.AdjustPoint((l) / 12700.0, (dx3) / 12700.0, false), "Adj2", 0, dx4, dDefaultValue,
               m_shShape, false);
             aoadj.DefaultValue = 20000;
-            m_shShape.GetGeometry().GetAdjustObjects().Add(aoadj);
+            m_shShape.GetGeometry().GetAdjustHandles().Add(aoadj);
         }
         else
         {
             // refresh adjust values
-            m_shShape.GetGeometry().GetAdjustObjects().GetItem(0).AdjustRectangle.GetHandle().SetPosition(new global::ShapeGeometry.AdjustPoint((wc1) / 12700.0, (dx6) / 12700.0, false));
+            m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(new global::ShapeGeometry.AdjustPoint((wc1) / 12700.0, (dx6) / 12700.0, false));
             // The index must match the creation order above, and the position repeats the creation
             // expression.
-            m_shShape.GetGeometry().GetAdjustObjects().GetItem(1).AdjustRectangle.GetHandle().SetPosition(new global::ShapeGeometry.AdjustPoint((l) / 12700.0, (dx3) / 12700.0, false));
+            m_shShape.GetGeometry().GetAdjustHandles()[1].AdjustRectangle.Handle.SetPosition(new global::ShapeGeometry.AdjustPoint((l) / 12700.0, (dx3) / 12700.0, false));
         }
 
         // Loaded values are consulted only when the handles are created.
@@ -100,7 +100,7 @@ internal class NotchedBox : ShapeObject
 
         spcPath1.Figures.Add(spcPath2);
 
-        spcPath0.GetGeometries().Add(spcPath1);
+        spcPath0.PathManager.Add(spcPath1);
         m_shShape.GetGeometry().SetPaths(new global::ShapeGeometry.ShapePath[] { spcPath0 });
     }
 }

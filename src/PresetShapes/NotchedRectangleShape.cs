@@ -39,7 +39,7 @@ namespace PresetShapes
 		public NotchedRectangleShape(NorvoZo.Drawing.Shape e)
 		{
 			this.m_shShape = e;
-			((System.Collections.CollectionBase)this.m_shShape.ᜀ().ᜀ()).Clear();
+			((System.Collections.CollectionBase)this.m_shShape.GetGeometry().GetAdjustHandles()).Clear();
 		}
 
 		/// <summary>
@@ -100,7 +100,7 @@ namespace PresetShapes
 			// This second PathBegin replaces the figure from the line above, so only this one is
 			// used.
 			shpfigFigure = NorvoZo.WPF.Drawing.DrawHelper.PathBegin();
-			frm = new global::ShapeGeometry.ShapePath(false, global::ShapeGeometry.PathSegmentKind.lt);
+			frm = new global::ShapeGeometry.ShapePath(false, global::ShapeGeometry.PathSegmentKind.Normal);
 			NorvoZo.WPF.Drawing.DrawHelper.MoveTo(shpfigFigure, l, t, pthgeo, out shpfigFigure);
 			NorvoZo.WPF.Drawing.DrawHelper.LnTo(shpfigFigure, r, t);
 			NorvoZo.WPF.Drawing.DrawHelper.LnTo(shpfigFigure, r, b);
@@ -124,7 +124,7 @@ namespace PresetShapes
 			// Only the figure current after the last MoveTo is added here. The earlier figures
 			// reach pthgeo through the MoveTo calls that take pthgeo.
 			pthgeo.Figures.Add(shpfigFigure);
-			((List<object>)frm.ᜀ()).Add(pthgeo);
+			((List<object>)frm.PathManager).Add(pthgeo);
 			afrm[0] = frm;
 
 
@@ -132,7 +132,7 @@ namespace PresetShapes
 			shpfigFigure = NorvoZo.WPF.Drawing.DrawHelper.PathBegin();
 
 			// This layer holds the chimney and the wall body with the door cut out as a notch.
-			frm = new global::ShapeGeometry.ShapePath(false, global::ShapeGeometry.PathSegmentKind.ri);
+			frm = new global::ShapeGeometry.ShapePath(false, global::ShapeGeometry.PathSegmentKind.DarkenLess);
 			NorvoZo.WPF.Drawing.DrawHelper.MoveTo(shpfigFigure, this.x5, this.y3, pthgeo, out shpfigFigure);
 			NorvoZo.WPF.Drawing.DrawHelper.LnTo(shpfigFigure, this.x5, this.y1);
 			NorvoZo.WPF.Drawing.DrawHelper.LnTo(shpfigFigure, this.x4, this.y1);
@@ -153,7 +153,7 @@ namespace PresetShapes
 
 
 			pthgeo.Figures.Add(shpfigFigure);
-			((List<object>)frm.ᜀ()).Add(pthgeo);
+			((List<object>)frm.PathManager).Add(pthgeo);
 			afrm[1] = frm;
 
 
@@ -161,7 +161,7 @@ namespace PresetShapes
 			shpfigFigure = NorvoZo.WPF.Drawing.DrawHelper.PathBegin();
 
 			// This layer holds the roof triangle and the door.
-			frm = new global::ShapeGeometry.ShapePath(false, global::ShapeGeometry.PathSegmentKind.vi);
+			frm = new global::ShapeGeometry.ShapePath(false, global::ShapeGeometry.PathSegmentKind.Darken);
 			NorvoZo.WPF.Drawing.DrawHelper.MoveTo(shpfigFigure, hc, this.top, pthgeo, out shpfigFigure);
 			NorvoZo.WPF.Drawing.DrawHelper.LnTo(shpfigFigure, this.left, vc);
 			NorvoZo.WPF.Drawing.DrawHelper.LnTo(shpfigFigure, this.right, vc);
@@ -178,7 +178,7 @@ namespace PresetShapes
 
 
 			pthgeo.Figures.Add(shpfigFigure);
-			((List<object>)frm.ᜀ()).Add(pthgeo);
+			((List<object>)frm.PathManager).Add(pthgeo);
 			afrm[2] = frm;
 
 
@@ -186,7 +186,7 @@ namespace PresetShapes
 			shpfigFigure = NorvoZo.WPF.Drawing.DrawHelper.PathBegin();
 
 			// Border layer: the closed silhouette first, then open strokes.
-			frm = new global::ShapeGeometry.ShapePath(true, global::ShapeGeometry.PathSegmentKind.de);
+			frm = new global::ShapeGeometry.ShapePath(true, global::ShapeGeometry.PathSegmentKind.None);
 			NorvoZo.WPF.Drawing.DrawHelper.MoveTo(shpfigFigure, hc, this.top, pthgeo, out shpfigFigure);
 			NorvoZo.WPF.Drawing.DrawHelper.LnTo(shpfigFigure, this.x4, this.y2);
 			NorvoZo.WPF.Drawing.DrawHelper.LnTo(shpfigFigure, this.x4, this.y1);
@@ -217,7 +217,7 @@ namespace PresetShapes
 
 
 			pthgeo.Figures.Add(shpfigFigure);
-			((List<object>)frm.ᜀ()).Add(pthgeo);
+			((List<object>)frm.PathManager).Add(pthgeo);
 			afrm[3] = frm;
 
 
@@ -225,7 +225,7 @@ namespace PresetShapes
 			shpfigFigure = NorvoZo.WPF.Drawing.DrawHelper.PathBegin();
 
 			// The last layer is the outer frame on its own.
-			frm = new global::ShapeGeometry.ShapePath(true, global::ShapeGeometry.PathSegmentKind.de);
+			frm = new global::ShapeGeometry.ShapePath(true, global::ShapeGeometry.PathSegmentKind.None);
 			NorvoZo.WPF.Drawing.DrawHelper.MoveTo(shpfigFigure, l, t, pthgeo, out shpfigFigure);
 			NorvoZo.WPF.Drawing.DrawHelper.LnTo(shpfigFigure, r, t);
 			NorvoZo.WPF.Drawing.DrawHelper.LnTo(shpfigFigure, r, b);
@@ -235,13 +235,13 @@ namespace PresetShapes
 
 
 			pthgeo.Figures.Add(shpfigFigure);
-			((List<object>)frm.ᜀ()).Add(pthgeo);
+			((List<object>)frm.PathManager).Add(pthgeo);
 			afrm[4] = frm;
 
 
 			pthgeo = new System.Windows.Media.PathGeometry();
 			// Hands the five layers to the shape in array order.
-			this.m_shShape.ᜀ().ᜀ(afrm);
+			this.m_shShape.GetGeometry().SetPaths(afrm);
 		}
 	}
 }

@@ -21,7 +21,7 @@ namespace PresetShapes
         public NotchedShape(Shape shShape)
         {
             this.m_shShape = shShape;
-            this.m_shShape.Adjustments.Clear();
+            this.m_shShape.GetGeometry().GetAdjustHandles().Clear();
 
             // --- init default adj value
             this.adj1 = Helper.FmlaLiteralValue(50000);
@@ -49,28 +49,28 @@ namespace PresetShapes
 
 
             // --- calculate adjustment
-            if (this.m_shShape.Adjustments.Count == 0)
+            if (this.m_shShape.GetGeometry().GetAdjustHandles().Count == 0)
             {
-                double ad = (m_shShape.Shapetype.DefaultAdjustmentsList != null && m_shShape.Shapetype.DefaultAdjustmentsList.ContainsKey("adj1") ? this.adj1 : 50000);
+                double ad = (m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj1") ? this.adj1 : 50000);
                 AdjustObject AdjVal = new AdjustHandle2(new AdjustPoint(xl / 12700, t / 12700, false), "Adj1", 0, 100000, ad, m_shShape, true);
                 AdjVal.DefaultValue = 50000;
-                this.m_shShape.Adjustments.Add(AdjVal);
+                this.m_shShape.GetGeometry().GetAdjustHandles().Add(AdjVal);
 
-                ad = (m_shShape.Shapetype.DefaultAdjustmentsList != null && m_shShape.Shapetype.DefaultAdjustmentsList.ContainsKey("adj2") ? this.adj2 : 50000);
+                ad = (m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj2") ? this.adj2 : 50000);
                 // The upper limit of this handle is a4, so it depends on the current size instead
                 // of being a fixed number.
                 AdjVal = new AdjustHandle3(new AdjustPoint(l / 12700, yb / 12700, false), "Adj2", 0, a4, ad, m_shShape, true);
                 AdjVal.DefaultValue = 50000;
-                this.m_shShape.Adjustments.Add(AdjVal);
+                this.m_shShape.GetGeometry().GetAdjustHandles().Add(AdjVal);
             }
             else
             {
                 // Handles are found by index, so Adj1 has to stay first and Adj2 second.
-                this.m_shShape.Adjustments[0].AdjustRectangle.SetNewPosition(new AdjustPoint(xl / 12700, t / 12700, false));
-                this.m_shShape.Adjustments[1].AdjustRectangle.SetNewPosition(new AdjustPoint(l / 12700, yb / 12700, false));
+                this.m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(new AdjustPoint(xl / 12700, t / 12700, false));
+                this.m_shShape.GetGeometry().GetAdjustHandles()[1].AdjustRectangle.Handle.SetPosition(new AdjustPoint(l / 12700, yb / 12700, false));
             }
 
-            this.m_shShape.Shapetype.DefaultAdjustmentsList = null;
+            this.m_shShape.GetGeometry().SetAdjustValues(null);
 
             ShapePath[] gps = new ShapePath[1];
             PathGeometry graphicsPath = new PathGeometry();
@@ -78,7 +78,7 @@ namespace PresetShapes
             PathFigure gp;
 
             gp = DrawHelper.PathBegin();
-            ShapePath subPath = new ShapePath(true, PathSegmentKind.Winding);
+            ShapePath subPath = new ShapePath(true, PathSegmentKind.Normal);
                                     
             // The path goes from the left edge at yb, up and across the upper part between xl and
             // xr, back down to yb, out to the right edge, and finally to the centre of the bottom.
@@ -92,11 +92,11 @@ namespace PresetShapes
             DrawHelper.Close(gp);
 
             graphicsPath.Figures.Add(gp);
-            subPath.Data.Add(graphicsPath);
+            subPath.PathManager.Add(graphicsPath);
 
             gps[0] = subPath;
 
-            this.m_shShape.Paths = gps;
+            this.m_shShape.GetGeometry().SetPaths(gps);
         }
     }
 }

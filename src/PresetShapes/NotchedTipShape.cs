@@ -23,7 +23,7 @@ namespace PresetShapes
 		public NotchedTipShape(Shape shape)
 		{
 			this.m_shShape = shape;
-			this.m_shShape.GetShapeGeometry().GetGraphicsPaths().Clear();
+			this.m_shShape.GetGeometry().GetAdjustHandles().Clear();
 		}
 
 		internal override void CreateGraphicsPaths()
@@ -58,7 +58,7 @@ namespace PresetShapes
 			ShapeGeometry.ShapePath[] pfea = new ShapeGeometry.ShapePath[5];
 
 			pf = DrawHelper.PathBegin();			
-			pfe = new ShapeGeometry.ShapePath(false, ShapeGeometry.PathSegmentKind.OutlineTypeDefined);
+			pfe = new ShapeGeometry.ShapePath(false, ShapeGeometry.PathSegmentKind.Normal);
 			DrawHelper.MoveTo(pf, l, t, pg, out pf);			
 			DrawHelper.LnTo(pf, r, t);
 			DrawHelper.LnTo(pf, r, b);
@@ -73,7 +73,7 @@ namespace PresetShapes
 			DrawHelper.Close(pf);
 			pg.Figures.Add(pf);
 
-			pfe.GetGraphicsPaths().Add(pg);
+			pfe.PathManager.Add(pg);
 
 			pfea[0] = pfe;
 
@@ -82,7 +82,7 @@ namespace PresetShapes
 			pf = DrawHelper.PathBegin();
 			// The stencil outline follows the notch as a square corner step, not the diagonal
 			// drawn in the defined outline.
-			pfe = new ShapeGeometry.ShapePath(false, ShapeGeometry.PathSegmentKind.OutlineTypeStencil);			
+			pfe = new ShapeGeometry.ShapePath(false, ShapeGeometry.PathSegmentKind.DarkenLess);			
 			DrawHelper.MoveTo(pf, this.cx3, this.cy1, pg, out pf);
 			DrawHelper.LnTo(pf, this.cx5, this.cy1);
 			DrawHelper.LnTo(pf, this.cx5, this.cy4);
@@ -92,14 +92,14 @@ namespace PresetShapes
 			DrawHelper.Close(pf);
 			pg.Figures.Add(pf);
 
-			pfe.GetGraphicsPaths().Add(pg);
+			pfe.PathManager.Add(pg);
 
 			pfea[1] = pfe;
 
 			
 			pg = new System.Windows.Media.PathGeometry();			
 			pf = DrawHelper.PathBegin();
-			pfe = new ShapeGeometry.ShapePath(false, ShapeGeometry.PathSegmentKind.OutlineTypeGeometric);			
+			pfe = new ShapeGeometry.ShapePath(false, ShapeGeometry.PathSegmentKind.Darken);			
 			// The geometric path outlines only the triangular flap.
 			DrawHelper.MoveTo(pf, this.cx5, this.cy1, pg, out pf);
 			DrawHelper.LnTo(pf, this.cx5, this.cy4);
@@ -107,14 +107,14 @@ namespace PresetShapes
 			DrawHelper.Close(pf);
 			pg.Figures.Add(pf);
 
-			pfe.GetGraphicsPaths().Add(pg);
+			pfe.PathManager.Add(pg);
 
 			pfea[2] = pfe;
 
 
 			pg = new System.Windows.Media.PathGeometry();			
 			pf = DrawHelper.PathBegin();
-			pfe = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.OutlineTypeNone);			
+			pfe = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.None);			
 			DrawHelper.MoveTo(pf, this.cx3, this.cy1, pg, out pf);
 			DrawHelper.LnTo(pf, this.cx5, this.cy1);
 			DrawHelper.LnTo(pf, this.cx4, this.cy4);
@@ -129,14 +129,14 @@ namespace PresetShapes
 			DrawHelper.LnTo(pf, this.cx5, this.cy1);
 			pg.Figures.Add(pf);
 
-			pfe.GetGraphicsPaths().Add(pg);
+			pfe.PathManager.Add(pg);
 
 			pfea[3] = pfe;
 
 
 			pg = new System.Windows.Media.PathGeometry();			
 			pf = DrawHelper.PathBegin();
-			pfe = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.OutlineTypeNone);			
+			pfe = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.None);			
 			DrawHelper.MoveTo(pf, l, t, pg, out pf);			
 			DrawHelper.LnTo(pf, r, t);
 			DrawHelper.LnTo(pf, r, b);
@@ -144,12 +144,12 @@ namespace PresetShapes
 			DrawHelper.Close(pf);
 			pg.Figures.Add(pf);
 
-			pfe.GetGraphicsPaths().Add(pg);
+			pfe.PathManager.Add(pg);
 			pfea[4] = pfe;
 
 			pg = new System.Windows.Media.PathGeometry();
 
-			this.m_shShape.GetShapeGeometry().SetExtendedPaths(pfea);
+			this.m_shShape.GetGeometry().SetPaths(pfea);
 		}
 	}
 }

@@ -29,7 +29,7 @@ namespace PresetShapes
             this.m_shShape = shape;
 
             // clear default av list
-            m_shShape.GetShapeData().GetAdjustValueList().Clear();
+            m_shShape.GetGeometry().GetAdjustHandles().Clear();
 
             // fmlas within this shape:
             this.adj1 = Drawing.Helper.FmlaLiteralValue(18750d);
@@ -69,8 +69,8 @@ namespace PresetShapes
             this.leaderTipY = Drawing.Helper.FmlaMultiplyDivide(h, adj7, 100000d);
             this.leaderTipX = Drawing.Helper.FmlaMultiplyDivide(w, adj8, 100000d);
 
-            var shapeData = m_shShape.GetShapeData();
-            var adjustValueList = shapeData.GetAdjustValueList();
+            var shapeData = m_shShape.GetGeometry();
+            var adjustValueList = shapeData.GetAdjustHandles();
 
             #region adjust handles
 
@@ -81,7 +81,7 @@ namespace PresetShapes
                 // falls back to its literal default, which also becomes the handle's DefaultValue.
                 // The av list is set to null after this block, so later builds go straight to the
                 // else branch.
-                Dictionary<string, string> avLst = shapeData.GetAvLst();
+                Dictionary<string, string> avLst = shapeData.GetAdjustValues();
 
                 double adj2Value = (avLst != null && avLst.ContainsKey("adj2")) ? adj2 : -8333d;
                 // Each of the four points gets two handles, x adjust first and then y. The
@@ -91,14 +91,14 @@ namespace PresetShapes
                 ao2.DefaultValue = -8333d;
                 adjustValueList.Add(ao2);
 
-                avLst = shapeData.GetAvLst();
+                avLst = shapeData.GetAdjustValues();
                 double adj1Value = (avLst != null && avLst.ContainsKey("adj1")) ? adj1 : 18750d;
                 Drawing.AdjustObject ao1 = new ShapeGeometry.AdjustHandle3(new ShapeGeometry.AdjustPoint(leaderStartX / EmuPerPoint, leaderStartY / EmuPerPoint, false), "Adj1", -int.MaxValue,
                     int.MaxValue, adj1Value, m_shShape, false);
                 ao1.DefaultValue = 18750d;
                 adjustValueList.Add(ao1);
 
-                avLst = shapeData.GetAvLst();
+                avLst = shapeData.GetAdjustValues();
                 double adj4Value = (avLst != null && avLst.ContainsKey("adj4")) ? adj4 : -16667d;
                 // The mid point handles are Adj4 and Adj3. Their defaults must match the fmla
                 // literals in the constructor, or resetting a handle will not return the shape to
@@ -108,35 +108,35 @@ namespace PresetShapes
                 ao4.DefaultValue = -16667d;
                 adjustValueList.Add(ao4);
 
-                avLst = shapeData.GetAvLst();
+                avLst = shapeData.GetAdjustValues();
                 double adj3Value = (avLst != null && avLst.ContainsKey("adj3")) ? adj3 : 18750d;
                 Drawing.AdjustObject ao3 = new ShapeGeometry.AdjustHandle3(new ShapeGeometry.AdjustPoint(leaderMidX / EmuPerPoint, leaderMidY / EmuPerPoint, false), "Adj3", -int.MaxValue,
                     int.MaxValue, adj3Value, m_shShape, false);
                 ao3.DefaultValue = 18750d;
                 adjustValueList.Add(ao3);
 
-                avLst = shapeData.GetAvLst();
+                avLst = shapeData.GetAdjustValues();
                 double adj6Value = (avLst != null && avLst.ContainsKey("adj6")) ? adj6 : -16667d;
                 Drawing.AdjustObject ao6 = new ShapeGeometry.AdjustHandle2(new ShapeGeometry.AdjustPoint(leaderEndX / EmuPerPoint, leaderEndY / EmuPerPoint, false), "Adj6", -int.MaxValue,
                     int.MaxValue, adj6Value, m_shShape, false);
                 ao6.DefaultValue = -16667d;
                 adjustValueList.Add(ao6);
 
-                avLst = shapeData.GetAvLst();
+                avLst = shapeData.GetAdjustValues();
                 double adj5Value = (avLst != null && avLst.ContainsKey("adj5")) ? adj5 : 100000d;
                 Drawing.AdjustObject ao5 = new ShapeGeometry.AdjustHandle3(new ShapeGeometry.AdjustPoint(leaderEndX / EmuPerPoint, leaderEndY / EmuPerPoint, false), "Adj5", -int.MaxValue,
                     int.MaxValue, adj5Value, m_shShape, false);
                 ao5.DefaultValue = 100000d;
                 adjustValueList.Add(ao5);
 
-                avLst = shapeData.GetAvLst();
+                avLst = shapeData.GetAdjustValues();
                 double adj8Value = (avLst != null && avLst.ContainsKey("adj8")) ? adj8 : -8333d;
                 Drawing.AdjustObject ao8 = new ShapeGeometry.AdjustHandle2(new ShapeGeometry.AdjustPoint(leaderTipX / EmuPerPoint, leaderTipY / EmuPerPoint, false), "Adj8", -int.MaxValue,
                     int.MaxValue, adj8Value, m_shShape, false);
                 ao8.DefaultValue = -8333d;
                 adjustValueList.Add(ao8);
 
-                avLst = shapeData.GetAvLst();
+                avLst = shapeData.GetAdjustValues();
                 double adj7Value = (avLst != null && avLst.ContainsKey("adj7")) ? adj7 : 112963d;
                 Drawing.AdjustObject ao7 = new ShapeGeometry.AdjustHandle3(new ShapeGeometry.AdjustPoint(leaderTipX / EmuPerPoint, leaderTipY / EmuPerPoint, false), "Adj7", -int.MaxValue,
                     int.MaxValue, adj7Value, m_shShape, false);
@@ -146,20 +146,20 @@ namespace PresetShapes
             else
             {
                 // change position of adjust handles according to size of the shape
-                adjustValueList.GetItem(0).AdjustRectangle.GetHandle().SetPosition(new ShapeGeometry.AdjustPoint(leaderStartX / EmuPerPoint, leaderStartY / EmuPerPoint, false));
+                adjustValueList[0].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(leaderStartX / EmuPerPoint, leaderStartY / EmuPerPoint, false));
                 // The list is assumed to hold exactly the eight handles added above, in that
                 // order. A shorter list fails on the higher indexes.
-                adjustValueList.GetItem(1).AdjustRectangle.GetHandle().SetPosition(new ShapeGeometry.AdjustPoint(leaderStartX / EmuPerPoint, leaderStartY / EmuPerPoint, false));
-                adjustValueList.GetItem(2).AdjustRectangle.GetHandle().SetPosition(new ShapeGeometry.AdjustPoint(leaderMidX / EmuPerPoint, leaderMidY / EmuPerPoint, false));
-                adjustValueList.GetItem(3).AdjustRectangle.GetHandle().SetPosition(new ShapeGeometry.AdjustPoint(leaderMidX / EmuPerPoint, leaderMidY / EmuPerPoint, false));
-                adjustValueList.GetItem(4).AdjustRectangle.GetHandle().SetPosition(new ShapeGeometry.AdjustPoint(leaderEndX / EmuPerPoint, leaderEndY / EmuPerPoint, false));
-                adjustValueList.GetItem(5).AdjustRectangle.GetHandle().SetPosition(new ShapeGeometry.AdjustPoint(leaderEndX / EmuPerPoint, leaderEndY / EmuPerPoint, false));
-                adjustValueList.GetItem(6).AdjustRectangle.GetHandle().SetPosition(new ShapeGeometry.AdjustPoint(leaderTipX / EmuPerPoint, leaderTipY / EmuPerPoint, false));
-                adjustValueList.GetItem(7).AdjustRectangle.GetHandle().SetPosition(new ShapeGeometry.AdjustPoint(leaderTipX / EmuPerPoint, leaderTipY / EmuPerPoint, false));
+                adjustValueList[1].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(leaderStartX / EmuPerPoint, leaderStartY / EmuPerPoint, false));
+                adjustValueList[2].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(leaderMidX / EmuPerPoint, leaderMidY / EmuPerPoint, false));
+                adjustValueList[3].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(leaderMidX / EmuPerPoint, leaderMidY / EmuPerPoint, false));
+                adjustValueList[4].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(leaderEndX / EmuPerPoint, leaderEndY / EmuPerPoint, false));
+                adjustValueList[5].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(leaderEndX / EmuPerPoint, leaderEndY / EmuPerPoint, false));
+                adjustValueList[6].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(leaderTipX / EmuPerPoint, leaderTipY / EmuPerPoint, false));
+                adjustValueList[7].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(leaderTipX / EmuPerPoint, leaderTipY / EmuPerPoint, false));
             }
 
             // null default av list values
-            shapeData.SetAvLst(null);
+            shapeData.SetAdjustValues(null);
 
             #endregion
 
@@ -176,7 +176,7 @@ namespace PresetShapes
             pf = DrawHelper.PathBegin();
             // Slot 0 is fill only and the other two are stroke only, so the box edges belong to no
             // stroke path.
-            path = new ShapeGeometry.ShapePath(false, ShapeGeometry.PathSegmentKind.FillOnly);
+            path = new ShapeGeometry.ShapePath(false, ShapeGeometry.PathSegmentKind.Normal);
 
             DrawHelper.MoveTo(pf, l, t, pg, out pf);
             DrawHelper.LnTo(pf, r, t);
@@ -185,7 +185,7 @@ namespace PresetShapes
             DrawHelper.Close(pf);
 
             pg.Figures.Add(pf);
-            path.GetGeometries().Add(pg);
+            path.PathManager.Add(pg);
             paths[0] = path;
 
             #endregion
@@ -194,7 +194,7 @@ namespace PresetShapes
 
             pg = new PathGeometry();
             pf = DrawHelper.PathBegin();
-            path = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.StrokeOnly);
+            path = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.None);
 
             // The accent bar takes its x from leaderStartX, so dragging Adj2 moves the bar and the
             // leader start together.
@@ -203,7 +203,7 @@ namespace PresetShapes
             DrawHelper.LnTo(pf, leaderStartX, b);
 
             pg.Figures.Add(pf);
-            path.GetGeometries().Add(pg);
+            path.PathManager.Add(pg);
             paths[1] = path;
 
             #endregion
@@ -212,7 +212,7 @@ namespace PresetShapes
 
             pg = new PathGeometry();
             pf = DrawHelper.PathBegin();
-            path = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.StrokeOnly);
+            path = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.None);
 
             // The points are joined in order start, mid, end, tip, which makes three straight
             // segments with no curves.
@@ -222,13 +222,13 @@ namespace PresetShapes
             DrawHelper.LnTo(pf, leaderTipX, leaderTipY);
 
             pg.Figures.Add(pf);
-            path.GetGeometries().Add(pg);
+            path.PathManager.Add(pg);
             paths[2] = path;
 
             #endregion
 
             // All three slots are filled before they are handed over.
-            shapeData.SetGraphicsPaths(paths);
+            shapeData.SetPaths(paths);
         }
     }
     #endregion

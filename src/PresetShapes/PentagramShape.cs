@@ -34,7 +34,7 @@ namespace PresetShapes {
 
         public PentagramShape(NorvoZo.Drawing.Shape sh) {
             this.m_shShape = sh;
-            this.m_shShape.GetGraphicalPaths().GetGraphicsPaths().Clear();
+            this.m_shShape.GetGeometry().GetAdjustHandles().Clear();
             // vf stretches the vertical radius; the value is divided by 100000 below, so it scales
             // hd2 by about 1.05. SaveVF keeps it with the shape.
             this.vf = NorvoZo.Drawing.Helper.FmlaLiteralValue(105146);
@@ -73,7 +73,7 @@ namespace PresetShapes {
             path = NorvoZo.WPF.Drawing.DrawHelper.PathBegin();
             // The first figure is replaced by this one and discarded.
             path = NorvoZo.WPF.Drawing.DrawHelper.PathBegin();
-            p = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.ShapePathStroke);
+            p = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.Normal);
             // Points run clockwise from the left middle through the top, right middle and bottom
             // back to the start.
             NorvoZo.WPF.Drawing.DrawHelper.MoveTo(path, this.l, this.vc, myPathGeometry, out path);
@@ -88,11 +88,11 @@ namespace PresetShapes {
             NorvoZo.WPF.Drawing.DrawHelper.LnTo(path, this.x1, this.y3);
             NorvoZo.WPF.Drawing.DrawHelper.Close(path);
             myPathGeometry.Figures.Add(path);
-            p.GetFigures().Add(myPathGeometry);
+            p.PathManager.Add(myPathGeometry);
             graphicsPathObject[0] = p;
             // This new geometry is not used.
             myPathGeometry = new System.Windows.Media.PathGeometry();
-            this.m_shShape.GetGraphicalPaths().SetGraphicsPaths(graphicsPathObject);
+            this.m_shShape.GetGeometry().SetPaths(graphicsPathObject);
         }
     }
 }

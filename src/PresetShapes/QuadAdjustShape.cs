@@ -25,7 +25,7 @@ namespace PresetShapes
             this.m_shShape = shape;
 
             // clear default av list
-            m_shShape.GetShapeData().GetAdjustValueList().Clear();
+            m_shShape.GetGeometry().GetAdjustHandles().Clear();
 
             // fmlas within this shape:
             this.adj1 = Drawing.Helper.FmlaLiteralValue(18750d);
@@ -53,8 +53,8 @@ namespace PresetShapes
             this.leaderEndY = Drawing.Helper.FmlaMultiplyDivide(h, adj3, 100000d);
             this.leaderEndX = Drawing.Helper.FmlaMultiplyDivide(w, adj4, 100000d);
 
-            var shapeData = m_shShape.GetShapeData();
-            var adjustValueList = shapeData.GetAdjustValueList();
+            var shapeData = m_shShape.GetGeometry();
+            var adjustValueList = shapeData.GetAdjustHandles();
 
             #region adjust handles
 
@@ -65,7 +65,7 @@ namespace PresetShapes
                 // falls back to its literal default, which also becomes the handle's DefaultValue.
                 // The av list is set to null after this block, so it is read only on this first
                 // build.
-                Dictionary<string, string> avLst = shapeData.GetAvLst();
+                Dictionary<string, string> avLst = shapeData.GetAdjustValues();
 
                 double adj2Value = (avLst != null && avLst.ContainsKey("adj2")) ? adj2 : -8333d;
                 // Each point gets two handles, x adjust first and then y. The else branch reaches
@@ -76,21 +76,21 @@ namespace PresetShapes
                 ao2.DefaultValue = -8333d;
                 adjustValueList.Add(ao2);
 
-                avLst = shapeData.GetAvLst();
+                avLst = shapeData.GetAdjustValues();
                 double adj1Value = (avLst != null && avLst.ContainsKey("adj1")) ? adj1 : 18750d;
                 Drawing.AdjustObject ao1 = new ShapeGeometry.AdjustHandle3(new ShapeGeometry.AdjustPoint(leaderStartX / EmuPerPoint, leaderStartY / EmuPerPoint, false), "Adj1", -int.MaxValue,
                     int.MaxValue, adj1Value, m_shShape, false);
                 ao1.DefaultValue = 18750d;
                 adjustValueList.Add(ao1);
 
-                avLst = shapeData.GetAvLst();
+                avLst = shapeData.GetAdjustValues();
                 double adj4Value = (avLst != null && avLst.ContainsKey("adj4")) ? adj4 : -38333d;
                 Drawing.AdjustObject ao4 = new ShapeGeometry.AdjustHandle2(new ShapeGeometry.AdjustPoint(leaderEndX / EmuPerPoint, leaderEndY / EmuPerPoint, false), "Adj4", -int.MaxValue,
                     int.MaxValue, adj4Value, m_shShape, false);
                 ao4.DefaultValue = -38333d;
                 adjustValueList.Add(ao4);
 
-                avLst = shapeData.GetAvLst();
+                avLst = shapeData.GetAdjustValues();
                 double adj3Value = (avLst != null && avLst.ContainsKey("adj3")) ? adj3 : 112500d;
                 Drawing.AdjustObject ao3 = new ShapeGeometry.AdjustHandle3(new ShapeGeometry.AdjustPoint(leaderEndX / EmuPerPoint, leaderEndY / EmuPerPoint, false), "Adj3", -int.MaxValue,
                     int.MaxValue, adj3Value, m_shShape, false);
@@ -100,16 +100,16 @@ namespace PresetShapes
             else
             {
                 // change position of adjust handles according to size of the shape
-                adjustValueList.GetItem(0).AdjustRectangle.GetHandle().SetPosition(new ShapeGeometry.AdjustPoint(leaderStartX / EmuPerPoint, leaderStartY / EmuPerPoint, false));
+                adjustValueList[0].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(leaderStartX / EmuPerPoint, leaderStartY / EmuPerPoint, false));
                 // Indexes 1 and 0 both follow the leader start, and indexes 2 and 3 follow the
                 // leader end.
-                adjustValueList.GetItem(1).AdjustRectangle.GetHandle().SetPosition(new ShapeGeometry.AdjustPoint(leaderStartX / EmuPerPoint, leaderStartY / EmuPerPoint, false));
-                adjustValueList.GetItem(2).AdjustRectangle.GetHandle().SetPosition(new ShapeGeometry.AdjustPoint(leaderEndX / EmuPerPoint, leaderEndY / EmuPerPoint, false));
-                adjustValueList.GetItem(3).AdjustRectangle.GetHandle().SetPosition(new ShapeGeometry.AdjustPoint(leaderEndX / EmuPerPoint, leaderEndY / EmuPerPoint, false));
+                adjustValueList[1].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(leaderStartX / EmuPerPoint, leaderStartY / EmuPerPoint, false));
+                adjustValueList[2].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(leaderEndX / EmuPerPoint, leaderEndY / EmuPerPoint, false));
+                adjustValueList[3].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(leaderEndX / EmuPerPoint, leaderEndY / EmuPerPoint, false));
             }
 
             // null default av list values
-            shapeData.SetAvLst(null);
+            shapeData.SetAdjustValues(null);
 
             #endregion
 
@@ -126,7 +126,7 @@ namespace PresetShapes
             pf = DrawHelper.PathBegin();
             // Slot 0 is fill only and the other two are stroke only, so the box edges belong to no
             // stroke path.
-            path = new ShapeGeometry.ShapePath(false, ShapeGeometry.PathSegmentKind.FillOnly);
+            path = new ShapeGeometry.ShapePath(false, ShapeGeometry.PathSegmentKind.Normal);
 
             DrawHelper.MoveTo(pf, l, t, pg, out pf);
             DrawHelper.LnTo(pf, r, t);
@@ -135,7 +135,7 @@ namespace PresetShapes
             DrawHelper.Close(pf);
 
             pg.Figures.Add(pf);
-            path.GetGeometries().Add(pg);
+            path.PathManager.Add(pg);
             paths[0] = path;
 
             #endregion
@@ -144,7 +144,7 @@ namespace PresetShapes
 
             pg = new PathGeometry();
             pf = DrawHelper.PathBegin();
-            path = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.StrokeOnly);
+            path = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.None);
 
             // The accent bar takes its x from leaderStartX, so dragging Adj2 moves the bar and the
             // leader start together.
@@ -153,7 +153,7 @@ namespace PresetShapes
             DrawHelper.LnTo(pf, leaderStartX, b);
 
             pg.Figures.Add(pf);
-            path.GetGeometries().Add(pg);
+            path.PathManager.Add(pg);
             paths[1] = path;
 
             #endregion
@@ -162,7 +162,7 @@ namespace PresetShapes
 
             pg = new PathGeometry();
             pf = DrawHelper.PathBegin();
-            path = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.StrokeOnly);
+            path = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.None);
 
             // One straight segment runs from the start point to the end point set by Adj4 and
             // Adj3.
@@ -170,13 +170,13 @@ namespace PresetShapes
             DrawHelper.LnTo(pf, leaderEndX, leaderEndY);
 
             pg.Figures.Add(pf);
-            path.GetGeometries().Add(pg);
+            path.PathManager.Add(pg);
             paths[2] = path;
 
             #endregion
 
             // All three slots are filled before they are handed over.
-            shapeData.SetGraphicsPaths(paths);
+            shapeData.SetPaths(paths);
         }
     }
     #endregion

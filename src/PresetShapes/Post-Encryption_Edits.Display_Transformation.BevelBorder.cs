@@ -20,7 +20,7 @@ namespace PresetShapes
 		public RoundRectangleShape(NorvoZo.Drawing.Shape shp) 
 		{
 			this.m_shShape = shp;
-			this.m_shShape.AdjustList.Clear();
+			this.m_shShape.GetGeometry().GetAdjustHandles().Clear();
 			adj = Helper.FmlaLiteralValue((double)16667);
 			SetLoadedAvLstValues(shp);
 		}
@@ -41,27 +41,27 @@ namespace PresetShapes
 			ShapeGeometry.AdjustPoint p2;
 
 			//NOTE: Adjust values.
-			if (this.m_shShape.AdjustList.Count == 0)
+			if (this.m_shShape.GetGeometry().GetAdjustHandles().Count == 0)
 			{
 				//NOTE: If Adj values is not loaded for the adjustmening control and default value (based on specification) should be used.
-				double x = (this.m_shShape.AVList != null && this.m_shShape.AVList.ContainsKey("adj")) ? adj : (double)16667;
+				double x = (this.m_shShape.GetGeometry().GetAdjustValues() != null && this.m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj")) ? adj : (double)16667;
 				// Coordinates are divided by 12700 for the handle, so a dx1 of 25400 places it at
 				// 2.
 				AdjustObject org = new ShapeGeometry.AdjustHandle3(new ShapeGeometry.AdjustPoint((l) / 12700d, (dx1) / 12700d, false), "Adj", 0, (double)50000, x, this.m_shShape, false);
 				org.DefaultValue = (double)16667;
-				this.m_shShape.AdjustList.Add(org);
+				this.m_shShape.GetGeometry().GetAdjustHandles().Add(org);
 			}
 			else
-				this.m_shShape.AdjustList[0].AdjustRectangle.SetLocation(new ShapeGeometry.AdjustPoint((l) / 12700d, (dx1) / 12700d, false));
+				this.m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint((l) / 12700d, (dx1) / 12700d, false));
 			// Cleared after use. A handle rebuilt later from an empty list therefore starts from
 			// 16667 rather than from the loaded value.
-			this.m_shShape.AVList = null;
+			this.m_shShape.GetGeometry().SetAdjustValues(null);
 
 			ShapeGeometry.ShapePath[] dp = new ShapeGeometry.ShapePath[2];
 			PathGeometry pg = new PathGeometry();
 			path = DrawHelper.PathBegin();
 			path = DrawHelper.PathBegin();
-			ShapeGeometry.ShapePath p1 = new ShapeGeometry.ShapePath(false, ShapeGeometry.PathSegmentKind.PathMove);
+			ShapeGeometry.ShapePath p1 = new ShapeGeometry.ShapePath(false, ShapeGeometry.PathSegmentKind.Normal);
 			p2 = DrawHelper.MoveTo(path, l, dx1, pg, out path);
 			p2 = DrawHelper.ArcTo(path, dx1, dx1, cd2, cd4, p2);
 			p2 = DrawHelper.LnTo(path, x2, t);
@@ -73,7 +73,7 @@ namespace PresetShapes
             
             DrawHelper.Close(path);
 			pg.Figures.Add(path);
-            p1.Points.Add(pg);
+            p1.PathManager.Add(pg);
 			dp[0] = p1;
 
 
@@ -83,7 +83,7 @@ namespace PresetShapes
             // between the two runs is not stroked.
             PathGeometry pg2 = new PathGeometry();
             path = DrawHelper.PathBegin();
-            ShapeGeometry.ShapePath p3 = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.PathOpen);
+            ShapeGeometry.ShapePath p3 = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.None);
             p2 = DrawHelper.MoveTo(path, dx1, b, pg2, out path);
             p2 = DrawHelper.ArcTo(path, dx1, dx1, cd4, cd4, p2);
             p2 = DrawHelper.LnTo(path, l, dx1);
@@ -94,11 +94,11 @@ namespace PresetShapes
             p2 = DrawHelper.LnTo(path, r, y1);
             p2 = DrawHelper.ArcTo(path, dx1, dx1, (double)0, cd4, p2);
             pg2.Figures.Add(path);
-            p3.Points.Add(pg2);
+            p3.PathManager.Add(pg2);
             dp[1] = p3;
 
 
-			m_shShape.PathList = dp;
+			m_shShape.GetGeometry().SetPaths(dp);
 
 		}
 	}

@@ -87,7 +87,7 @@ namespace PresetShapes
 			m_shShape = shape;
 
 			// clear the adjust values
-			m_shShape.GraphicsPath.AdjustValues.Clear();
+			m_shShape.GetGeometry().GetAdjustHandles().Clear();
 
 			// load adjust values
 			adj1 = Helper.FmlaLiteralValue(25000.0);
@@ -212,43 +212,43 @@ namespace PresetShapes
 
 			// Handles are created only once; later builds move the three existing handles, so
 			// their order must match the indexes in the else branch.
-			if (m_shShape.GraphicsPath.AdjustValues.Count == 0)
+			if (m_shShape.GetGeometry().GetAdjustHandles().Count == 0)
 			{
 				AdjustObject o = null;
 
-				double adjDefaultValue = (m_shShape.GraphicsPath.ResetParameters != null && m_shShape.GraphicsPath.ResetParameters.ContainsKey("adj1") ? adj1 : 25000.0);
+				double adjDefaultValue = (m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj1") ? adj1 : 25000.0);
 
 				o = new AdjustHandle3(new AdjustPoint(hc / 12700.0, dyTotal / 12700.0, false),
 					"Adj1", 0.0, 100000.0, adjDefaultValue, m_shShape, false);
 
 				o.DefaultValue = 25000.0;
-				m_shShape.GraphicsPath.AdjustValues.Add(o);
+				m_shShape.GetGeometry().GetAdjustHandles().Add(o);
 
-				adjDefaultValue = (m_shShape.GraphicsPath.ResetParameters != null && m_shShape.GraphicsPath.ResetParameters.ContainsKey("adj2") ? adj2 : 50000.0);
+				adjDefaultValue = (m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj2") ? adj2 : 50000.0);
 
 				o = new AdjustHandle2(new AdjustPoint(xCenterLeft / 12700.0, b / 12700.0, false),
 					"Adj2", 25000.0, 75000.0, adjDefaultValue, m_shShape, true);
 
 				o.DefaultValue = 50000.0;
-				m_shShape.GraphicsPath.AdjustValues.Add(o);
+				m_shShape.GetGeometry().GetAdjustHandles().Add(o);
 
-				adjDefaultValue = (m_shShape.GraphicsPath.ResetParameters != null && m_shShape.GraphicsPath.ResetParameters.ContainsKey("adj3") ? adj3 : 12500.0);
+				adjDefaultValue = (m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj3") ? adj3 : 12500.0);
 
 				o = new AdjustHandle3(new AdjustPoint(l / 12700.0, yBandBottom / 12700.0, false),
 					"Adj3", minAdj3, adjPinned1, adjDefaultValue, m_shShape, true);
 
 				o.DefaultValue = 12500.0;
-				m_shShape.GraphicsPath.AdjustValues.Add(o);
+				m_shShape.GetGeometry().GetAdjustHandles().Add(o);
 			}
 			else
 			{
-				m_shShape.GraphicsPath.AdjustValues[0].AdjustRectangle.Location = new AdjustPoint(hc / 12700.0, dyTotal / 12700.0, false);
-				m_shShape.GraphicsPath.AdjustValues[1].AdjustRectangle.Location = new AdjustPoint(xCenterLeft / 12700.0, b / 12700.0, false);
-				m_shShape.GraphicsPath.AdjustValues[2].AdjustRectangle.Location = new AdjustPoint(l / 12700.0, yBandBottom / 12700.0, false);
+				m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(new AdjustPoint(hc / 12700.0, dyTotal / 12700.0, false));
+				m_shShape.GetGeometry().GetAdjustHandles()[1].AdjustRectangle.Handle.SetPosition(new AdjustPoint(xCenterLeft / 12700.0, b / 12700.0, false));
+				m_shShape.GetGeometry().GetAdjustHandles()[2].AdjustRectangle.Handle.SetPosition(new AdjustPoint(l / 12700.0, yBandBottom / 12700.0, false));
 			}
 
 			// clear the reset parameter property
-			m_shShape.GraphicsPath.ResetParameters = null;
+			m_shShape.GetGeometry().SetAdjustValues(null);
 
 			// The first two paths are filled only, the third is the outline, which is stroked
 			// only.
@@ -313,7 +313,7 @@ namespace PresetShapes
 
 			pathGeometry.Figures.Add(figure);
 
-			graphicsPath.GraphicsPathList.Add(pathGeometry);
+			graphicsPath.PathManager.Add(pathGeometry);
 
 			graphicsPaths[0] = graphicsPath;
 
@@ -347,7 +347,7 @@ namespace PresetShapes
 
 			pathGeometry.Figures.Add(figure);
 
-			graphicsPath.GraphicsPathList.Add(pathGeometry);
+			graphicsPath.PathManager.Add(pathGeometry);
 
 			graphicsPaths[1] = graphicsPath;
 
@@ -422,11 +422,11 @@ namespace PresetShapes
 
 			pathGeometry.Figures.Add(figure);
 
-			graphicsPath.GraphicsPathList.Add(pathGeometry);
+			graphicsPath.PathManager.Add(pathGeometry);
 
 			graphicsPaths[2] = graphicsPath;
 
-			m_shShape.GraphicsPath.GraphicsPathList = graphicsPaths;
+			m_shShape.GetGeometry().SetPaths(graphicsPaths);
 		}
 	}
 }

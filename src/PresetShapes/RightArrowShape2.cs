@@ -28,7 +28,7 @@ namespace PresetShapes
 		public RightArrowShape2(Shape shape)
 		{
 			m_shShape = shape;
-			m_shShape.GetGeometryAdjustments().GetAdjusts().Clear();
+			m_shShape.GetGeometry().GetAdjustHandles().Clear();
 			adj1 = Helper.FmlaLiteralValue(50000);
 			adj2 = Helper.FmlaLiteralValue(50000);
 			SetLoadedAvLstValues(m_shShape);
@@ -54,31 +54,31 @@ namespace PresetShapes
 			ShapePath segment;
 			ShapePath[] segments;
 			PathGeometry geometry;
-			if (m_shShape.GetGeometryAdjustments().GetAdjusts().Count == 0)
+			if (m_shShape.GetGeometry().GetAdjustHandles().Count == 0)
 			{
 				AdjustObject adjust;
-				double adjustValue = m_shShape.GetGeometryAdjustments().GetAdjusts() != null && m_shShape.GetGeometryAdjustments().GetAdjusts().ContainsKey("adj1") ? adj1 : 50000;
+				double adjustValue = m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj1") ? adj1 : 50000;
 				adjust = new AdjustHandle3(new AdjustPoint((l /12700), (y1 /12700), false), "Adj1", 0, 100000, adjustValue, m_shShape, true);
 				adjust.DefaultValue = 50000;
-				m_shShape.GetGeometryAdjustments().GetAdjusts().Add(adjust);
-				adjustValue = m_shShape.GetGeometryAdjustments().GetAdjusts() != null && m_shShape.GetGeometryAdjustments().GetAdjusts().ContainsKey("adj2") ? adj2 : 50000;
+				m_shShape.GetGeometry().GetAdjustHandles().Add(adjust);
+				adjustValue = m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj2") ? adj2 : 50000;
 				adjust = new AdjustHandle2(new AdjustPoint((x1 /12700), (t /12700), false), "Adj2", 0, maxAdj2, adjustValue, m_shShape, true);
 				adjust.DefaultValue = 50000;
-				m_shShape.GetGeometryAdjustments().GetAdjusts().Add(adjust);
+				m_shShape.GetGeometry().GetAdjustHandles().Add(adjust);
 			}
 			else
 			{
 				// Handles are updated by index, so this order must match the order they were added
 				// above.
-				m_shShape.GetGeometryAdjustments().GetAdjusts().GetAdjust(0).AdjustRectangle.GetRectangleF().Set(new AdjustPoint((l /12700), (y1 /12700), false));
-				m_shShape.GetGeometryAdjustments().GetAdjusts().GetAdjust(1).AdjustRectangle.GetRectangleF().Set(new AdjustPoint((x1 /12700), (t /12700), false));
+				m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(new AdjustPoint((l /12700), (y1 /12700), false));
+				m_shShape.GetGeometry().GetAdjustHandles()[1].AdjustRectangle.Handle.SetPosition(new AdjustPoint((x1 /12700), (t /12700), false));
 			}
-			m_shShape.GetGeometryAdjustments().SetGeomAdjustments(null);
+			m_shShape.GetGeometry().SetAdjustValues(null);
 			segments = new ShapePath[1];
 			geometry = new PathGeometry();
 			figure = DrawHelper.PathBegin();
 			figure = DrawHelper.PathBegin();
-			segment = new ShapePath(true, PathSegmentKind.Start);
+			segment = new ShapePath(true, PathSegmentKind.Normal);
 			DrawHelper.MoveTo(figure, l, y1, geometry, out figure);
 			DrawHelper.LnTo(figure, x1, y1);
 			DrawHelper.LnTo(figure, x1, t);
@@ -88,9 +88,9 @@ namespace PresetShapes
 			DrawHelper.LnTo(figure, l, y2);
 			DrawHelper.Close(figure);
 			geometry.Figures.Add(figure);
-			segment.GetPathData().Add(geometry);
+			segment.PathManager.Add(geometry);
 			segments[0] = segment;
-			m_shShape.GetGeometryAdjustments().SetGeomSegs(segments);
+			m_shShape.GetGeometry().SetPaths(segments);
 		}
 	}
 }

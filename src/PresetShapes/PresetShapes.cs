@@ -22,7 +22,7 @@ namespace PresetShapes
                 // The Shapes list is cleared only here, so each new preset object starts with no
                 // paths.
                 m_shShape = shShape;
-                m_shShape.PathSegments.Shapes.Clear();
+                m_shShape.GetGeometry().GetAdjustHandles().Clear();
             }
 
             internal override void CreateGraphicsPaths()
@@ -47,7 +47,7 @@ namespace PresetShapes
                 pthFig = DrawHelper.PathBegin();
 
                 pthFig = DrawHelper.PathBegin();
-                pthSg = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.Close);
+                pthSg = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.Normal);
 
                 // MoveTo takes pthGeom and returns the figure to keep drawing on, so the following
                 // line calls must use the returned pthFig.
@@ -56,7 +56,7 @@ namespace PresetShapes
                 DrawHelper.LnTo(pthFig, l, adj1Dodd24);
                 DrawHelper.Close(pthFig);
                 pthGeom.Figures.Add(pthFig);
-                ((List<object>)pthSg.Shape).Add(pthGeom);
+                ((List<object>)pthSg.PathManager).Add(pthGeom);
 
                 shShapes[0] = pthSg;
 
@@ -64,14 +64,14 @@ namespace PresetShapes
                 pthGeom = new PathGeometry();
 
                 pthFig = DrawHelper.PathBegin();
-                pthSg = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.Close);
+                pthSg = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.Normal);
 
                 DrawHelper.MoveTo(pthFig, l, d10dodd24, pthGeom, out pthFig);
                 DrawHelper.LnTo(pthFig, adj1Dodd24, b);
                 DrawHelper.LnTo(pthFig, l, b);
                 DrawHelper.Close(pthFig);
                 pthGeom.Figures.Add(pthFig);
-                ((List<object>)pthSg.Shape).Add(pthGeom);
+                ((List<object>)pthSg.PathManager).Add(pthGeom);
 
                 shShapes[1] = pthSg;
 
@@ -79,28 +79,28 @@ namespace PresetShapes
                 pthGeom = new PathGeometry();
 
                 pthFig = DrawHelper.PathBegin();
-                pthSg = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.Close);
+                pthSg = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.Normal);
 
                 DrawHelper.MoveTo(pthFig, d4dodd24, t, pthGeom, out pthFig);
                 DrawHelper.LnTo(pthFig, r, t);
                 DrawHelper.LnTo(pthFig, r, adj1Dodd24);
                 DrawHelper.Close(pthFig);
                 pthGeom.Figures.Add(pthFig);
-                ((List<object>)pthSg.Shape).Add(pthGeom);
+                ((List<object>)pthSg.PathManager).Add(pthGeom);
 
                 shShapes[2] = pthSg;
 
                 pthGeom = new PathGeometry();
 
                 pthFig = DrawHelper.PathBegin();
-                pthSg = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.Close);
+                pthSg = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.Normal);
 
                 DrawHelper.MoveTo(pthFig, r, d10dodd24, pthGeom, out pthFig);
                 DrawHelper.LnTo(pthFig, r, b);
                 DrawHelper.LnTo(pthFig, d4dodd24, b);
                 DrawHelper.Close(pthFig);
                 pthGeom.Figures.Add(pthFig);
-                ((List<object>)pthSg.Shape).Add(pthGeom);
+                ((List<object>)pthSg.PathManager).Add(pthGeom);
 
                 shShapes[3] = pthSg;
 
@@ -108,7 +108,7 @@ namespace PresetShapes
 
                 // The four triangles are added as one array, in the order top-left, bottom-left,
                 // top-right, bottom-right.
-                m_shShape.PathSegments.Shapes.Add(shShapes);
+                m_shShape.GetGeometry().SetPaths(shShapes);
             }
         };
 
@@ -131,7 +131,7 @@ namespace PresetShapes
             public BevelShape2(Shape shShape)
             {
                 m_shShape = shShape;
-                m_shShape.PathSegments.Shapes.Clear();
+                m_shShape.GetGeometry().GetAdjustHandles().Clear();
 
                 // The default is assigned before SetLoadedAvLstValues, so any value that call
                 // assigns is kept rather than overwritten.
@@ -165,13 +165,13 @@ namespace PresetShapes
 
 
                 // Adjust values
-                if (m_shShape.PathSegments.AdjustValues.Count == 0)
+                if (m_shShape.GetGeometry().GetAdjustHandles().Count == 0)
                 {
                     // A value loaded under the key "adj" seeds the handle. Without one the handle
                     // gets the literal default, so both paths give the same value as the
                     // constructor default.
-                    double dAdjustUpperValue = m_shShape.PathSegments.arValues != null
-                        && m_shShape.PathSegments.arValues.ContainsKey("adj")
+                    double dAdjustUpperValue = m_shShape.GetGeometry().GetAdjustValues() != null
+                        && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj")
                         ? adj
                         : 25000d;
                     // The handle sits on the left edge at the bevel depth, so dragging it moves
@@ -191,18 +191,17 @@ namespace PresetShapes
 
                     oAdjust.DefaultValue = 25000;
 
-                    m_shShape.PathSegments.AdjustValues.Add(oAdjust);
+                    m_shShape.GetGeometry().GetAdjustHandles().Add(oAdjust);
                     
                 } else {
                     // Handles already exist, so only the handle's position is refreshed. Index 0
                     // has to stay the handle added in the branch above.
-                    m_shShape.PathSegments.AdjustValues[0].AdjustRectangle.pos
-                        .Shape = new ShapeGeometry.AdjustPoint((l / 12700d), (maddg121visc / 12700d), false);
+                    m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint((l / 12700d), (maddg121visc / 12700d), false));
                 }
                 // The loaded adjust values are read only on the pass that creates the handles.
                 // Once cleared, a handle rebuilt later starts from the literal default instead of
                 // adj.
-                m_shShape.PathSegments.arValues = null;
+                m_shShape.GetGeometry().SetAdjustValues(null);
 
                 PathFigure pthFig;
                 ShapeGeometry.ShapePath pthSg;
@@ -215,7 +214,7 @@ namespace PresetShapes
                 pthFig = DrawHelper.PathBegin();
 
                 pthFig = DrawHelper.PathBegin();
-                pthSg = new ShapeGeometry.ShapePath(false, ShapeGeometry.PathSegmentKind.Close);
+                pthSg = new ShapeGeometry.ShapePath(false, ShapeGeometry.PathSegmentKind.Normal);
                 // Face: from the left edge at the bevel depth across to r minus the depth, then
                 // down to the bottom.
                 DrawHelper.MoveTo(pthFig, l, maddg121visc, pthGeom, out pthFig);
@@ -224,7 +223,7 @@ namespace PresetShapes
                 DrawHelper.LnTo(pthFig, l, b);
                 DrawHelper.Close(pthFig);
                 pthGeom.Figures.Add(pthFig);
-                ((List<object>)pthSg.Shape).Add(pthGeom);
+                ((List<object>)pthSg.PathManager).Add(pthGeom);
 
                 shShapes[0] = pthSg;
 
@@ -233,7 +232,7 @@ namespace PresetShapes
                 pthGeom = new PathGeometry();
 
                 pthFig = DrawHelper.PathBegin();
-                pthSg = new ShapeGeometry.ShapePath(false, ShapeGeometry.PathSegmentKind.LineTo);
+                pthSg = new ShapeGeometry.ShapePath(false, ShapeGeometry.PathSegmentKind.DarkenLess);
                 // Right side face: its left edge is the face's right edge, and its outer corners
                 // are the top-right corner and b minus the depth.
                 DrawHelper.MoveTo(pthFig, subr0maddg121visc, maddg121visc, pthGeom, out pthFig);
@@ -242,7 +241,7 @@ namespace PresetShapes
                 DrawHelper.LnTo(pthFig, subr0maddg121visc, b);
                 DrawHelper.Close(pthFig);
                 pthGeom.Figures.Add(pthFig);
-                ((List<object>)pthSg.Shape).Add(pthGeom);
+                ((List<object>)pthSg.PathManager).Add(pthGeom);
 
                 shShapes[1] = pthSg;
 
@@ -251,7 +250,7 @@ namespace PresetShapes
                 pthGeom = new PathGeometry();
 
                 pthFig = DrawHelper.PathBegin();
-                pthSg = new ShapeGeometry.ShapePath(false, ShapeGeometry.PathSegmentKind.QuadBezier);
+                pthSg = new ShapeGeometry.ShapePath(false, ShapeGeometry.PathSegmentKind.LightenLess);
                 // Top face: joins the face's top edge to the top edge of the shape.
                 DrawHelper.MoveTo(pthFig, l, maddg121visc, pthGeom, out pthFig);
                 DrawHelper.LnTo(pthFig, maddg121visc, t);
@@ -259,7 +258,7 @@ namespace PresetShapes
                 DrawHelper.LnTo(pthFig, subr0maddg121visc, maddg121visc);
                 DrawHelper.Close(pthFig);
                 pthGeom.Figures.Add(pthFig);
-                ((List<object>)pthSg.Shape).Add(pthGeom);
+                ((List<object>)pthSg.PathManager).Add(pthGeom);
 
                 shShapes[2] = pthSg;
 
@@ -267,7 +266,7 @@ namespace PresetShapes
                 pthGeom = new PathGeometry();
 
                 pthFig = DrawHelper.PathBegin();
-                pthSg = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.CubicBezier);
+                pthSg = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.None);
                 // Full outer outline, with the top-right and bottom-left corners cut by the bevel
                 // depth.
                 DrawHelper.MoveTo(pthFig, l, maddg121visc, pthGeom, out pthFig);
@@ -285,13 +284,13 @@ namespace PresetShapes
                 DrawHelper.MoveTo(pthFig, subr0maddg121visc, maddg121visc, pthGeom, out pthFig);
                 DrawHelper.LnTo(pthFig, subr0maddg121visc, b);
                 pthGeom.Figures.Add(pthFig);
-                ((List<object>)pthSg.Shape).Add(pthGeom);
+                ((List<object>)pthSg.PathManager).Add(pthGeom);
 
                 shShapes[3] = pthSg;
 
                 pthGeom = new PathGeometry();
 
-                m_shShape.PathSegments.Shapes.Add(shShapes);
+                m_shShape.GetGeometry().SetPaths(shShapes);
             }
         };
 
@@ -307,7 +306,7 @@ namespace PresetShapes
             public QuarterArcShape(Shape shShape)
             {
                 m_shShape = shShape;
-                m_shShape.PathSegments.Shapes.Clear();
+                m_shShape.GetGeometry().GetAdjustHandles().Clear();
             }
 
             internal override void CreateGraphicsPaths()
@@ -325,7 +324,7 @@ namespace PresetShapes
                 pthFig = DrawHelper.PathBegin();
 
                 pthFig = DrawHelper.PathBegin();
-                pthSg = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.CubicBezier);
+                pthSg = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.None);
 
                 DrawHelper.MoveTo(pthFig, l, t, pthGeom, out pthFig);
 
@@ -337,13 +336,13 @@ namespace PresetShapes
                 DrawHelper.CubicBezTo(pthFig, ipt2, ipt3, ipt4);
 
                 pthGeom.Figures.Add(pthFig);
-                ((List<object>)pthSg.Shape).Add(pthGeom);
+                ((List<object>)pthSg.PathManager).Add(pthGeom);
 
                 shShapes[0] = pthSg;
 
                 pthGeom = new PathGeometry();
 
-                m_shShape.PathSegments.Shapes.Add(shShapes);
+                m_shShape.GetGeometry().SetPaths(shShapes);
             }
         };
 
@@ -361,7 +360,7 @@ namespace PresetShapes
             public RoundedTabShape(Shape shShape)
             {
                 m_shShape = shShape;
-                m_shShape.PathSegments.Shapes.Clear();
+                m_shShape.GetGeometry().GetAdjustHandles().Clear();
 
                 adj1 = Helper.FmlaLiteralValue(50000);
 
@@ -386,10 +385,10 @@ namespace PresetShapes
 
 
                 // Adjust values
-                if (m_shShape.PathSegments.AdjustValues.Count == 0)
+                if (m_shShape.GetGeometry().GetAdjustHandles().Count == 0)
                 {
-                    double dAdjustUpperValue = m_shShape.PathSegments.arValues != null
-                        && m_shShape.PathSegments.arValues.ContainsKey("adj1")
+                    double dAdjustUpperValue = m_shShape.GetGeometry().GetAdjustValues() != null
+                        && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj1")
                         ? adj1
                         : 50000d;
                     // The handle sits at the crossing point. Its range is plus or minus
@@ -408,15 +407,14 @@ namespace PresetShapes
 
                     oAdjust.DefaultValue = 50000;
 
-                    m_shShape.PathSegments.AdjustValues.Add(oAdjust);
+                    m_shShape.GetGeometry().GetAdjustHandles().Add(oAdjust);
 
                 } else {
-                    m_shShape.PathSegments.AdjustValues[0].AdjustRectangle.pos
-                        .Shape = new ShapeGeometry.AdjustPoint(
+                    m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(
                         (mul3612LWd100000adj1 / 12700d), 
-                        (vc / 12700d), false);
+                        (vc / 12700d), false));
                 }
-                m_shShape.PathSegments.arValues = null;
+                m_shShape.GetGeometry().SetAdjustValues(null);
 
                 PathFigure pthFig;
                 ShapeGeometry.ShapePath pthSg;
@@ -428,7 +426,7 @@ namespace PresetShapes
                 pthFig = DrawHelper.PathBegin();
 
                 pthFig = DrawHelper.PathBegin();
-                pthSg = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.CubicBezier);
+                pthSg = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.None);
 
                 DrawHelper.MoveTo(pthFig, l, t, pthGeom, out pthFig);
 
@@ -446,13 +444,13 @@ namespace PresetShapes
                 DrawHelper.CubicBezTo(pthFig, ipt2, ipt3, ipt4);
 
                 pthGeom.Figures.Add(pthFig);
-                ((List<object>)pthSg.Shape).Add(pthGeom);
+                ((List<object>)pthSg.PathManager).Add(pthGeom);
 
                 shShapes[0] = pthSg;
 
                 pthGeom = new PathGeometry();
 
-                m_shShape.PathSegments.Shapes.Add(shShapes);
+                m_shShape.GetGeometry().SetPaths(shShapes);
             }
         };
 
@@ -480,7 +478,7 @@ namespace PresetShapes
             public CurvedRibbonShape(Shape shShape)
             {
                 m_shShape = shShape;
-                m_shShape.PathSegments.Shapes.Clear();
+                m_shShape.GetGeometry().GetAdjustHandles().Clear();
 
                 adj1 = Helper.FmlaLiteralValue(50000);
                 adj2 = Helper.FmlaLiteralValue(50000);
@@ -515,10 +513,10 @@ namespace PresetShapes
 
 
                 // Adjust values
-                if (m_shShape.PathSegments.AdjustValues.Count == 0)
+                if (m_shShape.GetGeometry().GetAdjustHandles().Count == 0)
                 {
-                    double dAdjustUpperValue = m_shShape.PathSegments.arValues != null
-                        && m_shShape.PathSegments.arValues.ContainsKey("adj1")
+                    double dAdjustUpperValue = m_shShape.GetGeometry().GetAdjustValues() != null
+                        && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj1")
                         ? adj1
                         : 50000d;
                     // Handles are added in the order Adj1, Adj2, Adj3. The branch below updates
@@ -537,10 +535,10 @@ namespace PresetShapes
 
                     oAdjust.DefaultValue = 50000;
 
-                    m_shShape.PathSegments.AdjustValues.Add(oAdjust);
+                    m_shShape.GetGeometry().GetAdjustHandles().Add(oAdjust);
 
-                    dAdjustUpperValue = m_shShape.PathSegments.arValues != null
-                        && m_shShape.PathSegments.arValues.ContainsKey("adj2")
+                    dAdjustUpperValue = m_shShape.GetGeometry().GetAdjustValues() != null
+                        && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj2")
                         ? adj2
                         : 50000d;
                     oAdjust = new ShapeGeometry.AdjustHandle3
@@ -557,10 +555,10 @@ namespace PresetShapes
 
                     oAdjust.DefaultValue = 50000;
 
-                    m_shShape.PathSegments.AdjustValues.Add(oAdjust);
+                    m_shShape.GetGeometry().GetAdjustHandles().Add(oAdjust);
 
-                    dAdjustUpperValue = m_shShape.PathSegments.arValues != null
-                        && m_shShape.PathSegments.arValues.ContainsKey("adj3")
+                    dAdjustUpperValue = m_shShape.GetGeometry().GetAdjustValues() != null
+                        && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj3")
                         ? adj3
                         : 50000d;
                     oAdjust = new ShapeGeometry.AdjustHandle2(
@@ -577,23 +575,20 @@ namespace PresetShapes
 
                     oAdjust.DefaultValue = 50000;
 
-                    m_shShape.PathSegments.AdjustValues.Add(oAdjust);
+                    m_shShape.GetGeometry().GetAdjustHandles().Add(oAdjust);
 
                 } else {
                     // Each handle is moved to the join point its value controls, the same points
                     // used when the handles were created.
-                    m_shShape.PathSegments.AdjustValues[0].AdjustRectangle.pos
-                       .Shape = new ShapeGeometry.AdjustPoint((w1jadj1 / 12700d), (y1j / 12700d), false);
+                    m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint((w1jadj1 / 12700d), (y1j / 12700d), false));
 
-                    m_shShape.PathSegments.AdjustValues[1].AdjustRectangle.pos
-                       .Shape = new ShapeGeometry.AdjustPoint((x2j / 12700d), (hadj2 / 12700d), false);
+                    m_shShape.GetGeometry().GetAdjustHandles()[1].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint((x2j / 12700d), (hadj2 / 12700d), false));
 
-                    m_shShape.PathSegments.AdjustValues[2].AdjustRectangle.pos
-                       .Shape = new ShapeGeometry.AdjustPoint((wadj3 / 12700d), (yAjdDiv2 / 12700d), false);
+                    m_shShape.GetGeometry().GetAdjustHandles()[2].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint((wadj3 / 12700d), (yAjdDiv2 / 12700d), false));
                 }
                 // Cleared after the handles are set up, so later passes no longer read the loaded
                 // values.
-                m_shShape.PathSegments.arValues = null;
+                m_shShape.GetGeometry().SetAdjustValues(null);
 
                 PathFigure pthFig;
                 ShapeGeometry.ShapePath pthSg;
@@ -605,7 +600,7 @@ namespace PresetShapes
                 pthFig = DrawHelper.PathBegin();
 
                 pthFig = DrawHelper.PathBegin();
-                pthSg = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.CubicBezier);
+                pthSg = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.None);
 
                 DrawHelper.MoveTo(pthFig, l, t, pthGeom, out pthFig);
 
@@ -636,13 +631,13 @@ namespace PresetShapes
                 DrawHelper.CubicBezTo(pthFig, ipt2, ipt3, ipt4);
 
                 pthGeom.Figures.Add(pthFig);
-                ((List<object>)pthSg.Shape).Add(pthGeom);
+                ((List<object>)pthSg.PathManager).Add(pthGeom);
 
                 shShapes[0] = pthSg;
 
                 pthGeom = new PathGeometry();
 
-                m_shShape.PathSegments.Shapes.Add(shShapes);
+                m_shShape.GetGeometry().SetPaths(shShapes);
             }
         };
 }

@@ -1,4 +1,6 @@
-using ᜀ;
+using NorvoZo.Drawing;
+using NorvoZo.WPF.Drawing;
+using ShapeGeometry;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
@@ -8,114 +10,115 @@ using System.Windows.Shapes;
 namespace App.Drawing.Presets
 {
 	internal class AdjustableSingleShape
-		: PresetShapeBase
+		: ShapeObject
 	{
+		private double tq, ᜁ, ᜂ, ᜃ;
 		
 	
 		public AdjustableSingleShape(NorvoZo.Drawing.Shape shape)
 		{
-			__n595c7b38217c1132528da2a7 = shape;
+			m_shShape = shape;
 
 
 			// Clearing here makes the first BuildGeometry register the "Adj1" handle instead of
 			// moving one.
-			__n595c7b38217c1132528da2a7.ᜀ().ᜀ().Clear();
+			m_shShape.GetGeometry().GetAdjustHandles().Clear();
 
 
 
 			// The default of 12500 must match the fallback and the default given to the handle
 			// below.
-			this.ᜪ = GeometryMath.ᜂ(12500.0);
+			this.adj1 = Helper.FmlaLiteralValue(12500.0);
 
-			base.ᜁ(__n595c7b38217c1132528da2a7);
+			base.SetLoadedAvLstValues(m_shShape);
 		}
 
-		internal override void BuildGeometry()
+		internal override void CreateGraphicsPaths()
 		{
-			base.ᜀ(__n595c7b38217c1132528da2a7);
+			base.CreateBaseVariables(m_shShape);
 
 
 
 			// The 0 and 50000 match the limits passed to the "Adj1" handle. Change them together.
-			tq = GeometryMath.ᜆ(0.0, this.ᜪ, 50000.0);
+			tq = Helper.FmlaPinTo(0.0, this.adj1, 50000.0);
 
-			this.ᜁ = GeometryMath.ᜀ(__n8e460346e8391531988bbcb9, tq, 100000.0);
+			this.ᜁ = Helper.FmlaMultiplyDivide(ss, tq, 100000.0);
 
-			this.ᜂ = GeometryMath.ᜁ(__n6235e2d6b703075f237d6e78, 0.0, this.ᜁ);
+			this.ᜂ = Helper.FmlaAddSubtract(r, 0.0, this.ᜁ);
 
-			this.ᜃ = GeometryMath.ᜁ(this.ᜄ, 0.0, this.ᜁ);
+			this.ᜃ = Helper.FmlaAddSubtract(this.b, 0.0, this.ᜁ);
 
 
 
-			ShapeAdjustment adjustment;
+			AdjustObject adjustment;
 			double value;
 
-			if (__n595c7b38217c1132528da2a7.ᜀ().ᜀ().Count == 0)
+			if (m_shShape.GetGeometry().GetAdjustHandles().Count == 0)
 			{
 				// The stored value is used only when the dictionary exists and has "adj1".
 				// Otherwise the default of 12500 applies.
-				value = (__n595c7b38217c1132528da2a7.ᜀ().ᜀ() != null &&
-					__n595c7b38217c1132528da2a7.ᜀ().ᜀ().ContainsKey("adj1") ? this.ᜪ : 12500.0);
+				value = (m_shShape.GetGeometry().GetAdjustValues() != null &&
+					m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj1") ? this.adj1 : 12500.0);
 				// Handle points are geometry values over 12700. For example, 63500 becomes 5.
 				adjustment = new AdjustHandle2(
-					new ShapePoint(this.ᜁ / 12700.0, __n956e6de7a9f35b6174829277 / 12700.0, false),
-					"Adj1", 0.0, 50000.0, value, __n595c7b38217c1132528da2a7, false);
-				adjustment.ᜀ(12500.0);
-				__n595c7b38217c1132528da2a7.ᜀ().ᜀ().ᜀ(adjustment);
+					new AdjustPoint(this.ᜁ / 12700.0, t / 12700.0, false),
+					"Adj1", 0.0, 50000.0, value, m_shShape, false);
+				adjustment.DefaultValue = 12500.0;
+				m_shShape.GetGeometry().GetAdjustHandles().Add(adjustment);
 			}
 			else
-				__n595c7b38217c1132528da2a7.ᜀ().ᜀ().ᜀ(0).ᜀ().ᜀ().ᜁ(new ShapePoint(this.ᜁ / 12700.0, __n956e6de7a9f35b6174829277 / 12700.0, false));
+				m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(new AdjustPoint(this.ᜁ / 12700.0, t / 12700.0, false));
 
             
 
 			// The dictionary is cleared only after the "adj1" lookup. Moving this line up would
 			// reset the handle to its default on every rebuild.
-			__n595c7b38217c1132528da2a7.ᜀ().ᜀ((Dictionary<string, string>)null);
+			m_shShape.GetGeometry().SetAdjustValues(null);
 
 			PathFigure geometries;
 
 
 
 			
-			PathSegmentGroup[] gds = new PathSegmentGroup[1];
+			ShapePath[] gds = new ShapePath[1];
 			var geometry = new PathGeometry();
 
-			geometries = PathBuilder.ᜀ();
+			geometries = DrawHelper.PathBegin();
 
-			geometries = PathBuilder.ᜀ();
+			geometries = DrawHelper.PathBegin();
 
-			PathSegmentGroup gd = new PathSegmentGroup(true, SegmentKind.Normal);
+			ShapePath gd = new ShapePath(true, PathSegmentKind.Normal);
 
-			PathBuilder.ᜀ(geometries, __ndaa8f60f065c43639695d66b, __n956e6de7a9f35b6174829277, geometry, out geometries);
+			DrawHelper.MoveTo(geometries, l, t, geometry, out geometries);
 
-			PathBuilder.ᜀ(geometries, __n6235e2d6b703075f237d6e78, __n956e6de7a9f35b6174829277);
+			DrawHelper.LnTo(geometries, r, t);
 
-			PathBuilder.ᜀ(geometries, __n6235e2d6b703075f237d6e78, this.ᜄ);
+			DrawHelper.LnTo(geometries, r, this.b);
 
-			PathBuilder.ᜀ(geometries, __ndaa8f60f065c43639695d66b, this.ᜄ);
+			DrawHelper.LnTo(geometries, l, this.b);
 
-			PathBuilder.ᜀ(geometries);
+			DrawHelper.Close(geometries);
 
 			// A second, inner rectangle starts here in the same geometry. It is inset on every
 			// side by the same amount derived from the adjust value.
-			PathBuilder.ᜀ(geometries, this.ᜁ, this.ᜁ, geometry, out geometries);
+			DrawHelper.MoveTo(geometries, this.ᜁ, this.ᜁ, geometry, out geometries);
 
-			PathBuilder.ᜀ(geometries, this.ᜁ, this.ᜃ);
+			DrawHelper.LnTo(geometries, this.ᜁ, this.ᜃ);
 
-			PathBuilder.ᜀ(geometries, this.ᜂ, this.ᜃ);
+			DrawHelper.LnTo(geometries, this.ᜂ, this.ᜃ);
 
-			PathBuilder.ᜀ(geometries, this.ᜂ, this.ᜁ);
+			DrawHelper.LnTo(geometries, this.ᜂ, this.ᜁ);
 
-			PathBuilder.ᜀ(geometries);
+			DrawHelper.Close(geometries);
 
 			geometry.Figures.Add(geometries);
 
-			gd.ᜀ().Add(geometry);
+			gd.PathManager.Add(geometry);
 
 			gds[0] = gd;
 
 
-			__n595c7b38217c1132528da2a7.ᜀ().ᜀ(gds);
+			m_shShape.GetGeometry().SetPaths(gds);
 
 		}
 	}

@@ -1,4 +1,6 @@
-using ᜀ;
+using NorvoZo.Drawing;
+using NorvoZo.WPF.Drawing;
+using ShapeGeometry;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
@@ -8,8 +10,9 @@ using System.Windows.Shapes;
 namespace App.Drawing.Presets
 {
 	internal partial class AdjustableTripleShape
-		: PresetShapeBase
+		: ShapeObject
 	{
+		private double tp, ᜁ, ᜂ, ᜃ, ᜄ, ᜅ, ᜆ;
 		
 		
 		/// <summary>
@@ -18,103 +21,103 @@ namespace App.Drawing.Presets
 		/// </summary>
 		public AdjustableTripleShape(NorvoZo.Drawing.Shape shape)
 		{
-			__n595c7b38217c1132528da2a7 = shape;
+			m_shShape = shape;
 
 
 
-			__n595c7b38217c1132528da2a7.ᜀ().ᜀ().Clear();
+			m_shShape.GetGeometry().GetAdjustHandles().Clear();
 
 
 
 			// The default of 16667 must match the fallback value and the default handed to the
 			// handle in BuildGeometry. Change all three together.
-			this.ᜩ = GeometryMath.ᜂ(16667.0);
+			this.adj = Helper.FmlaLiteralValue(16667.0);
 
-			base.ᜁ(__n595c7b38217c1132528da2a7);
+			base.SetLoadedAvLstValues(m_shShape);
 		}
 
-		internal override void BuildGeometry()
+		internal override void CreateGraphicsPaths()
 		{
-			base.ᜀ(__n595c7b38217c1132528da2a7);
+			base.CreateBaseVariables(m_shShape);
 
 
 
 			// The 0 and 50000 here are the same limits given to the "Adj" handle below. Keep them
 			// in step so the geometry and the handle agree on the allowed range.
-			tp = GeometryMath.ᜆ(0.0, this.ᜩ, 50000.0);
+			tp = Helper.FmlaPinTo(0.0, this.adj, 50000.0);
 
-			this.ᜁ = GeometryMath.ᜀ(__n8e460346e8391531988bbcb9, tp, 100000.0);
+			this.ᜁ = Helper.FmlaMultiplyDivide(ss, tp, 100000.0);
 
-			this.ᜂ = GeometryMath.ᜀ(this.ᜁ, 1.0, 5.0);
+			this.ᜂ = Helper.FmlaMultiplyDivide(this.ᜁ, 1.0, 5.0);
 
-			this.ᜃ = GeometryMath.ᜁ(__n6235e2d6b703075f237d6e78, 0.0, this.ᜁ);
+			this.ᜃ = Helper.FmlaAddSubtract(r, 0.0, this.ᜁ);
 
-			this.ᜄ = GeometryMath.ᜁ(this.ᜃ, this.ᜂ, 0.0);
+			this.ᜄ = Helper.FmlaAddSubtract(this.ᜃ, this.ᜂ, 0.0);
 
-			this.ᜅ = GeometryMath.ᜁ(base.ᜄ, 0.0, this.ᜁ);
+			this.ᜅ = Helper.FmlaAddSubtract(base.b, 0.0, this.ᜁ);
 
-			this.ᜆ = GeometryMath.ᜁ(this.ᜅ, this.ᜂ, 0.0);
+			this.ᜆ = Helper.FmlaAddSubtract(this.ᜅ, this.ᜂ, 0.0);
 
 
 
-			ShapeAdjustment adjustment;
+			AdjustObject adjustment;
 			double value;
 
 			// On the first build the collection is empty and the handle is created. Later builds
 			// only move the handle at index 0 to the recomputed point, so that handle must stay
 			// first.
-			if (__n595c7b38217c1132528da2a7.ᜀ().ᜀ().Count == 0)
+			if (m_shShape.GetGeometry().GetAdjustHandles().Count == 0)
 			{
 				// The stored value is reused only when the dictionary is present and holds "adj".
 				// Otherwise the default of 16667 is used.
-				value = (__n595c7b38217c1132528da2a7.ᜀ().ᜀ() != null &&
-					__n595c7b38217c1132528da2a7.ᜀ().ᜀ().ContainsKey("adj") ? this.ᜩ : 16667.0);
+				value = (m_shShape.GetGeometry().GetAdjustValues() != null &&
+					m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj") ? this.adj : 16667.0);
 				// Handle coordinates are geometry values divided by 12700. For example, 127000
 				// becomes 10.
 				adjustment = new AdjustHandle2(
-					new ShapePoint(this.ᜃ / 12700.0, base.ᜄ / 12700.0, false),
-					"Adj", 0.0, 50000.0, value, __n595c7b38217c1132528da2a7, true);
-				adjustment.ᜀ(16667.0);
-				__n595c7b38217c1132528da2a7.ᜀ().ᜀ().ᜀ(adjustment);
+					new AdjustPoint(this.ᜃ / 12700.0, base.b / 12700.0, false),
+					"Adj", 0.0, 50000.0, value, m_shShape, true);
+				adjustment.DefaultValue = 16667.0;
+				m_shShape.GetGeometry().GetAdjustHandles().Add(adjustment);
 			}
 			else
-				__n595c7b38217c1132528da2a7.ᜀ().ᜀ().ᜀ(0).ᜀ().ᜀ().ᜁ(new ShapePoint(this.ᜃ / 12700.0, base.ᜄ / 12700.0, false));
+				m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(new AdjustPoint(this.ᜃ / 12700.0, base.b / 12700.0, false));
 
             
 
 			// This runs after the "adj" lookup above has read the dictionary. Clearing it earlier
 			// would make every rebuild fall back to the default.
-			__n595c7b38217c1132528da2a7.ᜀ().ᜀ((Dictionary<string, string>)null);
+			m_shShape.GetGeometry().SetAdjustValues(null);
 
 			PathFigure geometries;
 
 
 
 			
-			PathSegmentGroup[] gds = new PathSegmentGroup[3];
+			ShapePath[] gds = new ShapePath[3];
 			var geometry = new PathGeometry();
 
-			geometries = PathBuilder.ᜀ();
+			geometries = DrawHelper.PathBegin();
 
-			geometries = PathBuilder.ᜀ();
+			geometries = DrawHelper.PathBegin();
 
-			PathSegmentGroup gd = new PathSegmentGroup(false, SegmentKind.Normal);
+			ShapePath gd = new ShapePath(false, PathSegmentKind.Normal);
 
-			PathBuilder.ᜀ(geometries, __ndaa8f60f065c43639695d66b, __n956e6de7a9f35b6174829277, geometry, out geometries);
+			DrawHelper.MoveTo(geometries, l, t, geometry, out geometries);
 
-			PathBuilder.ᜀ(geometries, __n6235e2d6b703075f237d6e78, __n956e6de7a9f35b6174829277);
+			DrawHelper.LnTo(geometries, r, t);
 
-			PathBuilder.ᜀ(geometries, __n6235e2d6b703075f237d6e78, this.ᜅ);
+			DrawHelper.LnTo(geometries, r, this.ᜅ);
 
-			PathBuilder.ᜀ(geometries, this.ᜃ, base.ᜄ);
+			DrawHelper.LnTo(geometries, this.ᜃ, base.b);
 
-			PathBuilder.ᜀ(geometries, __ndaa8f60f065c43639695d66b, base.ᜄ);
+			DrawHelper.LnTo(geometries, l, base.b);
 
-			PathBuilder.ᜀ(geometries);
+			DrawHelper.Close(geometries);
 
 			geometry.Figures.Add(geometries);
 
-			gd.ᜀ().Add(geometry);
+			gd.PathManager.Add(geometry);
 
 			gds[0] = gd;
 
@@ -123,21 +126,21 @@ namespace App.Drawing.Presets
 			// can be painted differently from the body.
 			geometry = new PathGeometry();
 
-			geometries = PathBuilder.ᜀ();
+			geometries = DrawHelper.PathBegin();
 
-			gd = new PathSegmentGroup(false, SegmentKind.DarkenLess);
+			gd = new ShapePath(false, PathSegmentKind.DarkenLess);
 
-			PathBuilder.ᜀ(geometries, this.ᜃ, base.ᜄ, geometry, out geometries);
+			DrawHelper.MoveTo(geometries, this.ᜃ, base.b, geometry, out geometries);
 
-			PathBuilder.ᜀ(geometries, this.ᜄ, this.ᜆ);
+			DrawHelper.LnTo(geometries, this.ᜄ, this.ᜆ);
 
-			PathBuilder.ᜀ(geometries, __n6235e2d6b703075f237d6e78, this.ᜅ);
+			DrawHelper.LnTo(geometries, r, this.ᜅ);
 
-			PathBuilder.ᜀ(geometries);
+			DrawHelper.Close(geometries);
 
 			geometry.Figures.Add(geometries);
 
-			gd.ᜀ().Add(geometry);
+			gd.PathManager.Add(geometry);
 
 			gds[1] = gd;
 
@@ -146,34 +149,34 @@ namespace App.Drawing.Presets
 			// never closed with the single-argument call.
 			geometry = new PathGeometry();
 
-			geometries = PathBuilder.ᜀ();
+			geometries = DrawHelper.PathBegin();
 
-			gd = new PathSegmentGroup(true, SegmentKind.None);
+			gd = new ShapePath(true, PathSegmentKind.None);
 
-			PathBuilder.ᜀ(geometries, this.ᜃ, base.ᜄ, geometry, out geometries);
+			DrawHelper.MoveTo(geometries, this.ᜃ, base.b, geometry, out geometries);
 
-			PathBuilder.ᜀ(geometries, this.ᜄ, this.ᜆ);
+			DrawHelper.LnTo(geometries, this.ᜄ, this.ᜆ);
 
-			PathBuilder.ᜀ(geometries, __n6235e2d6b703075f237d6e78, this.ᜅ);
+			DrawHelper.LnTo(geometries, r, this.ᜅ);
 
-			PathBuilder.ᜀ(geometries, this.ᜃ, base.ᜄ);
+			DrawHelper.LnTo(geometries, this.ᜃ, base.b);
 
-			PathBuilder.ᜀ(geometries, __ndaa8f60f065c43639695d66b, base.ᜄ);
+			DrawHelper.LnTo(geometries, l, base.b);
 
-			PathBuilder.ᜀ(geometries, __ndaa8f60f065c43639695d66b, __n956e6de7a9f35b6174829277);
+			DrawHelper.LnTo(geometries, l, t);
 
-			PathBuilder.ᜀ(geometries, __n6235e2d6b703075f237d6e78, __n956e6de7a9f35b6174829277);
+			DrawHelper.LnTo(geometries, r, t);
 
-			PathBuilder.ᜀ(geometries, __n6235e2d6b703075f237d6e78, this.ᜅ);
+			DrawHelper.LnTo(geometries, r, this.ᜅ);
 
 			geometry.Figures.Add(geometries);
 
-			gd.ᜀ().Add(geometry);
+			gd.PathManager.Add(geometry);
 
 			gds[2] = gd;
 			
 			
-			__n595c7b38217c1132528da2a7.ᜀ().ᜀ(gds);
+			m_shShape.GetGeometry().SetPaths(gds);
 
 		}
 	}

@@ -1,4 +1,6 @@
-using ᜀ;
+using NorvoZo.Drawing;
+using NorvoZo.WPF.Drawing;
+using ShapeGeometry;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
@@ -7,141 +9,142 @@ using System.Windows.Shapes;
 namespace App.Drawing.Presets
 {
 	internal partial class FormulaPathShape
-		: PresetShapeBase
+		: ShapeObject
 	{
+		private double tr, ts, tt, tu, tv, tw, tx, ty, tz, ua, ub, uc, ud, ue, ᜁ, ᜂ, ᜃ, ᜄ, ᜅ, ᜆ, ᜇ, ᜈ, ᜉ, ᜊ, ᜋ, ᜌ, ᜍ, ᜎ, ᜏ, ᜐ, ᜑ;
 		
 		
 		public FormulaPathShape(NorvoZo.Drawing.Shape shape)
 		{
-			__n595c7b38217c1132528da2a7 = shape;
+			m_shShape = shape;
 
 
 
 			// This shape registers no handles. The clear only leaves the collection empty, and its
 			// geometry depends only on the base size values.
-			__n595c7b38217c1132528da2a7.ᜀ().ᜀ().Clear();
+			m_shShape.GetGeometry().GetAdjustHandles().Clear();
 
 		}
 
-		internal override void BuildGeometry()
+		internal override void CreateGraphicsPaths()
 		{
 
-			base.ᜀ(__n595c7b38217c1132528da2a7);
+			base.CreateBaseVariables(m_shShape);
 
 
 
 			// The 1 and 20 are applied to the same base value as in the other shapes. Changing
 			// them moves every point derived from tr.
-			tr = GeometryMath.ᜀ(__n8e460346e8391531988bbcb9, 1.0, 20.0);
+			tr = Helper.FmlaMultiplyDivide(ss, 1.0, 20.0);
 
 
 
-			this.ᜁ = GeometryMath.ᜁ(this.ᜠ, 0.0, tr);
+			this.ᜁ = Helper.FmlaAddSubtract(this.wd2, 0.0, tr);
 
-			this.ᜂ = GeometryMath.ᜁ(base.ᜌ, 0.0, tr);
+			this.ᜂ = Helper.FmlaAddSubtract(base.hd4, 0.0, tr);
 
-			this.ᜃ = GeometryMath.ᜁ(this.ᜠ, 480000.0);
+			this.ᜃ = Helper.FmlaCosine(this.wd2, 480000.0);
 
-			this.ᜄ = GeometryMath.ᜄ(base.ᜌ, 480000.0);
+			this.ᜄ = Helper.FmlaSine(base.hd4, 480000.0);
 
-			this.ᜅ = GeometryMath.ᜀ(this.ᜃ, this.ᜄ);
+			this.ᜅ = Helper.FmlaArcTan(this.ᜃ, this.ᜄ);
 
-			this.ᜆ = GeometryMath.ᜀ(this.ᜅ, 2.0, 1.0);
+			this.ᜆ = Helper.FmlaMultiplyDivide(this.ᜅ, 2.0, 1.0);
 
-			this.ᜇ = GeometryMath.ᜁ(base.ᜅ, 0.0, this.ᜅ);
+			this.ᜇ = Helper.FmlaAddSubtract(base.cd2, 0.0, this.ᜅ);
 
-			this.ᜈ = GeometryMath.ᜁ(base.ᜅ, this.ᜆ, 0.0);
+			this.ᜈ = Helper.FmlaAddSubtract(base.cd2, this.ᜆ, 0.0);
 
-			this.ᜉ = GeometryMath.ᜁ(base.ᜅ, 0.0, this.ᜆ);
+			this.ᜉ = Helper.FmlaAddSubtract(base.cd2, 0.0, this.ᜆ);
 
-			this.ᜊ = GeometryMath.ᜀ(this.ᜠ, 1.0, 4.0);
+			this.ᜊ = Helper.FmlaMultiplyDivide(this.wd2, 1.0, 4.0);
 
-			this.ᜋ = GeometryMath.ᜀ(base.ᜌ, 1.0, 4.0);
+			this.ᜋ = Helper.FmlaMultiplyDivide(base.hd4, 1.0, 4.0);
 
-			this.ᜌ = GeometryMath.ᜁ(base.ᜌ, this.ᜇ);
+			this.ᜌ = Helper.FmlaCosine(base.hd4, this.ᜇ);
 
-			this.ᜍ = GeometryMath.ᜄ(this.ᜠ, this.ᜇ);
+			this.ᜍ = Helper.FmlaSine(this.wd2, this.ᜇ);
 
-			this.ᜎ = GeometryMath.ᜅ(this.ᜌ, this.ᜍ, 0.0);
+			this.ᜎ = Helper.FmlaModulo(this.ᜌ, this.ᜍ, 0.0);
 
-			this.ᜏ = GeometryMath.ᜀ(this.ᜠ, base.ᜌ, this.ᜎ);
+			this.ᜏ = Helper.FmlaMultiplyDivide(this.wd2, base.hd4, this.ᜎ);
 
-			this.ᜐ = GeometryMath.ᜁ(this.ᜏ, this.ᜇ);
+			this.ᜐ = Helper.FmlaCosine(this.ᜏ, this.ᜇ);
 
-			this.ᜑ = GeometryMath.ᜄ(this.ᜏ, this.ᜇ);
+			this.ᜑ = Helper.FmlaSine(this.ᜏ, this.ᜇ);
 
-			ts = GeometryMath.ᜁ(base.ᜉ, this.ᜐ, 0.0);
+			ts = Helper.FmlaAddSubtract(base.hc, this.ᜐ, 0.0);
 
-			tt = GeometryMath.ᜁ(base.ᜌ, this.ᜑ, 0.0);
+			tt = Helper.FmlaAddSubtract(base.hd4, this.ᜑ, 0.0);
 
-			tu = GeometryMath.ᜁ(this.ᜋ, this.ᜅ);
+			tu = Helper.FmlaCosine(this.ᜋ, this.ᜅ);
 
-			tv = GeometryMath.ᜄ(this.ᜊ, this.ᜅ);
+			tv = Helper.FmlaSine(this.ᜊ, this.ᜅ);
 
-			tw = GeometryMath.ᜅ(tu, tv, 0.0);
+			tw = Helper.FmlaModulo(tu, tv, 0.0);
 
-			tx = GeometryMath.ᜀ(this.ᜊ, this.ᜋ, tw);
+			tx = Helper.FmlaMultiplyDivide(this.ᜊ, this.ᜋ, tw);
 
-			ty = GeometryMath.ᜁ(tx, this.ᜅ);
+			ty = Helper.FmlaCosine(tx, this.ᜅ);
 
-			tz = GeometryMath.ᜄ(tx, this.ᜅ);
+			tz = Helper.FmlaSine(tx, this.ᜅ);
 
-			ua = GeometryMath.ᜁ(base.ᜉ, ty, 0.0);
+			ua = Helper.FmlaAddSubtract(base.hc, ty, 0.0);
 
-			ub = GeometryMath.ᜁ(base.ᜄ, 0.0, this.ᜋ);
+			ub = Helper.FmlaAddSubtract(base.b, 0.0, this.ᜋ);
 
-			uc = GeometryMath.ᜁ(ub, tz, 0.0);
+			uc = Helper.FmlaAddSubtract(ub, tz, 0.0);
 
-			ud = GeometryMath.ᜁ(this.ᜠ, 0.0, this.ᜁ);
+			ud = Helper.FmlaAddSubtract(this.wd2, 0.0, this.ᜁ);
 
-			ue = GeometryMath.ᜀ(base.ᜅ, 2.0, 1.0);
+			ue = Helper.FmlaMultiplyDivide(base.cd2, 2.0, 1.0);
 
 
 
             
 
-			ShapePoint current;
+			AdjustPoint current;
 			PathFigure geometries;
 
 
 			
-			PathSegmentGroup[] gds = new PathSegmentGroup[1];
+			ShapePath[] gds = new ShapePath[1];
 			var geometry = new PathGeometry();
 
-			geometries = PathBuilder.ᜀ();
+			geometries = DrawHelper.PathBegin();
 
-			geometries = PathBuilder.ᜀ();
+			geometries = DrawHelper.PathBegin();
 
-			PathSegmentGroup gd = new PathSegmentGroup(true, SegmentKind.Normal);
+			ShapePath gd = new ShapePath(true, PathSegmentKind.Normal);
 
 			// The first figure starts at the point computed from ts and tt. The arc calls take the
 			// current point and return the new one, so the calls must run in this order.
-			current = PathBuilder.ᜀ(geometries, ts, tt, geometry, out geometries);
+			current = DrawHelper.MoveTo(geometries, ts, tt, geometry, out geometries);
 
-			current = PathBuilder.ᜀ(geometries, this.ᜠ, base.ᜌ, this.ᜇ, this.ᜈ, current);
+			current = DrawHelper.ArcTo(geometries, this.wd2, base.hd4, this.ᜇ, this.ᜈ, current);
 
-			current = PathBuilder.ᜀ(geometries, ua, uc);
+			current = DrawHelper.LnTo(geometries, ua, uc);
 
-			current = PathBuilder.ᜀ(geometries, this.ᜊ, this.ᜋ, this.ᜅ, this.ᜉ, current);
+			current = DrawHelper.ArcTo(geometries, this.ᜊ, this.ᜋ, this.ᜅ, this.ᜉ, current);
 
-			PathBuilder.ᜀ(geometries);
+			DrawHelper.Close(geometries);
 
 			// A second figure begins at ud. Its arc uses a fixed sweep of -2.16e7, in the same
 			// units as the other angle constants.
-			current = PathBuilder.ᜀ(geometries, ud, base.ᜌ, geometry, out geometries);
+			current = DrawHelper.MoveTo(geometries, ud, base.hd4, geometry, out geometries);
 
-			current = PathBuilder.ᜀ(geometries, this.ᜁ, this.ᜂ, base.ᜅ, -2.16e7, current);
+			current = DrawHelper.ArcTo(geometries, this.ᜁ, this.ᜂ, base.cd2, -2.16e7, current);
 
-			PathBuilder.ᜀ(geometries);
+			DrawHelper.Close(geometries);
 
 			geometry.Figures.Add(geometries);
 
-			gd.ᜀ().Add(geometry);
+			gd.PathManager.Add(geometry);
 
 			gds[0] = gd;
 
             
-			__n595c7b38217c1132528da2a7.ᜀ().ᜀ(gds);
+			m_shShape.GetGeometry().SetPaths(gds);
 		}
 	}
 }

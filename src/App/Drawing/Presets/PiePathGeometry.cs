@@ -1,58 +1,60 @@
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Media;
-using ᜀ;
-using static ᜀ.GeometryMath;
-using static App.Drawing.Presets.PathBuilder;
+using NorvoZo.Drawing;
+using ShapeGeometry;
+using static NorvoZo.Drawing.Helper;
+using static NorvoZo.WPF.Drawing.DrawHelper;
 namespace App.Drawing.Presets {
-internal partial class PiePathGeometry : PresetShapeBase {
+internal partial class PiePathGeometry : ShapeObject {
+private double barBottom, barHalfHeight, barHalfWidth, barLeft, barRight, barTop;
 /// <summary>
 /// Minus sign: a single bar centred in both directions, with the bar's height set by adj1.
 /// </summary>
-internal override void BuildPath() {
-base.UpdateGuides(TargetShape);
+internal override void CreateGraphicsPaths() {
+base.CreateBaseVariables(m_shShape);
 // adj1 = 100000 makes the bar fill the whole height; adj1 = 0 collapses it to a line.
-double pinnedAdj1 = Pin(0d, adj1Value, 100000d);
-barHalfHeight = MultiplyDivide(Height, pinnedAdj1, 200000d);
-barHalfWidth = MultiplyDivide(Width, 73490d, 200000d);
-barTop = AddSubtract(VerticalCenter, 0d, barHalfHeight);
-barBottom = AddSubtract(VerticalCenter, barHalfHeight, 0d);
-barLeft = AddSubtract(HorizontalCenter, 0d, barHalfWidth);
-barRight = AddSubtract(HorizontalCenter, barHalfWidth, 0d);
-ShapeAdjustment adjustment;
+double pinnedAdj1 = FmlaPinTo(0d, adj1, 100000d);
+barHalfHeight = FmlaMultiplyDivide(h, pinnedAdj1, 200000d);
+barHalfWidth = FmlaMultiplyDivide(w, 73490d, 200000d);
+barTop = FmlaAddSubtract(vc, 0d, barHalfHeight);
+barBottom = FmlaAddSubtract(vc, barHalfHeight, 0d);
+barLeft = FmlaAddSubtract(hc, 0d, barHalfWidth);
+barRight = FmlaAddSubtract(hc, barHalfWidth, 0d);
+AdjustObject adjustment;
 double adjustValue;
 // The handle is created on the first build only and moved on later builds. A value stored on the
 // shape takes precedence over the default of 23520.
-if (TargetShape.GetGeometry().GetAdjustHandles().Count == 0) {
-adjustValue = TargetShape.GetGeometry().GetAdjustValues() != null && TargetShape.GetGeometry().GetAdjustValues().ContainsKey("adj1") ? adj1Value : 23520d;
-adjustment = new AngleAdjustHandle(new ShapePoint(Left / 12700d, barTop / 12700d, false), "Adj1", 0d, 100000d, adjustValue, TargetShape, true);
-adjustment.SetDefaultValue(23520d);
-TargetShape.GetGeometry().GetAdjustHandles().Add(adjustment);
+if (m_shShape.GetGeometry().GetAdjustHandles().Count == 0) {
+adjustValue = m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj1") ? adj1 : 23520d;
+adjustment = new AdjustHandle3(new AdjustPoint(l / 12700d, barTop / 12700d, false), "Adj1", 0d, 100000d, adjustValue, m_shShape, true);
+adjustment.DefaultValue = 23520d;
+m_shShape.GetGeometry().GetAdjustHandles().Add(adjustment);
 } else {
-TargetShape.GetGeometry().GetAdjustHandles().GetAt(0).GetAdjustment().GetHandle().SetPosition(new ShapePoint(Left / 12700d, barTop / 12700d, false));
+m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(new AdjustPoint(l / 12700d, barTop / 12700d, false));
 }
 // Stored values are dropped after their first use.
-TargetShape.GetGeometry().SetAdjustValues(null);
+m_shShape.GetGeometry().SetAdjustValues(null);
 PathFigure figure;
-var segments = new PathSegmentGroup[1];
+var segments = new ShapePath[1];
 var geometry = new PathGeometry();
-figure = CreateFigure();
-var group = new PathSegmentGroup(true, SegmentKind.PathLineToken);
+figure = PathBegin();
+var group = new ShapePath(true, PathSegmentKind.Normal);
 MoveTo(figure, barLeft, barTop, geometry, out figure);
-LineTo(figure, barRight, barTop);
-LineTo(figure, barRight, barBottom);
-LineTo(figure, barLeft, barBottom);
-ClosePath(figure);
+LnTo(figure, barRight, barTop);
+LnTo(figure, barRight, barBottom);
+LnTo(figure, barLeft, barBottom);
+Close(figure);
 geometry.Figures.Add(figure);
-((List<object>)group.GetPaths()).Add(geometry);
+((List<object>)group.PathManager).Add(geometry);
 segments[0] = group;
-TargetShape.GetGeometry().SetPaths(segments);
+m_shShape.GetGeometry().SetPaths(segments);
 }
 public PiePathGeometry(NorvoZo.Drawing.Shape shape) {
-TargetShape = shape;
-TargetShape.GetGeometry().GetAdjustHandles().Clear();
-adj1Value = GeometryMath.Value(23520d);
-base.Initialize(TargetShape);
+m_shShape = shape;
+m_shShape.GetGeometry().GetAdjustHandles().Clear();
+adj1 = Helper.FmlaLiteralValue(23520d);
+base.SetLoadedAvLstValues(m_shShape);
 }
 }
 }

@@ -1,5 +1,7 @@
 using System.Windows.Media;
 using NorvoZo.Drawing;
+using NorvoZo.WPF.Drawing;
+using ShapeGeometry;
 
 namespace App.Drawing.Presets
 {
@@ -7,7 +9,7 @@ namespace App.Drawing.Presets
     /// Rounded-corner frame: each corner is cut by a concave quarter arc of radius inset, with one
     /// adjustment handle.
     /// </summary>
-    internal class BevelShape : PresetShapeBase
+    internal class BevelShape : ShapeObject
     {
         private double adjValue;
         private double inset;
@@ -19,79 +21,79 @@ namespace App.Drawing.Presets
 
         public BevelShape(NorvoZo.Drawing.Shape shape)
         {
-            ownerShape = shape;
+            m_shShape = shape;
 
-            ownerShape.GetPresetGeometry().GetAdjustments().Clear();
+            m_shShape.GetGeometry().GetAdjustHandles().Clear();
 
-            this.adj = GeometryMath.Value(16667);
+            this.adj = Helper.FmlaLiteralValue(16667);
 
-            base.ApplyAdjustValues(ownerShape);
+            base.SetLoadedAvLstValues(m_shShape);
         }
 
-        internal override void BuildGeometry()
+        internal override void CreateGraphicsPaths()
         {
-            base.CalculateBaseGuides(ownerShape);
+            base.CreateBaseVariables(m_shShape);
 
             // adj is a fraction of the short side in 1/100000 units, capped at 50000 so two
             // opposite insets never exceed the short side. For example, 16667 on a 300-wide side
             // gives an inset of about 50.
-            adjValue = GeometryMath.Pin(0, this.adj, 50000);
-            this.inset = GeometryMath.MultiplyDivide(shortSide, adjValue, 100000);
+            adjValue = Helper.FmlaPinTo(0, this.adj, 50000);
+            this.inset = Helper.FmlaMultiplyDivide(ss, adjValue, 100000);
 
-            this.insetRight = GeometryMath.AddSubtract(right, 0, this.inset);
-            this.insetBottom = GeometryMath.AddSubtract(bottom, 0, this.inset);
+            this.insetRight = Helper.FmlaAddSubtract(r, 0, this.inset);
+            this.insetBottom = Helper.FmlaAddSubtract(b, 0, this.inset);
             // 70711/100000 is about cos 45°. innerInset is the inset scaled to the arc's diagonal
             // point.
-            this.innerInset = GeometryMath.MultiplyDivide(this.inset, 70711, 100000);
-            this.innerRight = GeometryMath.AddSubtract(right, 0, this.innerInset);
-            this.innerBottom = GeometryMath.AddSubtract(bottom, 0, this.innerInset);
+            this.innerInset = Helper.FmlaMultiplyDivide(this.inset, 70711, 100000);
+            this.innerRight = Helper.FmlaAddSubtract(r, 0, this.innerInset);
+            this.innerBottom = Helper.FmlaAddSubtract(b, 0, this.innerInset);
 
-            if (ownerShape.GetPresetGeometry().GetAdjustments().Count == 0)
+            if (m_shShape.GetGeometry().GetAdjustHandles().Count == 0)
             {
-                var oldValue = (ownerShape.GetPresetGeometry().GetAdjustValues() != null && ownerShape.GetPresetGeometry().GetAdjustValues().ContainsKey("adj")) ? this.adj : 16667;
+                var oldValue = (m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj")) ? this.adj : 16667;
                 // The handle sits on the top edge at x = inset, so dragging it horizontally
                 // changes the corner size.
-                ShapeAdjustment adjustmentValue = new AdjustHandle2(new ShapePoint(this.inset / 12700f, top / 12700f), "Adj", 0, 50000, oldValue, ownerShape);
-                adjustmentValue.SetDefaultValue(16667);
+                AdjustObject adjustmentValue = new AdjustHandle2(new AdjustPoint(this.inset / 12700f, t / 12700f), "Adj", 0, 50000, oldValue, m_shShape);
+                adjustmentValue.DefaultValue = 16667;
 
-                ownerShape.GetPresetGeometry().GetAdjustments().Add(adjustmentValue);
+                m_shShape.GetGeometry().GetAdjustHandles().Add(adjustmentValue);
             }
             else
             {
-                ownerShape.GetPresetGeometry().GetAdjustments().GetAt(0).GetHandle().GetMarker().SetLocation(new ShapePoint(this.inset / 12700f, top / 12700f));
+                m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(new AdjustPoint(this.inset / 12700f, t / 12700f));
             }
 
-            ownerShape.GetPresetGeometry().SetHandleData(null);
+            m_shShape.GetGeometry().SetAdjustValues(null);
 
-            ShapePoint pointF;
+            AdjustPoint pointF;
             System.Windows.Media.PathFigure pathFigure;
-            PathSegmentGroup shapeArc;
-            PathSegmentGroup[] arcs = new PathSegmentGroup[1];
+            ShapePath shapeArc;
+            ShapePath[] arcs = new ShapePath[1];
             System.Windows.Media.PathGeometry path = new System.Windows.Media.PathGeometry();
 
-            pathFigure = PathBuilder.CreateFigure();
+            pathFigure = DrawHelper.PathBegin();
 
-            pathFigure = PathBuilder.CreateFigure();
+            pathFigure = DrawHelper.PathBegin();
 
-            shapeArc = new PathSegmentGroup(true, SegmentKind.Path);
-            pointF = PathBuilder.MoveTo(pathFigure, left, this.inset, path, out pathFigure);
+            shapeArc = new ShapePath(true, PathSegmentKind.Normal);
+            pointF = DrawHelper.MoveTo(pathFigure, l, this.inset, path, out pathFigure);
             // A negative sweep bends each corner arc inward, making the corners concave.
-            pointF = PathBuilder.ArcTo(pathFigure, this.inset, this.inset, angle90, -5400000, pointF);
-            pointF = PathBuilder.LineTo(pathFigure, this.insetRight, top);
-            pointF = PathBuilder.ArcTo(pathFigure, this.inset, this.inset, angle180, -5400000, pointF);
-            pointF = PathBuilder.LineTo(pathFigure, right, this.insetBottom);
-            pointF = PathBuilder.ArcTo(pathFigure, this.inset, this.inset, angle270, -5400000, pointF);
-            pointF = PathBuilder.LineTo(pathFigure, this.inset, bottom);
-            pointF = PathBuilder.ArcTo(pathFigure, this.inset, this.inset, 0, -5400000, pointF);
-            PathBuilder.Close(pathFigure);
+            pointF = DrawHelper.ArcTo(pathFigure, this.inset, this.inset, cd4, -5400000, pointF);
+            pointF = DrawHelper.LnTo(pathFigure, this.insetRight, t);
+            pointF = DrawHelper.ArcTo(pathFigure, this.inset, this.inset, cd2, -5400000, pointF);
+            pointF = DrawHelper.LnTo(pathFigure, r, this.insetBottom);
+            pointF = DrawHelper.ArcTo(pathFigure, this.inset, this.inset, _3cd4, -5400000, pointF);
+            pointF = DrawHelper.LnTo(pathFigure, this.inset, b);
+            pointF = DrawHelper.ArcTo(pathFigure, this.inset, this.inset, 0, -5400000, pointF);
+            DrawHelper.Close(pathFigure);
 
             path.Figures.Add(pathFigure);
-            shapeArc.GetGeometries().Add(path);
+            shapeArc.PathManager.Add(path);
             arcs[0] = shapeArc;
 
             path = new PathGeometry();
 
-            ownerShape.GetPresetGeometry().SetPathGroups(arcs);
+            m_shShape.GetGeometry().SetPaths(arcs);
         }
     }
 }

@@ -1,13 +1,15 @@
 using System.Windows.Media;
 using NorvoZo.Drawing;
+using NorvoZo.WPF.Drawing;
+using ShapeGeometry;
 
 namespace App.Drawing.Presets
 {
 	/// <summary>
 	/// Four separate corner pieces, each a small quarter-circle wedge. The radius is one twentieth
-	/// of the smaller side and there are no adjustments.
+	/// of the diagonal and there are no adjustments.
 	/// </summary>
-	internal class FourPathShape : PresetShapeBase
+	internal class FourPathShape : ShapeObject
 	{
 		private double minSide;
 		private double radius;
@@ -16,86 +18,86 @@ namespace App.Drawing.Presets
 
 		public FourPathShape(NorvoZo.Drawing.Shape shape)
 		{
-			ownerShape = shape;
+			m_shShape = shape;
 
-			ownerShape.GetPresetGeometry().GetAdjustments().Clear();
+			m_shShape.GetGeometry().GetAdjustHandles().Clear();
 		}
 
-		internal override void BuildGeometry()
+		internal override void CreateGraphicsPaths()
 		{
-			base.CalculateBaseGuides(ownerShape);
+			base.CreateBaseVariables(m_shShape);
 
-			// This is the smaller of width and height. The third argument does not enter the
-			// result here.
-			minSide = GeometryMath.Min(width, height, 0);
-			this.radius = GeometryMath.MultiplyDivide(1, minSide, 20);
+			// This is the diagonal, sqrt(width * width + height * height), despite the field's
+			// name. The third argument is 0 and adds nothing.
+			minSide = Helper.FmlaModulo(w, h, 0);
+			this.radius = Helper.FmlaMultiplyDivide(1, minSide, 20);
 			// bottom - radius and right - radius, written as 0 + bottom - radius.
-			this.bottomInset = GeometryMath.AddSubtract(0, this.bottom, this.radius);
-			this.rightInset = GeometryMath.AddSubtract(0, right, this.radius);
+			this.bottomInset = Helper.FmlaAddSubtract(0, this.b, this.radius);
+			this.rightInset = Helper.FmlaAddSubtract(0, r, this.radius);
 
-			ShapePoint pointF;
+			AdjustPoint pointF;
 			System.Windows.Media.PathFigure pathFigure;
-			PathSegmentGroup shapeArc;
+			ShapePath shapeArc;
 			// Each corner is its own path group, so the four pieces are filled independently.
-			PathSegmentGroup[] arcs = new PathSegmentGroup[4];
+			ShapePath[] arcs = new ShapePath[4];
 			System.Windows.Media.PathGeometry path = new System.Windows.Media.PathGeometry();
 
-			pathFigure = PathBuilder.CreateFigure();
+			pathFigure = DrawHelper.PathBegin();
 
-			pathFigure = PathBuilder.CreateFigure();
+			pathFigure = DrawHelper.PathBegin();
 
-			shapeArc = new PathSegmentGroup(true, SegmentKind.Path);
-			pointF = PathBuilder.MoveTo(pathFigure, left, top, path, out pathFigure);
-			pointF = PathBuilder.LineTo(pathFigure, this.radius, top);
-			pointF = PathBuilder.ArcTo(pathFigure, this.radius, this.radius, 0, this.angle90, pointF);
-			PathBuilder.Close(pathFigure);
+			shapeArc = new ShapePath(true, PathSegmentKind.Normal);
+			pointF = DrawHelper.MoveTo(pathFigure, l, t, path, out pathFigure);
+			pointF = DrawHelper.LnTo(pathFigure, this.radius, t);
+			pointF = DrawHelper.ArcTo(pathFigure, this.radius, this.radius, 0, this.cd4, pointF);
+			DrawHelper.Close(pathFigure);
 
 			path.Figures.Add(pathFigure);
-			shapeArc.GetGeometries().Add(path);
+			shapeArc.PathManager.Add(path);
 			arcs[0] = shapeArc;
 
 			path = new PathGeometry();
 
-			pathFigure = PathBuilder.CreateFigure();
-			shapeArc = new PathSegmentGroup(true, SegmentKind.Path);
-			pointF = PathBuilder.MoveTo(pathFigure, left, this.bottomInset, path, out pathFigure);
-			pointF = PathBuilder.ArcTo(pathFigure, this.radius, this.radius, angle270, this.angle90, pointF);
-			pointF = PathBuilder.LineTo(pathFigure, left, this.bottom);
-			PathBuilder.Close(pathFigure);
+			pathFigure = DrawHelper.PathBegin();
+			shapeArc = new ShapePath(true, PathSegmentKind.Normal);
+			pointF = DrawHelper.MoveTo(pathFigure, l, this.bottomInset, path, out pathFigure);
+			pointF = DrawHelper.ArcTo(pathFigure, this.radius, this.radius, _3cd4, this.cd4, pointF);
+			pointF = DrawHelper.LnTo(pathFigure, l, this.b);
+			DrawHelper.Close(pathFigure);
 
 			path.Figures.Add(pathFigure);
-			shapeArc.GetGeometries().Add(path);
+			shapeArc.PathManager.Add(path);
 			arcs[1] = shapeArc;
 
 			path = new PathGeometry();
 
-			pathFigure = PathBuilder.CreateFigure();
-			shapeArc = new PathSegmentGroup(true, SegmentKind.Path);
-			pointF = PathBuilder.MoveTo(pathFigure, right, top, path, out pathFigure);
-			pointF = PathBuilder.LineTo(pathFigure, right, this.radius);
-			pointF = PathBuilder.ArcTo(pathFigure, this.radius, this.radius, this.angle90, this.angle90, pointF);
-			PathBuilder.Close(pathFigure);
+			pathFigure = DrawHelper.PathBegin();
+			shapeArc = new ShapePath(true, PathSegmentKind.Normal);
+			pointF = DrawHelper.MoveTo(pathFigure, r, t, path, out pathFigure);
+			pointF = DrawHelper.LnTo(pathFigure, r, this.radius);
+			pointF = DrawHelper.ArcTo(pathFigure, this.radius, this.radius, this.cd4, this.cd4, pointF);
+			DrawHelper.Close(pathFigure);
 
 			path.Figures.Add(pathFigure);
-			shapeArc.GetGeometries().Add(path);
+			shapeArc.PathManager.Add(path);
 			arcs[2] = shapeArc;
 
 			path = new PathGeometry();
 
-			pathFigure = PathBuilder.CreateFigure();
-			shapeArc = new PathSegmentGroup(true, SegmentKind.Path);
-			pointF = PathBuilder.MoveTo(pathFigure, this.rightInset, this.bottom, path, out pathFigure);
-			pointF = PathBuilder.ArcTo(pathFigure, this.radius, this.radius, this.angle180, this.angle90, pointF);
-			pointF = PathBuilder.LineTo(pathFigure, right, this.bottom);
-			PathBuilder.Close(pathFigure);
+			pathFigure = DrawHelper.PathBegin();
+			shapeArc = new ShapePath(true, PathSegmentKind.Normal);
+			pointF = DrawHelper.MoveTo(pathFigure, this.rightInset, this.b, path, out pathFigure);
+			pointF = DrawHelper.ArcTo(pathFigure, this.radius, this.radius, this.cd2, this.cd4, pointF);
+			pointF = DrawHelper.LnTo(pathFigure, r, this.b);
+			DrawHelper.Close(pathFigure);
 
 			path.Figures.Add(pathFigure);
-			shapeArc.GetGeometries().Add(path);
+			shapeArc.PathManager.Add(path);
 			arcs[3] = shapeArc;
 
 			path = new PathGeometry();
 
-			ownerShape.GetPresetGeometry().SetPathGroups(arcs);
+			m_shShape.GetGeometry().SetPaths(arcs);
 		}
 	}
 }

@@ -1,5 +1,7 @@
 using System.Windows.Media;
 using NorvoZo.Drawing;
+using NorvoZo.WPF.Drawing;
+using ShapeGeometry;
 
 namespace App.Drawing.Presets
 {
@@ -7,7 +9,7 @@ namespace App.Drawing.Presets
 	/// Quarter ellipse from the left-bottom corner up and around to the right-bottom corner, closed
 	/// along the bottom edge.
 	/// </summary>
-	internal class LinePathShape : PresetShapeBase
+	internal class LinePathShape : ShapeObject
 	{
 		private double arcDx;
 		private double arcDy;
@@ -16,47 +18,47 @@ namespace App.Drawing.Presets
 
 		public LinePathShape(NorvoZo.Drawing.Shape shape)
 		{
-			ownerShape = shape;
+			m_shShape = shape;
 
-			ownerShape.GetPresetGeometry().GetAdjustments().Clear();
+			m_shShape.GetGeometry().GetAdjustHandles().Clear();
 		}
 
-		internal override void BuildGeometry()
+		internal override void CreateGraphicsPaths()
 		{
-			base.CalculateBaseGuides(ownerShape);
+			base.CreateBaseVariables(m_shShape);
 
 			// 13500000 is 225 degrees. arcX/arcY mark that point on an ellipse of full width and
 			// height centered on the bottom-right corner.
-			arcDx = GeometryMath.Cos(width, 13500000);
-			this.arcDy = GeometryMath.Sin(height, 13500000);
-			this.arcX = GeometryMath.AddSubtract(right, arcDx, 0);
-			this.arcY = GeometryMath.AddSubtract(this.bottom, this.arcDy, 0);
+			arcDx = Helper.FmlaCosine(w, 13500000);
+			this.arcDy = Helper.FmlaSine(h, 13500000);
+			this.arcX = Helper.FmlaAddSubtract(r, arcDx, 0);
+			this.arcY = Helper.FmlaAddSubtract(this.b, this.arcDy, 0);
 
-			ShapePoint pointF;
+			AdjustPoint pointF;
 			System.Windows.Media.PathFigure pathFigure;
-			PathSegmentGroup shapeArc;
-			PathSegmentGroup[] arcs = new PathSegmentGroup[1];
+			ShapePath shapeArc;
+			ShapePath[] arcs = new ShapePath[1];
 			System.Windows.Media.PathGeometry path = new System.Windows.Media.PathGeometry();
 
-			pathFigure = PathBuilder.CreateFigure();
+			pathFigure = DrawHelper.PathBegin();
 
-			pathFigure = PathBuilder.CreateFigure();
+			pathFigure = DrawHelper.PathBegin();
 
-			shapeArc = new PathSegmentGroup(true, SegmentKind.Path);
-			pointF = PathBuilder.MoveTo(pathFigure, left, this.bottom, path, out pathFigure);
+			shapeArc = new ShapePath(true, PathSegmentKind.Normal);
+			pointF = DrawHelper.MoveTo(pathFigure, l, this.b, path, out pathFigure);
 			// The full width and height are used as radii, so the 90-degree sweep from 180 degrees
 			// spans the whole frame.
-			pointF = PathBuilder.ArcTo(pathFigure, width, height, this.angle180, this.angle90, pointF);
-			pointF = PathBuilder.LineTo(pathFigure, right, this.bottom);
-			PathBuilder.Close(pathFigure);
+			pointF = DrawHelper.ArcTo(pathFigure, w, h, this.cd2, this.cd4, pointF);
+			pointF = DrawHelper.LnTo(pathFigure, r, this.b);
+			DrawHelper.Close(pathFigure);
 
 			path.Figures.Add(pathFigure);
-			shapeArc.GetGeometries().Add(path);
+			shapeArc.PathManager.Add(path);
 			arcs[0] = shapeArc;
 
 			path = new PathGeometry();
 
-			ownerShape.GetPresetGeometry().SetPathGroups(arcs);
+			m_shShape.GetGeometry().SetPaths(arcs);
 		}
 	}
 }

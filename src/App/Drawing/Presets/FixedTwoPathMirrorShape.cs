@@ -1,9 +1,11 @@
 using System.Windows.Media;
 using NorvoZo.Drawing;
+using NorvoZo.WPF.Drawing;
+using ShapeGeometry;
 
 namespace App.Drawing.Presets
 {
-    internal class FixedTwoPathMirrorShape : PresetShapeBase
+    internal class FixedTwoPathMirrorShape : ShapeObject
     {
         /// <summary>
         /// Fixed shape with no adjust values: a box with both diagonals, in a 127000 by 127000
@@ -11,39 +13,39 @@ namespace App.Drawing.Presets
         /// </summary>
         public FixedTwoPathMirrorShape(Shape e)
         {
-            TargetShape = e;
-            TargetShape.GetGeometry().GetAdjustHandles().Clear();
+            m_shShape = e;
+            m_shShape.GetGeometry().GetAdjustHandles().Clear();
         }
 
-        internal override void BuildGeometry()
+        internal override void CreateGraphicsPaths()
         {
-            ComputeGuides(TargetShape);
+            CreateBaseVariables(m_shShape);
             PathGeometry geometry = new PathGeometry();
-            PathFigure figure = PathBuilder.CreateFigure();
+            PathFigure figure = DrawHelper.PathBegin();
             // The two diagonals form an unfilled stroke group, and the second MoveTo starts a
             // separate stroke.
-            PathSegmentGroup group = new PathSegmentGroup(true, SegmentKind.None);
-            PathBuilder.MoveTo(figure, 0.0, 0.0, geometry, out figure);
-            PathBuilder.LineTo(figure, 127000.0, 127000.0);
-            PathBuilder.MoveTo(figure, 0.0, 127000.0, geometry, out figure);
-            PathBuilder.LineTo(figure, 127000.0, 0.0);
+            ShapePath group = new ShapePath(true, PathSegmentKind.None);
+            DrawHelper.MoveTo(figure, 0.0, 0.0, geometry, out figure);
+            DrawHelper.LnTo(figure, 127000.0, 127000.0);
+            DrawHelper.MoveTo(figure, 0.0, 127000.0, geometry, out figure);
+            DrawHelper.LnTo(figure, 127000.0, 0.0);
             geometry.Figures.Add(figure);
-            group.GetGeometries().Add(geometry);
-            PathSegmentGroup[] groups = new PathSegmentGroup[2];
+            group.PathManager.Add(geometry);
+            ShapePath[] groups = new ShapePath[2];
             groups[0] = group;
             geometry = new PathGeometry();
-            figure = PathBuilder.CreateFigure();
+            figure = DrawHelper.PathBegin();
             // The filled box lies in its own group, so the diagonals stay unfilled lines.
-            group = new PathSegmentGroup(false, SegmentKind.Norm);
-            PathBuilder.MoveTo(figure, 0.0, 0.0, geometry, out figure);
-            PathBuilder.LineTo(figure, 0.0, 127000.0);
-            PathBuilder.LineTo(figure, 127000.0, 127000.0);
-            PathBuilder.LineTo(figure, 127000.0, 0.0);
-            PathBuilder.Close(figure);
+            group = new ShapePath(false, PathSegmentKind.Normal);
+            DrawHelper.MoveTo(figure, 0.0, 0.0, geometry, out figure);
+            DrawHelper.LnTo(figure, 0.0, 127000.0);
+            DrawHelper.LnTo(figure, 127000.0, 127000.0);
+            DrawHelper.LnTo(figure, 127000.0, 0.0);
+            DrawHelper.Close(figure);
             geometry.Figures.Add(figure);
-            group.GetGeometries().Add(geometry);
+            group.PathManager.Add(geometry);
             groups[1] = group;
-            TargetShape.GetGeometry().SetPaths(groups);
+            m_shShape.GetGeometry().SetPaths(groups);
         }
     }
 }

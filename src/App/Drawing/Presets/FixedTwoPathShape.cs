@@ -1,9 +1,11 @@
 using System.Windows.Media;
 using NorvoZo.Drawing;
+using NorvoZo.WPF.Drawing;
+using ShapeGeometry;
 
 namespace App.Drawing.Presets
 {
-    internal class FixedTwoPathShape : PresetShapeBase
+    internal class FixedTwoPathShape : ShapeObject
     {
         /// <summary>
         /// Fixed shape with no adjust values; the coordinates are in a fixed 127000 by 127000
@@ -11,40 +13,40 @@ namespace App.Drawing.Presets
         /// </summary>
         public FixedTwoPathShape(Shape e)
         {
-            TargetShape = e;
-            TargetShape.GetGeometry().GetAdjustHandles().Clear();
+            m_shShape = e;
+            m_shShape.GetGeometry().GetAdjustHandles().Clear();
         }
 
-        internal override void BuildGeometry()
+        internal override void CreateGraphicsPaths()
         {
-            ComputeGuides(TargetShape);
+            CreateBaseVariables(m_shShape);
             PathGeometry geometry = new PathGeometry();
-            PathFigure figure = PathBuilder.CreateFigure();
+            PathFigure figure = DrawHelper.PathBegin();
             // The cross is drawn as an unfilled group of two separate strokes through the centre,
             // 63500.
-            PathSegmentGroup group = new PathSegmentGroup(true, SegmentKind.None);
-            PathBuilder.MoveTo(figure, 63500.0, 0.0, geometry, out figure);
-            PathBuilder.LineTo(figure, 63500.0, 127000.0);
-            PathBuilder.MoveTo(figure, 0.0, 63500.0, geometry, out figure);
-            PathBuilder.LineTo(figure, 127000.0, 63500.0);
+            ShapePath group = new ShapePath(true, PathSegmentKind.None);
+            DrawHelper.MoveTo(figure, 63500.0, 0.0, geometry, out figure);
+            DrawHelper.LnTo(figure, 63500.0, 127000.0);
+            DrawHelper.MoveTo(figure, 0.0, 63500.0, geometry, out figure);
+            DrawHelper.LnTo(figure, 127000.0, 63500.0);
             geometry.Figures.Add(figure);
-            group.GetGeometries().Add(geometry);
-            PathSegmentGroup[] groups = new PathSegmentGroup[2];
+            group.PathManager.Add(geometry);
+            ShapePath[] groups = new ShapePath[2];
             groups[0] = group;
             geometry = new PathGeometry();
-            figure = PathBuilder.CreateFigure();
+            figure = DrawHelper.PathBegin();
             // The box is a second filled group and carries the fill, which the stroke-only cross
             // group does not.
-            group = new PathSegmentGroup(false, SegmentKind.Norm);
-            PathBuilder.MoveTo(figure, 0.0, 0.0, geometry, out figure);
-            PathBuilder.LineTo(figure, 0.0, 127000.0);
-            PathBuilder.LineTo(figure, 127000.0, 127000.0);
-            PathBuilder.LineTo(figure, 127000.0, 0.0);
-            PathBuilder.Close(figure);
+            group = new ShapePath(false, PathSegmentKind.Normal);
+            DrawHelper.MoveTo(figure, 0.0, 0.0, geometry, out figure);
+            DrawHelper.LnTo(figure, 0.0, 127000.0);
+            DrawHelper.LnTo(figure, 127000.0, 127000.0);
+            DrawHelper.LnTo(figure, 127000.0, 0.0);
+            DrawHelper.Close(figure);
             geometry.Figures.Add(figure);
-            group.GetGeometries().Add(geometry);
+            group.PathManager.Add(geometry);
             groups[1] = group;
-            TargetShape.GetGeometry().SetPaths(groups);
+            m_shShape.GetGeometry().SetPaths(groups);
         }
     }
 }

@@ -1,22 +1,25 @@
 using System.Collections.Generic;
 using System.Windows.Media;
+using NorvoZo.Drawing;
+using NorvoZo.WPF.Drawing;
+using ShapeGeometry;
 
 namespace App.Drawing.Presets
 {
-    internal class AdjustableShapeGeometry : PresetShapeBase
+    internal class AdjustableShapeGeometry : ShapeObject
     {
         public AdjustableShapeGeometry(NorvoZo.Drawing.Shape shpParent)
         {
-            ParentShape = shpParent;
+            m_shShape = shpParent;
 
             // Clearing here makes the first Update take the branch that creates both handles.
             // Later calls only move them.
-            ParentShape.GetShapeData().GetAdjustments().Clear();
+            m_shShape.GetGeometry().GetAdjustHandles().Clear();
 
-            _defX1 = GeometryMath.Value(2700000);
-            _defY1 = GeometryMath.Value(16200000);
+            _defX1 = Helper.FmlaLiteralValue(2700000);
+            _defY1 = Helper.FmlaLiteralValue(16200000);
 
-            base.Initialize(ParentShape);
+            base.SetLoadedAvLstValues(m_shShape);
         }
 
         private double _defX1;
@@ -50,90 +53,90 @@ namespace App.Drawing.Presets
         private double _insetTop;
         private double _insetBottom;
 
-        internal override void Update()
+        internal override void CreateGraphicsPaths()
         {
-            base.Prepare(ParentShape);
+            base.CreateBaseVariables(m_shShape);
 
             // Both angles are clamped to one turn in 60000ths of a degree, so 21600000 would wrap
             // to 0.
-            _startAngle = GeometryMath.Pin(0, _defX1, 21599999);
-            _endAngle = GeometryMath.Pin(0, _defY1, 21599999);
+            _startAngle = Helper.FmlaPinTo(0, _defX1, 21599999);
+            _endAngle = Helper.FmlaPinTo(0, _defY1, 21599999);
             // Sweep runs clockwise from start to end. With the defaults 45° and 270°, it is
             // 16200000 - 2700000 = 13500000 (225°). When the end angle is before the start, adding
             // a full turn keeps the sweep positive.
-            _sweep1 = GeometryMath.AddSubtract(_endAngle, 0, _startAngle);
-            _sweep2 = GeometryMath.AddSubtract(_sweep1, 21600000, 0);
-            _sweepAngle = GeometryMath.IfElse(_sweep1, _sweep1, _sweep2);
-            _widthSin1 = GeometryMath.Sin(HalfWidth, _startAngle);
-            _heightCos1 = GeometryMath.Cos(base.HalfHeight, _startAngle);
+            _sweep1 = Helper.FmlaAddSubtract(_endAngle, 0, _startAngle);
+            _sweep2 = Helper.FmlaAddSubtract(_sweep1, 21600000, 0);
+            _sweepAngle = Helper.FmlaIfElse(_sweep1, _sweep1, _sweep2);
+            _widthSin1 = Helper.FmlaSine(wd2, _startAngle);
+            _heightCos1 = Helper.FmlaCosine(base.hd2, _startAngle);
             // The ellipse radius at this angle, projected to x and y, gives the arc start point
             // relative to the centre.
-            _dx1 = GeometryMath.Cat2(HalfWidth, _heightCos1, _widthSin1);
-            _dy1 = GeometryMath.Sat2(base.HalfHeight, _heightCos1, _widthSin1);
-            _widthSin2 = GeometryMath.Sin(HalfWidth, _endAngle);
-            _heightCos2 = GeometryMath.Cos(base.HalfHeight, _endAngle);
-            _dx2 = GeometryMath.Cat2(HalfWidth, _heightCos2, _widthSin2);
-            _dy2 = GeometryMath.Sat2(base.HalfHeight, _heightCos2, _widthSin2);
-            _x1 = GeometryMath.AddSubtract(base.CenterX, _dx1, 0);
-            _y1 = GeometryMath.AddSubtract(CenterY, _dy1, 0);
-            _x2 = GeometryMath.AddSubtract(base.CenterX, _dx2, 0);
-            _y2 = GeometryMath.AddSubtract(CenterY, _dy2, 0);
+            _dx1 = Helper.FmlaCosineArcTan(wd2, _heightCos1, _widthSin1);
+            _dy1 = Helper.FmlaSineArcTan(base.hd2, _heightCos1, _widthSin1);
+            _widthSin2 = Helper.FmlaSine(wd2, _endAngle);
+            _heightCos2 = Helper.FmlaCosine(base.hd2, _endAngle);
+            _dx2 = Helper.FmlaCosineArcTan(wd2, _heightCos2, _widthSin2);
+            _dy2 = Helper.FmlaSineArcTan(base.hd2, _heightCos2, _widthSin2);
+            _x1 = Helper.FmlaAddSubtract(base.hc, _dx1, 0);
+            _y1 = Helper.FmlaAddSubtract(vc, _dy1, 0);
+            _x2 = Helper.FmlaAddSubtract(base.hc, _dx2, 0);
+            _y2 = Helper.FmlaAddSubtract(vc, _dy2, 0);
             // This is the chord midpoint, halfway between the arc's two end points.
-            _x3 = GeometryMath.AddDivide(_x1, _x2, 2);
-            _y3 = GeometryMath.AddDivide(_y1, _y2, 2);
-            _midAngle0 = GeometryMath.MultiplyDivide(_sweepAngle, 1, 2);
-            _midAngle = GeometryMath.AddSubtract(_startAngle, _midAngle0, base.HalfTurn);
+            _x3 = Helper.FmlaAddDivide(_x1, _x2, 2);
+            _y3 = Helper.FmlaAddDivide(_y1, _y2, 2);
+            _midAngle0 = Helper.FmlaMultiplyDivide(_sweepAngle, 1, 2);
+            _midAngle = Helper.FmlaAddSubtract(_startAngle, _midAngle0, base.cd2);
             // The 45° point on the ellipse sets a square-style inset from the centre.
-            _insetX = GeometryMath.Cos(HalfWidth, 2700000);
-            _insetY = GeometryMath.Sin(base.HalfHeight, 2700000);
-            _insetLeft = GeometryMath.AddSubtract(base.CenterX, 0, _insetX);
-            _insetRight = GeometryMath.AddSubtract(base.CenterX, _insetX, 0);
-            _insetTop = GeometryMath.AddSubtract(CenterY, 0, _insetY);
-            _insetBottom = GeometryMath.AddSubtract(CenterY, _insetY, 0);
+            _insetX = Helper.FmlaCosine(wd2, 2700000);
+            _insetY = Helper.FmlaSine(base.hd2, 2700000);
+            _insetLeft = Helper.FmlaAddSubtract(base.hc, 0, _insetX);
+            _insetRight = Helper.FmlaAddSubtract(base.hc, _insetX, 0);
+            _insetTop = Helper.FmlaAddSubtract(vc, 0, _insetY);
+            _insetBottom = Helper.FmlaAddSubtract(vc, _insetY, 0);
 
-            if (ParentShape.GetShapeData().GetAdjustments().Count == 0)
+            if (m_shShape.GetGeometry().GetAdjustHandles().Count == 0)
             {
-                var xValue = ParentShape.GetShapeData().GetAdjustments() != null && ParentShape.GetShapeData().GetAdjustments().ContainsKey("adj1") ? _defX1 : 2700000;
+                var xValue = m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj1") ? _defX1 : 2700000;
                 // Geometry is in EMUs. Dividing by 12700 converts the handle position to points.
-                ShapeAdjustment xy = new AdjustHandle(new ShapePoint(_x1 / 12700d, _y1 / 12700d, false), "Adj1", 0, 21599999d, xValue, ParentShape, false);
-                xy.SetDefaultValue(2700000);
-                ParentShape.GetShapeData().GetAdjustments().Add(xy);
-                var yValue = ParentShape.GetShapeData().GetAdjustments() != null && ParentShape.GetShapeData().GetAdjustments().ContainsKey("adj2") ? _defY1 : 16200000;
-                ShapeAdjustment xy2 = new AdjustHandle(new ShapePoint(_x2 / 12700d, _y2 / 12700d, false), "Adj2", 0, 21599999d, yValue, ParentShape, false);
-                xy2.SetDefaultValue(16200000);
-                ParentShape.GetShapeData().GetAdjustments().Add(xy2);
+                AdjustObject xy = new AdjustHandle(new AdjustPoint(_x1 / 12700d, _y1 / 12700d, false), "Adj1", 0, 21599999d, xValue, m_shShape, false);
+                xy.DefaultValue = 2700000;
+                m_shShape.GetGeometry().GetAdjustHandles().Add(xy);
+                var yValue = m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj2") ? _defY1 : 16200000;
+                AdjustObject xy2 = new AdjustHandle(new AdjustPoint(_x2 / 12700d, _y2 / 12700d, false), "Adj2", 0, 21599999d, yValue, m_shShape, false);
+                xy2.DefaultValue = 16200000;
+                m_shShape.GetGeometry().GetAdjustHandles().Add(xy2);
             }
             else
             {
                 // Index 0 and index 1 must stay in the order the branch above adds them: start
                 // handle first, then end handle.
-                ParentShape.GetShapeData().GetAdjustments().GetAt(0).GetDefaultAdjustment().GetHandle().SetPosition(new ShapePoint(_x1 / 12700d, _y1 / 12700d, false));
-                ParentShape.GetShapeData().GetAdjustments().GetAt(1).GetDefaultAdjustment().GetHandle().SetPosition(new ShapePoint(_x2 / 12700d, _y2 / 12700d, false));
+                m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(new AdjustPoint(_x1 / 12700d, _y1 / 12700d, false));
+                m_shShape.GetGeometry().GetAdjustHandles()[1].AdjustRectangle.Handle.SetPosition(new AdjustPoint(_x2 / 12700d, _y2 / 12700d, false));
             }
 
             // Any earlier warnings are reset before the outline is rebuilt.
-            ParentShape.GetShapeData().SetWarnings((Dictionary<string, string>)null);
+            m_shShape.GetGeometry().SetAdjustValues(null);
 
-            ShapePoint currentPoint;
-            var geometrySegments = new PathSegmentGroup[1];
+            AdjustPoint currentPoint;
+            var geometrySegments = new ShapePath[1];
             var rGeometry = new PathGeometry();
-            var figure = PathBuilder.CreateNewFigure();
-            figure = PathBuilder.CreateNewFigure();
-            var pathFigures = new PathSegmentGroup(true, SegmentKind.Polygon);
+            var figure = DrawHelper.PathBegin();
+            figure = DrawHelper.PathBegin();
+            var pathFigures = new ShapePath(true, PathSegmentKind.Normal);
 
             {
-                currentPoint = PathBuilder.MoveTo(figure, _x1, _y1, rGeometry, out figure);
+                currentPoint = DrawHelper.MoveTo(figure, _x1, _y1, rGeometry, out figure);
                 // The arc runs from the start point through the sweep and ends at the end-angle
                 // point.
-                currentPoint = PathBuilder.ArcTo(figure, HalfWidth, base.HalfHeight, _startAngle, _sweepAngle, currentPoint);
+                currentPoint = DrawHelper.ArcTo(figure, wd2, base.hd2, _startAngle, _sweepAngle, currentPoint);
                 // Closing the figure draws the straight chord back to the start point.
-                PathBuilder.CloseFigure(figure);
+                DrawHelper.Close(figure);
                 rGeometry.Figures.Add(figure);
-                pathFigures.GetItems().Add(rGeometry);
+                pathFigures.PathManager.Add(rGeometry);
                 geometrySegments[0] = pathFigures;
             }
 
-            ParentShape.GetShapeData().AddGeometries(geometrySegments);
+            m_shShape.GetGeometry().SetPaths(geometrySegments);
         }
     }
 }

@@ -16,8 +16,8 @@ namespace App.Drawing.Presets
             // Later calls only move them.
             m_shShape.GetGeometry().GetAdjustHandles().Clear();
 
-            _defX1 = Helper.FmlaLiteralValue(2700000);
-            _defY1 = Helper.FmlaLiteralValue(16200000);
+            adj1 = Helper.FmlaLiteralValue(2700000);
+            adj2 = Helper.FmlaLiteralValue(16200000);
 
             base.SetLoadedAvLstValues(m_shShape);
         }
@@ -59,8 +59,8 @@ namespace App.Drawing.Presets
 
             // Both angles are clamped to one turn in 60000ths of a degree, so 21600000 would wrap
             // to 0.
-            _startAngle = Helper.FmlaPinTo(0, _defX1, 21599999);
-            _endAngle = Helper.FmlaPinTo(0, _defY1, 21599999);
+            _startAngle = Helper.FmlaPinTo(0, adj1, 21599999);
+            _endAngle = Helper.FmlaPinTo(0, adj2, 21599999);
             // Sweep runs clockwise from start to end. With the defaults 45° and 270°, it is
             // 16200000 - 2700000 = 13500000 (225°). When the end angle is before the start, adding
             // a full turn keeps the sweep positive.
@@ -96,12 +96,12 @@ namespace App.Drawing.Presets
 
             if (m_shShape.GetGeometry().GetAdjustHandles().Count == 0)
             {
-                var xValue = m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj1") ? _defX1 : 2700000;
+                var xValue = m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj1") ? adj1 : 2700000;
                 // Geometry is in EMUs. Dividing by 12700 converts the handle position to points.
                 AdjustObject xy = new AdjustHandle(new AdjustPoint(_x1 / 12700d, _y1 / 12700d, false), "Adj1", 0, 21599999d, xValue, m_shShape, false);
                 xy.DefaultValue = 2700000;
                 m_shShape.GetGeometry().GetAdjustHandles().Add(xy);
-                var yValue = m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj2") ? _defY1 : 16200000;
+                var yValue = m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj2") ? adj2 : 16200000;
                 AdjustObject xy2 = new AdjustHandle(new AdjustPoint(_x2 / 12700d, _y2 / 12700d, false), "Adj2", 0, 21599999d, yValue, m_shShape, false);
                 xy2.DefaultValue = 16200000;
                 m_shShape.GetGeometry().GetAdjustHandles().Add(xy2);

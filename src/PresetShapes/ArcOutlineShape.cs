@@ -22,7 +22,7 @@ namespace PresetShapes
         private double connectY2;
 
         /// <summary>
-        /// Clears paths already on the shape so they are not kept next to the ones built here.
+        /// Clears handles already on the shape; this shape adds none.
         /// </summary>
         public ArcOutlineShape(NorvoZo.Drawing.Shape shape)
         {

@@ -175,9 +175,8 @@ namespace PresetShapes {
             System.Windows.Media.PathFigure path = default(System.Windows.Media.PathFigure);
             ShapeGeometry.ShapePath[] graphicsPathObject = default(ShapeGeometry.ShapePath[]);
             System.Windows.Media.PathGeometry myPathGeometry = default(System.Windows.Media.PathGeometry);
-            // Handles are created only once, while no graphics paths exist; the constructor clears
-            // the paths, so a new instance always creates them. Afterwards only their positions
-            // are refreshed.
+            // Handles are created only once; the constructor clears them, so a new instance always
+            // creates them. Afterwards only their positions are refreshed.
             if ((this.m_shShape.GetGeometry().GetAdjustHandles().Count == 0)) {
                 NorvoZo.Drawing.AdjustObject adj = default(NorvoZo.Drawing.AdjustObject);
                 double m_adj1;

@@ -37,8 +37,7 @@ namespace PresetShapes
     public BevelFrameShape(Shape shape)
     {
       m_shShape = shape;
-      // Clears any paths left from an earlier build so that CreateGraphicsPaths fully replaces the
-      // geometry instead of adding to it.
+      // Clears any handles left from an earlier build; this shape adds none.
       m_shShape.GetGeometry().GetAdjustHandles().Clear();
     }
 

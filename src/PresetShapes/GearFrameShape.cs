@@ -56,8 +56,7 @@ namespace PresetShapes
     public GearFrameShape(Shape shape)
     {
       m_shShape = shape;
-      // Clears paths from any earlier build so that each call to CreateGraphicsPaths starts from
-      // an empty list.
+      // Clears any handles left from an earlier build; this shape adds none.
       m_shShape.GetGeometry().GetAdjustHandles().Clear();
     }
 

@@ -19,8 +19,7 @@ namespace PresetShapes
 
             public CornerBracketsShape(Shape shShape)
             {
-                // The Shapes list is cleared only here, so each new preset object starts with no
-                // paths.
+                // The handles are cleared only here, so each new preset object starts with none.
                 m_shShape = shShape;
                 m_shShape.GetGeometry().GetAdjustHandles().Clear();
             }

@@ -28,13 +28,15 @@ namespace NorvoZo.Drawing.Tests
 				new GuideProbe().Guides(shape));
 		}
 
-		[Fact]
-		public void GearTakesALoadedAdjustValueAndKeepsTheDefaultOfAMissingKey()
+		[Theory]
+		[InlineData("gear9", 15000, 1763)]
+		[InlineData("chord", 3000000, 16200000)]
+		public void PresetTakesALoadedAdjustValueAndKeepsTheDefaultOfAMissingKey(string preset, double loadedAdj1, double defaultAdj2)
 		{
-			var shape = new Shape("gear9", 3200, 1600, new Dictionary<string, string> { ["adj1"] = "15000" });
+			var shape = new Shape(preset, 3200, 1600, new Dictionary<string, string> { ["adj1"] = loadedAdj1.ToString() });
 
-			Assert.Equal(15000, shape.GetAdjustValue("adj1"));
-			Assert.Equal(1763, shape.GetAdjustValue("adj2"));
+			Assert.Equal(loadedAdj1, shape.GetAdjustValue("adj1"));
+			Assert.Equal(defaultAdj2, shape.GetAdjustValue("adj2"));
 		}
 
 		[Fact]

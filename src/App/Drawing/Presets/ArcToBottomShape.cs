@@ -14,8 +14,7 @@ namespace App.Drawing.Presets
         private double scaledWidth;
         public TriangleGroupShape(Drawing.Shape shape)
         {
-            // Clearing before Draw means a reused shape never keeps old path groups, since Draw
-            // hands over a freshly built array.
+            // Clearing the handles makes the first CreateGraphicsPaths call build them afresh.
             this.m_shShape = shape;
             this.m_shShape.GetGeometry().GetAdjustHandles().Clear();
         }

@@ -1,85 +1,87 @@
 using System.Collections.Generic;
-using ᜀ;
+using NorvoZo.Drawing;
+using NorvoZo.WPF.Drawing;
 using Shape = NorvoZo.Drawing.Shape;
 
 namespace App.Drawing.Presets {
-	internal partial class ShapeAdjustPresetC : PresetShapeBase {
+	internal partial class ShapeAdjustPresetC : ShapeObject {
+		private double ᜁ, ᜂ, ᜃ, ᜄ, ᜅ, ᜆ, ᜇ, ᜈ, ᜉ, ᜊ, ᜋ, ᜌ, ᜍ, ᜎ, ᜏ, ᜐ, alp;
 
 		public ShapeAdjustPresetC(Shape e) {
-			__n595c7b38217c1132528da2a7 = e;
-			__n595c7b38217c1132528da2a7.ᜀ().ᜀ().Clear();
-			this.ᜩ = GeometryMath.ᜂ(25000.0);
-			base.ᜁ(__n595c7b38217c1132528da2a7);
+			m_shShape = e;
+			m_shShape.GetGeometry().GetAdjustHandles().Clear();
+			this.adj = Helper.FmlaLiteralValue(25000.0);
+			base.SetLoadedAvLstValues(m_shShape);
 		}
 
-		internal override void Build() {
-			base.ᜀ(__n595c7b38217c1132528da2a7);
+		internal override void CreateGraphicsPaths() {
+			base.CreateBaseVariables(m_shShape);
 			// The upper limit is 100000 times one side divided by the other, so the setting's
 			// range scales with the shape's aspect ratio.
-			alp = GeometryMath.ᜀ(100000.0, ᜟ, __n8e460346e8391531988bbcb9);
+			alp = Helper.FmlaMultiplyDivide(100000.0, w, ss);
 			// The setting is clamped to 0..alp, so the derived widths stay inside the shape even
 			// for very narrow sizes.
-			ᜁ = GeometryMath.ᜆ(0.0, ᜩ, alp);
-			ᜂ = GeometryMath.ᜀ(__n8e460346e8391531988bbcb9, ᜁ, 200000.0);
-			ᜃ = GeometryMath.ᜀ(__n8e460346e8391531988bbcb9, ᜁ, 100000.0);
-			ᜄ = GeometryMath.ᜁ(__n6235e2d6b703075f237d6e78, 0.0, ᜂ);
-			ᜅ = GeometryMath.ᜁ(__n6235e2d6b703075f237d6e78, 0.0, ᜃ);
-			ᜆ = GeometryMath.ᜀ(ᜅ, 1.0, 2.0);
-			ᜇ = GeometryMath.ᜁ(__n6235e2d6b703075f237d6e78, 0.0, ᜆ);
-			ᜈ = GeometryMath.ᜀ(ᜠ, ᜁ, alp);
+			ᜁ = Helper.FmlaPinTo(0.0, adj, alp);
+			ᜂ = Helper.FmlaMultiplyDivide(ss, ᜁ, 200000.0);
+			ᜃ = Helper.FmlaMultiplyDivide(ss, ᜁ, 100000.0);
+			ᜄ = Helper.FmlaAddSubtract(r, 0.0, ᜂ);
+			ᜅ = Helper.FmlaAddSubtract(r, 0.0, ᜃ);
+			ᜆ = Helper.FmlaMultiplyDivide(ᜅ, 1.0, 2.0);
+			ᜇ = Helper.FmlaAddSubtract(r, 0.0, ᜆ);
+			ᜈ = Helper.FmlaMultiplyDivide(wd2, ᜁ, alp);
 			// ᜈ is computed here but reassigned two lines down; only the later value reaches the
 			// outline.
-			ᜉ = GeometryMath.ᜀ(5.0, ᜁ, alp);
+			ᜉ = Helper.FmlaMultiplyDivide(5.0, ᜁ, alp);
 			// The factor is kept between 1 and 12 so the scaled offsets neither collapse nor grow
 			// without limit.
-			ᜊ = GeometryMath.ᜂ(1.0, ᜉ, 12.0);
-			ᜈ = GeometryMath.ᜀ(ᜊ, ᜟ, 1.0);
-			ᜋ = GeometryMath.ᜀ(ᜊ, base.ᜈ, 1.0);
-			ᜌ = GeometryMath.ᜁ(__n6235e2d6b703075f237d6e78, 0.0, ᜈ);
-			ᜍ = GeometryMath.ᜁ(base.ᜄ, 0.0, ᜋ);
-			ᜎ = GeometryMath.ᜀ(base.ᜈ, base.ᜉ, ᜃ);
-			ᜏ = GeometryMath.ᜆ(0.0, ᜎ, base.ᜈ);
-			ᜐ = GeometryMath.ᜁ(base.ᜄ, 0.0, ᜏ);
-			ShapeAdjustment adjustment;
+			ᜊ = Helper.FmlaAddDivide(1.0, ᜉ, 12.0);
+			ᜈ = Helper.FmlaMultiplyDivide(ᜊ, w, 1.0);
+			ᜋ = Helper.FmlaMultiplyDivide(ᜊ, base.h, 1.0);
+			ᜌ = Helper.FmlaAddSubtract(r, 0.0, ᜈ);
+			ᜍ = Helper.FmlaAddSubtract(base.b, 0.0, ᜋ);
+			ᜎ = Helper.FmlaMultiplyDivide(base.h, base.hc, ᜃ);
+			ᜏ = Helper.FmlaPinTo(0.0, ᜎ, base.h);
+			ᜐ = Helper.FmlaAddSubtract(base.b, 0.0, ᜏ);
+			AdjustObject adjustment;
 			double defaultValue;
 			// The first build creates the handle, with its maximum set to alp at that moment;
 			// later builds only move it.
-			if (__n595c7b38217c1132528da2a7.ᜀ().ᜀ().Count == 0) {
-				defaultValue = __n595c7b38217c1132528da2a7.ᜀ().ᜀ() != null && __n595c7b38217c1132528da2a7.ᜀ().ᜀ().ContainsKey("adj") ?
-					ᜩ : 25000.0;
-				adjustment = new AdjustHandle2(
-					new ShapePoint(ᜃ / 12700.0, __n956e6de7a9f35b6174829277 / 12700.0, false),
+			if (m_shShape.GetGeometry().GetAdjustHandles().Count == 0) {
+				defaultValue = m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj") ?
+					adj : 25000.0;
+				adjustment = new ShapeGeometry.AdjustHandle2(
+					new ShapeGeometry.AdjustPoint(ᜃ / 12700.0, t / 12700.0, false),
 					"Adj",
 					0.0,
 					alp,
 					defaultValue,
-					__n595c7b38217c1132528da2a7,
+					m_shShape,
 					false);
-				adjustment.ᜀ(25000.0);
-				__n595c7b38217c1132528da2a7.ᜀ().ᜀ().ᜀ(adjustment);
+				adjustment.DefaultValue = 25000.0;
+				m_shShape.GetGeometry().GetAdjustHandles().Add(adjustment);
 			} else {
-				__n595c7b38217c1132528da2a7.ᜀ().ᜀ().ᜀ(0).ᜀ().ᜀ().ᜁ(new ShapePoint(ᜃ / 12700.0, __n956e6de7a9f35b6174829277 / 12700.0, false));
+				m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(ᜃ / 12700.0, t / 12700.0, false));
 			}
-			__n595c7b38217c1132528da2a7.ᜀ().ᜀ((Dictionary<string, string>)null);
+			m_shShape.GetGeometry().SetAdjustValues((Dictionary<string, string>)null);
 			System.Windows.Media.PathFigure path;
-			PathSegmentGroup group;
-			PathSegmentGroup[] geometry = new PathSegmentGroup[1];
+			ShapeGeometry.ShapePath group;
+			ShapeGeometry.ShapePath[] geometry = new ShapeGeometry.ShapePath[1];
 			System.Windows.Media.PathGeometry pathGeometry = new System.Windows.Media.PathGeometry();
-			path = PathBuilder.ᜀ();
-			path = PathBuilder.ᜀ();
-			group = new PathSegmentGroup(true, SegmentKind.ᜀ);
+			path = DrawHelper.PathBegin();
+			path = DrawHelper.PathBegin();
+			group = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.Normal);
 			// The closed four-point outline uses the offset ᜃ at the top and ᜅ at the bottom.
-			PathBuilder.ᜀ(path, __ndaa8f60f065c43639695d66b, base.ᜄ, pathGeometry, out path);
-			PathBuilder.ᜀ(path, ᜃ, __n956e6de7a9f35b6174829277);
-			PathBuilder.ᜀ(path, __n6235e2d6b703075f237d6e78, __n956e6de7a9f35b6174829277);
-			PathBuilder.ᜀ(path, ᜅ, base.ᜄ);
-			PathBuilder.ᜀ(path);
+			DrawHelper.MoveTo(path, l, base.b, pathGeometry, out path);
+			DrawHelper.LnTo(path, ᜃ, t);
+			DrawHelper.LnTo(path, r, t);
+			DrawHelper.LnTo(path, ᜅ, base.b);
+			DrawHelper.Close(path);
 			pathGeometry.Figures.Add(path);
-			((List<object>)group.ᜀ()).Add(pathGeometry);
+			((List<object>)group.PathManager).Add(pathGeometry);
 			geometry[0] = group;
 			pathGeometry = new System.Windows.Media.PathGeometry();
 
-			__n595c7b38217c1132528da2a7.ᜀ().ᜀ(geometry);
+			m_shShape.GetGeometry().SetPaths(geometry);
 		}
 	}
 	

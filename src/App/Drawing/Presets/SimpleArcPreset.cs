@@ -1,6 +1,7 @@
 #nullable disable
 using System.Windows.Media;
 using NorvoZo.Drawing;
+using NorvoZo.WPF.Drawing;
 
 namespace App.Drawing.Presets
 {
@@ -8,34 +9,35 @@ namespace App.Drawing.Presets
   /// Open triangle outline with no adjustment handle, so the constructor only clears existing
   /// handles.
   /// </summary>
-  internal class SimpleArcPreset : PresetShapeBase
+  internal class SimpleArcPreset : ShapeObject
   {
+    private double ᜁ, ᜂ;
     public SimpleArcPreset(Shape e)
     {
-      __n595c7b38217c1132528da2a7 = e;
-      __n595c7b38217c1132528da2a7.ᜀ().ᜀ().Clear();
+      m_shShape = e;
+      m_shShape.GetGeometry().GetAdjustHandles().Clear();
     }
 
-    internal override void Build()
+    internal override void CreateGraphicsPaths()
     {
-      base.ᜀ(__n595c7b38217c1132528da2a7);
-      this.ᜁ = GeometryMath.ᜀ(this.ᜟ, 7.0, 12.0);
-      this.ᜂ = GeometryMath.ᜀ(this.ᜈ, 11.0, 12.0);
-      PathSegmentGroup[] groups = new PathSegmentGroup[1];
+      base.CreateBaseVariables(m_shShape);
+      this.ᜁ = Helper.FmlaMultiplyDivide(this.w, 7.0, 12.0);
+      this.ᜂ = Helper.FmlaMultiplyDivide(this.h, 11.0, 12.0);
+      ShapeGeometry.ShapePath[] groups = new ShapeGeometry.ShapePath[1];
       PathGeometry pathGeometry1 = new PathGeometry();
-      PathFigure pathFigure = PathBuilder.ᜀ();
-      PathFigure figure = PathBuilder.ᜀ();
-      PathSegmentGroup group = new PathSegmentGroup(true, SegmentKind.ᜅ);
+      PathFigure pathFigure = DrawHelper.PathBegin();
+      PathFigure figure = DrawHelper.PathBegin();
+      ShapeGeometry.ShapePath group = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.Normal);
       // Starts at the left edge, runs up to the top-left corner, then across to the right edge and
       // closes back to the start.
-      PathBuilder.ᜀ(pathFigure, __ndaa8f60f065c43639695d66b, this.ᜄ, pathGeometry1, out figure);
-      PathBuilder.ᜀ(figure, __ndaa8f60f065c43639695d66b, __n956e6de7a9f35b6174829277);
-      PathBuilder.ᜀ(figure, __n6235e2d6b703075f237d6e78, this.ᜄ);
-      PathBuilder.ᜀ(figure);
+      DrawHelper.MoveTo(pathFigure, l, this.b, pathGeometry1, out figure);
+      DrawHelper.LnTo(figure, l, t);
+      DrawHelper.LnTo(figure, r, this.b);
+      DrawHelper.Close(figure);
       pathGeometry1.Figures.Add(figure);
-      group.ᜀ().Add((object) pathGeometry1);
+      group.PathManager.Add((object) pathGeometry1);
       groups[0] = group;
-      __n595c7b38217c1132528da2a7.ᜀ().ᜀ(groups);
+      m_shShape.GetGeometry().SetPaths(groups);
     }
   }
 }

@@ -2,59 +2,61 @@
 using System.Collections.Generic;
 using System.Windows.Media;
 using NorvoZo.Drawing;
+using NorvoZo.WPF.Drawing;
 
 namespace App.Drawing.Presets
 {
   /// <summary>
   /// Box with one clipped top-right corner, "adj", clamped to 0..50000 of the shorter side.
   /// </summary>
-  internal class SingleAdjustPreset4 : PresetShapeBase
+  internal class SingleAdjustPreset4 : ShapeObject
   {
+    private double ᜁ, ᜂ, ᜃ, ᜄ;
     public SingleAdjustPreset4(Shape e)
     {
-      __n595c7b38217c1132528da2a7 = e;
-      __n595c7b38217c1132528da2a7.ᜀ().ᜀ().Clear();
-      this.ᜩ = GeometryMath.ᜂ(16667.0);
-      base.ᜁ(__n595c7b38217c1132528da2a7);
+      m_shShape = e;
+      m_shShape.GetGeometry().GetAdjustHandles().Clear();
+      this.adj = Helper.FmlaLiteralValue(16667.0);
+      base.SetLoadedAvLstValues(m_shShape);
     }
 
-    internal override void Build()
+    internal override void CreateGraphicsPaths()
     {
-      base.ᜀ(__n595c7b38217c1132528da2a7);
-      double adjust = GeometryMath.ᜆ(0.0, this.ᜩ, 50000.0);
-      this.ᜁ = GeometryMath.ᜀ(__n8e460346e8391531988bbcb9, adjust, 100000.0);
-      this.ᜂ = GeometryMath.ᜁ(__n6235e2d6b703075f237d6e78, 0.0, this.ᜁ);
+      base.CreateBaseVariables(m_shShape);
+      double adjust = Helper.FmlaPinTo(0.0, this.adj, 50000.0);
+      this.ᜁ = Helper.FmlaMultiplyDivide(ss, adjust, 100000.0);
+      this.ᜂ = Helper.FmlaAddSubtract(r, 0.0, this.ᜁ);
       // The text-area guides are half the clip size and the midpoint of the clipped edge.
-      this.ᜃ = GeometryMath.ᜀ(this.ᜁ, 1.0, 2.0);
-      this.ᜄ = GeometryMath.ᜂ(this.ᜂ, __n6235e2d6b703075f237d6e78, 2.0);
-      if (__n595c7b38217c1132528da2a7.ᜀ().ᜀ().Count == 0)
+      this.ᜃ = Helper.FmlaMultiplyDivide(this.ᜁ, 1.0, 2.0);
+      this.ᜄ = Helper.FmlaAddDivide(this.ᜂ, r, 2.0);
+      if (m_shShape.GetGeometry().GetAdjustHandles().Count == 0)
       {
-        double defaultValue = __n595c7b38217c1132528da2a7.ᜀ().ᜀ() != null && __n595c7b38217c1132528da2a7.ᜀ().ᜀ().ContainsKey("adj") ? this.ᜩ : 16667.0;
+        double defaultValue = m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj") ? this.adj : 16667.0;
         // Unlike the rounded box, this handle is created with true in its last argument.
-        ShapeAdjustment adjustment = new AdjustHandle2(new ShapePoint(this.ᜂ / 12700.0, __n956e6de7a9f35b6174829277 / 12700.0, false), "Adj", 0.0, 50000.0, defaultValue, __n595c7b38217c1132528da2a7, true);
-        adjustment.ᜀ(16667.0);
-        __n595c7b38217c1132528da2a7.ᜀ().ᜀ().ᜀ(adjustment);
+        AdjustObject adjustment = new ShapeGeometry.AdjustHandle2(new ShapeGeometry.AdjustPoint(this.ᜂ / 12700.0, t / 12700.0, false), "Adj", 0.0, 50000.0, defaultValue, m_shShape, true);
+        adjustment.DefaultValue = 16667.0;
+        m_shShape.GetGeometry().GetAdjustHandles().Add(adjustment);
       }
       else
-        __n595c7b38217c1132528da2a7.ᜀ().ᜀ().ᜀ(0).ᜀ().ᜀ().ᜁ(new ShapePoint(this.ᜂ / 12700.0, __n956e6de7a9f35b6174829277 / 12700.0, false));
-      __n595c7b38217c1132528da2a7.ᜀ().ᜀ((Dictionary<string, string>) null);
-      PathSegmentGroup[] groups = new PathSegmentGroup[1];
+        m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(this.ᜂ / 12700.0, t / 12700.0, false));
+      m_shShape.GetGeometry().SetAdjustValues((Dictionary<string, string>) null);
+      ShapeGeometry.ShapePath[] groups = new ShapeGeometry.ShapePath[1];
       PathGeometry pathGeometry1 = new PathGeometry();
-      PathFigure pathFigure = PathBuilder.ᜀ();
-      PathFigure figure = PathBuilder.ᜀ();
-      PathSegmentGroup group = new PathSegmentGroup(true, SegmentKind.ᜅ);
+      PathFigure pathFigure = DrawHelper.PathBegin();
+      PathFigure figure = DrawHelper.PathBegin();
+      ShapeGeometry.ShapePath group = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.Normal);
       // Goes clockwise from the top-left corner, cuts the top-right corner diagonally, then closes
       // along the bottom and left edges.
-      PathBuilder.ᜀ(pathFigure, __ndaa8f60f065c43639695d66b, __n956e6de7a9f35b6174829277, pathGeometry1, out figure);
-      PathBuilder.ᜀ(figure, this.ᜂ, __n956e6de7a9f35b6174829277);
-      PathBuilder.ᜀ(figure, __n6235e2d6b703075f237d6e78, this.ᜁ);
-      PathBuilder.ᜀ(figure, __n6235e2d6b703075f237d6e78, base.ᜄ);
-      PathBuilder.ᜀ(figure, __ndaa8f60f065c43639695d66b, base.ᜄ);
-      PathBuilder.ᜀ(figure);
+      DrawHelper.MoveTo(pathFigure, l, t, pathGeometry1, out figure);
+      DrawHelper.LnTo(figure, this.ᜂ, t);
+      DrawHelper.LnTo(figure, r, this.ᜁ);
+      DrawHelper.LnTo(figure, r, base.b);
+      DrawHelper.LnTo(figure, l, base.b);
+      DrawHelper.Close(figure);
       pathGeometry1.Figures.Add(figure);
-      group.ᜀ().Add((object) pathGeometry1);
+      group.PathManager.Add((object) pathGeometry1);
       groups[0] = group;
-      __n595c7b38217c1132528da2a7.ᜀ().ᜀ(groups);
+      m_shShape.GetGeometry().SetPaths(groups);
     }
   }
 }

@@ -1,101 +1,103 @@
 using System.Collections.Generic;
 using System.Windows.Media;
 using NorvoZo.Drawing;
+using NorvoZo.WPF.Drawing;
 
 namespace App.Drawing.Presets
 {
-    internal partial class SingleAdjustShape : PresetShapeBase
+    internal partial class SingleAdjustShape : ShapeObject
     {
+        private double maxAdjust, pinnedAdjust, capRadius, capDepth, bodyBottom;
         /// <summary>
         /// Builds a cylinder whose elliptical cap height is set by a single adjust value.
         /// </summary>
         public SingleAdjustShape(Shape e)
         {
-            TargetShape = e;
-            TargetShape.GetGeometry().GetAdjustHandles().Clear();
-            Adjust = GeometryMath.Value(25000.0);
-            LoadAdjustValues(TargetShape);
+            m_shShape = e;
+            m_shShape.GetGeometry().GetAdjustHandles().Clear();
+            adj = Helper.FmlaLiteralValue(25000.0);
+            SetLoadedAvLstValues(m_shShape);
         }
 
-        internal override void BuildGeometry()
+        internal override void CreateGraphicsPaths()
         {
-            ComputeGuides(TargetShape);
+            CreateBaseVariables(m_shShape);
             // Limits the adjust value so the two caps can never be taller than the shape; for a
             // height of 200 and a short side of 100 the limit is 100000.
-            maxAdjust = GeometryMath.MulDiv(50000.0, Height, ShortSide);
-            pinnedAdjust = GeometryMath.Pin(0.0, Adjust, maxAdjust);
+            maxAdjust = Helper.FmlaMultiplyDivide(50000.0, h, ss);
+            pinnedAdjust = Helper.FmlaPinTo(0.0, adj, maxAdjust);
             // capRadius is half the cap height: with a short side of 100 and the default of 25000,
             // it is 100 * 25000 / 200000 = 12.5.
-            capRadius = GeometryMath.MulDiv(ShortSide, pinnedAdjust, 200000.0);
+            capRadius = Helper.FmlaMultiplyDivide(ss, pinnedAdjust, 200000.0);
             // The handle sits at twice the radius, which is the lower edge of the top cap.
-            capDepth = GeometryMath.AddSubtract(capRadius, capRadius, 0.0);
-            bodyBottom = GeometryMath.AddSubtract(Bottom, 0.0, capRadius);
-            ShapeAdjustment adjustment;
+            capDepth = Helper.FmlaAddSubtract(capRadius, capRadius, 0.0);
+            bodyBottom = Helper.FmlaAddSubtract(b, 0.0, capRadius);
+            AdjustObject adjustment;
             double value;
-            if (TargetShape.GetGeometry().GetAdjustHandles().Count == 0)
+            if (m_shShape.GetGeometry().GetAdjustHandles().Count == 0)
             {
-                value = ((TargetShape.GetGeometry().GetAdjustValues() != null) && TargetShape.GetGeometry().GetAdjustValues().ContainsKey("adj")
-                    ? Adjust
+                value = ((m_shShape.GetGeometry().GetAdjustValues() != null) && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj")
+                    ? adj
                     : 25000.0);
                 // The handle's range is bounded by maxAdjust, matching the pin above, so a drag
                 // cannot go past the clamped range.
-                adjustment = new AngleAdjustHandle(
-                    new ShapePoint(HorizontalCenter / 12700.0, capDepth / 12700.0, false),
+                adjustment = new ShapeGeometry.AdjustHandle3(
+                    new ShapeGeometry.AdjustPoint(hc / 12700.0, capDepth / 12700.0, false),
                     "Adj",
                     0.0,
                     maxAdjust,
                     value,
-                    TargetShape,
+                    m_shShape,
                     false);
-                adjustment.SetDefaultValue(25000.0);
-                TargetShape.GetGeometry().GetAdjustHandles().Add(adjustment);
+                adjustment.DefaultValue = 25000.0;
+                m_shShape.GetGeometry().GetAdjustHandles().Add(adjustment);
             }
             else
             {
-                TargetShape.GetGeometry().GetAdjustHandles().GetAt(0).GetHandle().GetMarker().SetLocation(new ShapePoint(HorizontalCenter / 12700.0, capDepth / 12700.0, false));
+                m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(hc / 12700.0, capDepth / 12700.0, false));
             }
 
-            TargetShape.GetGeometry().SetAdjustValues((Dictionary<string, string>) null);
-            ShapePoint current;
+            m_shShape.GetGeometry().SetAdjustValues((Dictionary<string, string>) null);
+            ShapeGeometry.AdjustPoint current;
             PathGeometry geometry = new PathGeometry();
-            PathFigure figure = PathBuilder.CreateFigure();
-            PathSegmentGroup group = new PathSegmentGroup(false, SegmentKind.Norm);
-            current = PathBuilder.MoveTo(figure, Left, capRadius, geometry, out figure);
-            current = PathBuilder.ArcTo(figure, HalfWidth, capRadius, Angle180, -10800000.0, current);
-            current = PathBuilder.LineTo(figure, Right, bodyBottom);
-            current = PathBuilder.ArcTo(figure, HalfWidth, capRadius, 0.0, Angle180, current);
-            PathBuilder.Close(figure);
+            PathFigure figure = DrawHelper.PathBegin();
+            ShapeGeometry.ShapePath group = new ShapeGeometry.ShapePath(false, ShapeGeometry.PathSegmentKind.Normal);
+            current = DrawHelper.MoveTo(figure, l, capRadius, geometry, out figure);
+            current = DrawHelper.ArcTo(figure, wd2, capRadius, cd2, -10800000.0, current);
+            current = DrawHelper.LnTo(figure, r, bodyBottom);
+            current = DrawHelper.ArcTo(figure, wd2, capRadius, 0.0, cd2, current);
+            DrawHelper.Close(figure);
             geometry.Figures.Add(figure);
-            group.GetGeometries().Add(geometry);
+            group.PathManager.Add(geometry);
             // The three groups are the filled body, the lighter top cap face, and an unfilled
             // outline traced over both.
-            PathSegmentGroup[] groups = new PathSegmentGroup[3];
+            ShapeGeometry.ShapePath[] groups = new ShapeGeometry.ShapePath[3];
             groups[0] = group;
             geometry = new PathGeometry();
-            figure = PathBuilder.CreateFigure();
-            group = new PathSegmentGroup(false, SegmentKind.Lighten);
-            current = PathBuilder.MoveTo(figure, Left, capRadius, geometry, out figure);
+            figure = DrawHelper.PathBegin();
+            group = new ShapeGeometry.ShapePath(false, ShapeGeometry.PathSegmentKind.Lighten);
+            current = DrawHelper.MoveTo(figure, l, capRadius, geometry, out figure);
             // This group draws the full top ellipse as two half arcs so that its face can be
             // lightened.
-            current = PathBuilder.ArcTo(figure, HalfWidth, capRadius, Angle180, Angle180, current);
-            current = PathBuilder.ArcTo(figure, HalfWidth, capRadius, 0.0, Angle180, current);
-            PathBuilder.Close(figure);
+            current = DrawHelper.ArcTo(figure, wd2, capRadius, cd2, cd2, current);
+            current = DrawHelper.ArcTo(figure, wd2, capRadius, 0.0, cd2, current);
+            DrawHelper.Close(figure);
             geometry.Figures.Add(figure);
-            group.GetGeometries().Add(geometry);
+            group.PathManager.Add(geometry);
             groups[1] = group;
             geometry = new PathGeometry();
-            figure = PathBuilder.CreateFigure();
-            group = new PathSegmentGroup(true, SegmentKind.None);
-            current = PathBuilder.MoveTo(figure, Right, capRadius, geometry, out figure);
-            current = PathBuilder.ArcTo(figure, HalfWidth, capRadius, 0.0, Angle180, current);
-            current = PathBuilder.ArcTo(figure, HalfWidth, capRadius, Angle180, Angle180, current);
-            current = PathBuilder.LineTo(figure, Right, bodyBottom);
-            current = PathBuilder.ArcTo(figure, HalfWidth, capRadius, 0.0, Angle180, current);
-            current = PathBuilder.LineTo(figure, Left, capRadius);
+            figure = DrawHelper.PathBegin();
+            group = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.None);
+            current = DrawHelper.MoveTo(figure, r, capRadius, geometry, out figure);
+            current = DrawHelper.ArcTo(figure, wd2, capRadius, 0.0, cd2, current);
+            current = DrawHelper.ArcTo(figure, wd2, capRadius, cd2, cd2, current);
+            current = DrawHelper.LnTo(figure, r, bodyBottom);
+            current = DrawHelper.ArcTo(figure, wd2, capRadius, 0.0, cd2, current);
+            current = DrawHelper.LnTo(figure, l, capRadius);
             geometry.Figures.Add(figure);
-            group.GetGeometries().Add(geometry);
+            group.PathManager.Add(geometry);
             groups[2] = group;
-            TargetShape.GetGeometry().SetPaths(groups);
+            m_shShape.GetGeometry().SetPaths(groups);
         }
     }
 }

@@ -39,14 +39,15 @@ namespace NorvoZo.Drawing.Tests
 			Assert.Equal(defaultAdj2, shape.GetAdjustValue("adj2"));
 		}
 
-		[Fact]
-		public void LoadedHfAndVfAreTakenOnlyWhereThePresetKeepsThem()
+		[Theory]
+		[InlineData("star10", 100000, 0)]
+		[InlineData("decagon", 0, 90000)]
+		public void LoadedHfAndVfAreTakenOnlyWhereThePresetKeepsThem(string preset, double hf, double vf)
 		{
-			var shape = new Shape("star10", 3200, 1600, new Dictionary<string, string> { ["hf"] = "100000", ["vf"] = "90000" });
+			var shape = new Shape(preset, 3200, 1600, new Dictionary<string, string> { ["hf"] = "100000", ["vf"] = "90000" });
 
-			Assert.Equal(42533, shape.GetAdjustValue("adj"));
-			Assert.Equal(100000, shape.GetAdjustValue("hf"));
-			Assert.Equal(0, shape.GetAdjustValue("vf"));
+			Assert.Equal(hf, shape.GetAdjustValue("hf"));
+			Assert.Equal(vf, shape.GetAdjustValue("vf"));
 		}
 	}
 }

@@ -16,7 +16,7 @@ namespace NorvoZo.WPF.Drawing
 {
 	public class ZalsaRiaControl : FrameworkElement, INotifyPropertyChanged
 	{
-		internal const double EmuPerPixel = 9525;
+		private const double EmuPerPixel = 9525;
 		private readonly List<Shape> _clipboard = new List<Shape>();
 		private readonly ShapesContextMenu _menu = new ShapesContextMenu();
 
@@ -80,6 +80,12 @@ namespace NorvoZo.WPF.Drawing
 			return copy;
 		}
 
+		/// <summary>The shape's bounds in device-independent pixels.</summary>
+		internal static Rect PixelBounds(Shape shape)
+		{
+			return new Rect(shape.Left / EmuPerPixel, shape.Top / EmuPerPixel, shape.Width / EmuPerPixel, shape.Height / EmuPerPixel);
+		}
+
 		protected override void OnRender(DrawingContext dc)
 		{
 			var pen = new Pen(Brushes.Black, 1);
@@ -103,7 +109,7 @@ namespace NorvoZo.WPF.Drawing
 				if (Selection.Shapes.Contains(shape))
 				{
 					dc.DrawRectangle(null, new Pen(Brushes.DodgerBlue, 1) { DashStyle = DashStyles.Dash },
-						new Rect(shape.Left / EmuPerPixel, shape.Top / EmuPerPixel, shape.Width / EmuPerPixel, shape.Height / EmuPerPixel));
+						PixelBounds(shape));
 				}
 			}
 		}
@@ -116,7 +122,7 @@ namespace NorvoZo.WPF.Drawing
 		protected override void OnMouseDown(MouseButtonEventArgs e)
 		{
 			Point p = e.GetPosition(this);
-			Shape hit = Shapes.List.LastOrDefault(s => new Rect(s.Left / EmuPerPixel, s.Top / EmuPerPixel, s.Width / EmuPerPixel, s.Height / EmuPerPixel).Contains(p));
+			Shape hit = Shapes.List.LastOrDefault(s => PixelBounds(s).Contains(p));
 			if (hit == null || !Selection.Shapes.Contains(hit))
 			{
 				Selection.Select(hit == null ? new Shape[0] : new[] { hit });
@@ -267,8 +273,7 @@ namespace NorvoZo.Drawing
 		{
 			if (Shapes.Length > 0)
 			{
-				double emu = NorvoZo.WPF.Drawing.ZalsaRiaControl.EmuPerPixel;
-				_control.BringIntoView(new Rect(Shapes[0].Left / emu, Shapes[0].Top / emu, Shapes[0].Width / emu, Shapes[0].Height / emu));
+				_control.BringIntoView(NorvoZo.WPF.Drawing.ZalsaRiaControl.PixelBounds(Shapes[0]));
 			}
 		}
 

@@ -71,7 +71,7 @@ namespace NorvoZo.Drawing
 			MaxValue = maxValue;
 			m_shape = shape;
 			FlipVertical = flipVertical;
-			m_value = Math.Max(minValue, Math.Min(maxValue, value));
+			m_value = HeldInRange(value);
 			AdjustRectangle = new AdjustRectangle(position);
 		}
 
@@ -96,12 +96,17 @@ namespace NorvoZo.Drawing
 			get { return m_value; }
 			set
 			{
-				m_value = Math.Max(MinValue, Math.Min(MaxValue, value));
+				m_value = HeldInRange(value);
 				m_shape.SetAdjustValue(Name, m_value);
 			}
 		}
 
 		public AdjustRectangle AdjustRectangle { get; }
+
+		private double HeldInRange(double value)
+		{
+			return Math.Max(MinValue, Math.Min(MaxValue, value));
+		}
 	}
 
 	/// <summary>The on-screen area of a handle.</summary>

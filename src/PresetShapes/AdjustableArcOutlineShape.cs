@@ -211,6 +211,7 @@ namespace PresetShapes
             DrawHelper.Close(pf);
 
             pg.Figures.Add(pf);
+            pg.Transform = new ScaleTransform(w / 43200, h / 43200);
             gp.PathManager.Add(pg);
 
             gps[0] = gp;
@@ -290,6 +291,7 @@ namespace PresetShapes
             sp = DrawHelper.ArcTo(pf, 6753, 9190, 9459261, 711490, sp);
 
             pg.Figures.Add(pf);
+            pg.Transform = new ScaleTransform(w / 43200, h / 43200);
             gp.PathManager.Add(pg);
 
             gps[4] = gp;

@@ -87,6 +87,7 @@ namespace PresetShapes
             DrawHelper.Close(pf);
 
             pg.Figures.Add(pf);
+            pg.Transform = new ScaleTransform(w / 43200, h / 43200);
             gp.PathManager.Add(pg);
 
             gps[0] = gp;
@@ -123,6 +124,7 @@ namespace PresetShapes
             sp = DrawHelper.ArcTo(pf, 6753, 9190, 9459261, 711490, sp);
 
             pg.Figures.Add(pf);
+            pg.Transform = new ScaleTransform(w / 43200, h / 43200);
             gp.PathManager.Add(pg);
 
             gps[1] = gp;

@@ -395,6 +395,7 @@ namespace PresetShapes {
             WpfDrawing::DrawHelper.LnTo(figure, 12700, 12700);
             WpfDrawing::DrawHelper.Close(figure);
             geometry.Figures.Add(figure);
+            geometry.Transform = new Media::ScaleTransform(w / 25400, h / 25400);
             ((List<object>)shapePath.PathManager).Add(geometry);
             paths[0] = shapePath;
             m_shShape.GetGeometry().SetPaths(paths);
@@ -489,6 +490,7 @@ namespace PresetShapes {
             WpfDrawing::DrawHelper.LnTo(figure, 12700, 25400);
             WpfDrawing::DrawHelper.Close(figure);
             geometry.Figures.Add(figure);
+            geometry.Transform = new Media::ScaleTransform(w / 25400, h / 25400);
             ((List<object>)shapePath.PathManager).Add(geometry);
             paths[0] = shapePath;
             m_shShape.GetGeometry().SetPaths(paths);

@@ -41,6 +41,7 @@ namespace PresetShapes
 			point = DrawHelper.LnTo(ipt, 12700.0, 76200.0);
 			DrawHelper.Close(ipt);
 			pathGeometry.Figures.Add(ipt);
+			pathGeometry.Transform = new ScaleTransform(w / 76200, h / 76200);
 			path.PathManager.Add(pathGeometry);
 			ShapePath[] array = new ShapePath[1]
 			{
@@ -82,6 +83,7 @@ namespace PresetShapes
 			DrawHelper.CubicBezTo(ipt, ipt2, ipt3, ipt4);
 			DrawHelper.Close(ipt);
 			pathGeometry.Figures.Add(ipt);
+			pathGeometry.Transform = new ScaleTransform(w / 21600, h / 21600);
 			path.PathManager.Add(pathGeometry);
 			ShapePath[] array = new ShapePath[1]
 			{
@@ -112,6 +114,7 @@ namespace PresetShapes
 			DrawHelper.LnTo(ipt, 25400.0, 25400.0);
 			DrawHelper.Close(ipt);
 			pathGeometry.Figures.Add(ipt);
+			pathGeometry.Transform = new ScaleTransform(w / 25400, h / 25400);
 			path.PathManager.Add(pathGeometry);
 			ShapePath[] array = new ShapePath[1]
 			{
@@ -149,6 +152,7 @@ namespace PresetShapes
 			DrawHelper.LnTo(ipt, 50800.0, 63500.0);
 			DrawHelper.Close(ipt);
 			pathGeometry.Figures.Add(ipt);
+			pathGeometry.Transform = new ScaleTransform(w / 63500, h / 63500);
 			path.PathManager.Add(pathGeometry);
 			ShapePath[] array = new ShapePath[1]
 			{
@@ -179,6 +183,7 @@ namespace PresetShapes
 			DrawHelper.LnTo(ipt, 0.0, 101600.0);
 			DrawHelper.Close(ipt);
 			pathGeometry.Figures.Add(ipt);
+			pathGeometry.Transform = new ScaleTransform(w / 101600, h / 101600);
 			path.PathManager.Add(pathGeometry);
 			pathGeometry = new PathGeometry();
 			ipt = DrawHelper.PathBegin();
@@ -190,6 +195,7 @@ namespace PresetShapes
 			DrawHelper.MoveTo(ipt, 0.0, 12700.0, pathGeometry, out ipt);
 			DrawHelper.LnTo(ipt, 101600.0, 12700.0);
 			pathGeometry.Figures.Add(ipt);
+			pathGeometry.Transform = new ScaleTransform(w / 101600, h / 101600);
 			path2.PathManager.Add(pathGeometry);
 			pathGeometry = new PathGeometry();
 			ipt = DrawHelper.PathBegin();
@@ -202,6 +208,7 @@ namespace PresetShapes
 			DrawHelper.LnTo(ipt, 0.0, 101600.0);
 			DrawHelper.Close(ipt);
 			pathGeometry.Figures.Add(ipt);
+			pathGeometry.Transform = new ScaleTransform(w / 101600, h / 101600);
 			path3.PathManager.Add(pathGeometry);
 			// Paths are handed to SetPaths in this order: the fill first, then the inner lines,
 			// then the outer outline.
@@ -238,6 +245,7 @@ namespace PresetShapes
 			point = DrawHelper.ArcTo(ipt, 38100.0, 12700.0, 0.0, cd2, point);
 			DrawHelper.Close(ipt);
 			pathGeometry.Figures.Add(ipt);
+			pathGeometry.Transform = new ScaleTransform(w / 76200, h / 76200);
 			path.PathManager.Add(pathGeometry);
 			// The array is filled slot by slot as each path is built, and all three slots are set
 			// before SetPaths.
@@ -251,6 +259,7 @@ namespace PresetShapes
 			point = DrawHelper.MoveTo(ipt, 76200.0, 12700.0, pathGeometry, out ipt);
 			point = DrawHelper.ArcTo(ipt, 38100.0, 12700.0, 0.0, cd2, point);
 			pathGeometry.Figures.Add(ipt);
+			pathGeometry.Transform = new ScaleTransform(w / 76200, h / 76200);
 			path.PathManager.Add(pathGeometry);
 			array[1] = path;
 			pathGeometry = new PathGeometry();
@@ -264,6 +273,7 @@ namespace PresetShapes
 			point = DrawHelper.ArcTo(ipt, 38100.0, 12700.0, 0.0, cd2, point);
 			DrawHelper.Close(ipt);
 			pathGeometry.Figures.Add(ipt);
+			pathGeometry.Transform = new ScaleTransform(w / 76200, h / 76200);
 			path.PathManager.Add(pathGeometry);
 			array[2] = path;
 			m_shShape.GetGeometry().SetPaths(array);
@@ -294,6 +304,7 @@ namespace PresetShapes
 			point = DrawHelper.ArcTo(ipt, 12700.0, 38100.0, cd4, cd2, point);
 			DrawHelper.Close(ipt);
 			pathGeometry.Figures.Add(ipt);
+			pathGeometry.Transform = new ScaleTransform(w / 76200, h / 76200);
 			path.PathManager.Add(pathGeometry);
 			ShapePath[] array = new ShapePath[3];
 			array[0] = path;
@@ -305,6 +316,7 @@ namespace PresetShapes
 			point = DrawHelper.MoveTo(ipt, 63500.0, 76200.0, pathGeometry, out ipt);
 			point = DrawHelper.ArcTo(ipt, 12700.0, 38100.0, cd4, cd2, point);
 			pathGeometry.Figures.Add(ipt);
+			pathGeometry.Transform = new ScaleTransform(w / 76200, h / 76200);
 			path.PathManager.Add(pathGeometry);
 			array[1] = path;
 			pathGeometry = new PathGeometry();
@@ -317,6 +329,7 @@ namespace PresetShapes
 			point = DrawHelper.ArcTo(ipt, 12700.0, 38100.0, cd4, cd2, point);
 			DrawHelper.Close(ipt);
 			pathGeometry.Figures.Add(ipt);
+			pathGeometry.Transform = new ScaleTransform(w / 76200, h / 76200);
 			path.PathManager.Add(pathGeometry);
 			array[2] = path;
 			m_shShape.GetGeometry().SetPaths(array);
@@ -397,6 +410,7 @@ namespace PresetShapes
 			DrawHelper.LnTo(ipt, 0.0, 63500.0);
 			DrawHelper.Close(ipt);
 			pathGeometry.Figures.Add(ipt);
+			pathGeometry.Transform = new ScaleTransform(w / 63500, h / 63500);
 			path.PathManager.Add(pathGeometry);
 			ShapePath[] array = new ShapePath[1]
 			{
@@ -432,6 +446,7 @@ namespace PresetShapes
 			DrawHelper.LnTo(ipt, 12700.0, 63500.0);
 			DrawHelper.Close(ipt);
 			pathGeometry.Figures.Add(ipt);
+			pathGeometry.Transform = new ScaleTransform(w / 63500, h / 63500);
 			path.PathManager.Add(pathGeometry);
 			ShapePath[] array = new ShapePath[1]
 			{
@@ -462,6 +477,7 @@ namespace PresetShapes
 			DrawHelper.LnTo(ipt, 12700.0, 25400.0);
 			DrawHelper.Close(ipt);
 			pathGeometry.Figures.Add(ipt);
+			pathGeometry.Transform = new ScaleTransform(w / 25400, h / 25400);
 			path.PathManager.Add(pathGeometry);
 			ShapePath[] array = new ShapePath[1]
 			{

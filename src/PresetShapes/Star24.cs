@@ -63,8 +63,8 @@ namespace PresetShapes
 
             // ========== path ==========
             ShapeGeometry.ShapePath[] paths = new ShapeGeometry.ShapePath[1];
-            // Drawing uses the raw 21600 unit points, not these guides, so any scaling happens in
-            // DrawHelper.
+            // Drawing uses the raw 21600 unit points, not these guides; the path's ScaleTransform
+            // spans them over the shape.
             PathGeometry path = new PathGeometry();
             
             // <path>
@@ -141,6 +141,7 @@ namespace PresetShapes
             DrawHelper.Close(pfg);
             // Only one figure and one path; paths has length 1 to match.
             path.Figures.Add(pfg);
+            path.Transform = new ScaleTransform(w / 21600, h / 21600);
             shapePath.PathManager.Add(path);
             paths[0] = shapePath;
             // </pathLst>

@@ -129,6 +129,7 @@ namespace PresetShapes
             // The figure is added only after Close so the last vertex joins back to the start
             // point.
             path.Figures.Add(pfg);
+            path.Transform = new ScaleTransform(w / 21600, h / 21600);
             shapePath.PathManager.Add(path);
             // One stroked path with normal fill; the array length must match the number of slots
             // filled.

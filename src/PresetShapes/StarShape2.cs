@@ -79,6 +79,7 @@ namespace PresetShapes
             // shape.
             DrawHelper.Close(pathFigure);
             pathGeometry.Figures.Add(pathFigure);
+            pathGeometry.Transform = new ScaleTransform(w / 21600, h / 21600);
             adjustment.PathManager.Add(pathGeometry);
             graphics[0] = adjustment;
 

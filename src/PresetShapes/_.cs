@@ -94,6 +94,7 @@ namespace PresetShapes
             DrawHelper.Close(pth);
 
             _pt.Figures.Add(pth);
+            _pt.Transform = new ScaleTransform(w / 21600, h / 21600);
             _pl[0].PathManager.Add(_pt);
 
             // The figures below are left open, with no Close call, so only their visible edges are
@@ -131,6 +132,7 @@ namespace PresetShapes
             ipt4 = new global::ShapeGeometry.AdjustPoint(20000d, 14467d, true);
             DrawHelper.CubicBezTo(pth, ipt2, ipt3, ipt4);
             _pt.Figures.Add(pth);
+            _pt.Transform = new ScaleTransform(w / 21600, h / 21600);
             _pl[1].PathManager.Add(_pt);
 
             // One continuous outline around the whole silhouette. It follows all three panel
@@ -164,6 +166,7 @@ namespace PresetShapes
             ipt = DrawHelper.LnTo(pth, 0f, (float)0xe5b);
             DrawHelper.Close(pth);
             _pt.Figures.Add(pth);
+            _pt.Transform = new ScaleTransform(w / 21600, h / 21600);
             _pl[2].PathManager.Add(_pt);
 
             _pt = new PathGeometry();
@@ -204,6 +207,7 @@ namespace PresetShapes
             ipt = DrawHelper.LnTo(pth, 31750d, 63500d);
             DrawHelper.Close(pth);
             _pt.Figures.Add(pth);
+            _pt.Transform = new ScaleTransform(w / 63500, h / 63500);
             _pl[0].PathManager.Add(_pt);
 
             _pl[1] = new global::ShapeGeometry.ShapePath(true, 
@@ -215,6 +219,7 @@ namespace PresetShapes
             ipt = DrawHelper.MoveTo(pth, 25400d, 50800d, _pt, out pth);
             ipt = DrawHelper.LnTo(pth, 38100d, 50800d);
             _pt.Figures.Add(pth);
+            _pt.Transform = new ScaleTransform(w / 63500, h / 63500);
             _pl[1].PathManager.Add(_pt);
 
             _pl[2] = new global::ShapeGeometry.ShapePath(true, 
@@ -226,6 +231,7 @@ namespace PresetShapes
             ipt = DrawHelper.LnTo(pth, 31750d, 63500d);
             DrawHelper.Close(pth);
             _pt.Figures.Add(pth);
+            _pt.Transform = new ScaleTransform(w / 63500, h / 63500);
             _pl[2].PathManager.Add(_pt);
 
             _pt = new PathGeometry();
@@ -267,6 +273,7 @@ namespace PresetShapes
             ipt = DrawHelper.LnTo(pth, 0f, 101600d);
             DrawHelper.Close(pth);
             _pt.Figures.Add(pth);
+            _pt.Transform = new ScaleTransform(w / 127000, h / 127000);
             _pl[0].PathManager.Add(_pt);
 
             _pt = new PathGeometry();
@@ -310,6 +317,7 @@ namespace PresetShapes
             ipt = DrawHelper.ArcTo(pth, 12700d, 38100d, this.cd4, this.cd2, ipt);
             DrawHelper.Close(pth);
             _pt.Figures.Add(pth);
+            _pt.Transform = new ScaleTransform(w / 76200, h / 76200);
             _pl[0].PathManager.Add(_pt);
 
             _pt = new PathGeometry();
@@ -429,6 +437,7 @@ namespace PresetShapes
             ipt = DrawHelper.LnTo(pth, 0f, 101600d);
             DrawHelper.Close(pth);
             _pt.Figures.Add(pth);
+            _pt.Transform = new ScaleTransform(w / 101600, h / 101600);
             _pl[0].PathManager.Add(_pt);
 
             _pt = new PathGeometry();
@@ -440,6 +449,7 @@ namespace PresetShapes
             ipt = DrawHelper.MoveTo(pth, 88900d, 0f, _pt, out pth);
             ipt = DrawHelper.LnTo(pth, 88900d, 101600d);
             _pt.Figures.Add(pth);
+            _pt.Transform = new ScaleTransform(w / 101600, h / 101600);
             _pl[1].PathManager.Add(_pt);
 
             _pt = new PathGeometry();
@@ -452,6 +462,7 @@ namespace PresetShapes
             ipt = DrawHelper.LnTo(pth, 0f, 101600d);
             DrawHelper.Close(pth);
             _pt.Figures.Add(pth);
+            _pt.Transform = new ScaleTransform(w / 101600, h / 101600);
             _pl[2].PathManager.Add(_pt);
 
             _pt = new PathGeometry();
@@ -493,6 +504,7 @@ namespace PresetShapes
             ipt = DrawHelper.LnTo(pth, 25400d, 127000d);
             DrawHelper.Close(pth);
             _pt.Figures.Add(pth);
+            _pt.Transform = new ScaleTransform(w / 127000, h / 127000);
             _pl[0].PathManager.Add(_pt);
 
             _pt = new PathGeometry();
@@ -526,6 +538,7 @@ namespace PresetShapes
             ipt = DrawHelper.LnTo(pth, 0f, 12700d);
             DrawHelper.Close(pth);
             _pt.Figures.Add(pth);
+            _pt.Transform = new ScaleTransform(w / 12700, h / 12700);
             _pl[0].PathManager.Add(_pt);
 
             _pt = new PathGeometry();
@@ -560,6 +573,7 @@ namespace PresetShapes
             ipt = DrawHelper.LnTo(pth, 0f, 63500d);
             DrawHelper.Close(pth);
             _pt.Figures.Add(pth);
+            _pt.Transform = new ScaleTransform(w / 63500, h / 63500);
             _pl[0].PathManager.Add(_pt);
 
             _pt = new PathGeometry();
@@ -607,6 +621,7 @@ namespace PresetShapes
             ipt = DrawHelper.ArcTo(pth, 63500d, 25400d, 0f, this.cd2, ipt);
             DrawHelper.Close(pth);
             _pt.Figures.Add(pth);
+            _pt.Transform = new ScaleTransform(w / 254000, h / 254000);
             _pl[0].PathManager.Add(_pt);
 
             _pt = new PathGeometry();

@@ -522,6 +522,7 @@ namespace App.Drawing.Presets
             DrawHelper.LnTo(pf, 12700, 2 * 12700);
             DrawHelper.Close(pf);
             pg.Figures.Add(pf);
+            pg.Transform = new ScaleTransform(w / 25400, h / 25400);
             geoPath.PathManager.Add(pg);
             geoPaths[0] = geoPath;
 
@@ -532,6 +533,7 @@ namespace App.Drawing.Presets
             DrawHelper.MoveTo(pf, 0, 12700, pg, out pf);
             DrawHelper.LnTo(pf, 2 * 12700, 12700);
             pg.Figures.Add(pf);
+            pg.Transform = new ScaleTransform(w / 25400, h / 25400);
             geoPath.PathManager.Add(pg);
             geoPaths[1] = geoPath;
 
@@ -545,6 +547,7 @@ namespace App.Drawing.Presets
             DrawHelper.LnTo(pf, 12700, 2 * 12700);
             DrawHelper.Close(pf);
             pg.Figures.Add(pf);
+            pg.Transform = new ScaleTransform(w / 25400, h / 25400);
             geoPath.PathManager.Add(pg);
             geoPaths[2] = geoPath;
 
@@ -681,6 +684,7 @@ namespace App.Drawing.Presets
             ps = DrawHelper.ArcTo(pf, 3475, 10800, this.cd4, this.cd2, ps);
             DrawHelper.Close(pf);
             pg.Figures.Add(pf);
+            pg.Transform = new ScaleTransform(w / 21600, h / 21600);
             geoPath.PathManager.Add(pg);
             geoPaths[0] = geoPath;
 

@@ -30,6 +30,7 @@ namespace App.Drawing.Presets
             DrawHelper.MoveTo(figure, 0.0, 127000.0, geometry, out figure);
             DrawHelper.LnTo(figure, 127000.0, 0.0);
             geometry.Figures.Add(figure);
+            geometry.Transform = new ScaleTransform(w / 127000, h / 127000);
             group.PathManager.Add(geometry);
             ShapePath[] groups = new ShapePath[2];
             groups[0] = group;
@@ -43,6 +44,7 @@ namespace App.Drawing.Presets
             DrawHelper.LnTo(figure, 127000.0, 0.0);
             DrawHelper.Close(figure);
             geometry.Figures.Add(figure);
+            geometry.Transform = new ScaleTransform(w / 127000, h / 127000);
             group.PathManager.Add(geometry);
             groups[1] = group;
             m_shShape.GetGeometry().SetPaths(groups);

@@ -190,8 +190,8 @@ namespace NorvoZo.WPF.Drawing
 
         /// <summary>
         /// Fills every geometry of the path with the shape colour shaded by FillMode; a FillMode of
-        /// None draws nothing. Each geometry is cloned before a transform is set, so the stored
-        /// geometry is never transformed.
+        /// None draws nothing. Each geometry is cloned and moved by translateMatrix after its own
+        /// Transform (a preset's scale of its path units to the shape); the stored one is kept.
         /// </summary>
         internal static void FillPathes(System.Windows.Media.DrawingContext g,
             Shape shape, ShapePath pathHelper, System.Windows.Media.Matrix translateMatrix)
@@ -202,7 +202,7 @@ namespace NorvoZo.WPF.Drawing
                 foreach (PathGeometry path in currentPathManager)
                 {
                     var localPath = path.Clone();
-                    localPath.Transform = new MatrixTransform(translateMatrix);
+                    localPath.Transform = new MatrixTransform(path.Transform.Value * translateMatrix);
                     g.DrawGeometry(new SolidColorBrush(GetColor(System.Windows.Media.Color.FromArgb(shape.ShapeFill.Color.A, shape.ShapeFill.Color.R, shape.ShapeFill.Color.G, shape.ShapeFill.Color.B),
                                                                 pathHelper.FillMode)), null, localPath);
                 }
@@ -211,7 +211,7 @@ namespace NorvoZo.WPF.Drawing
 
         /// <summary>
         /// Strokes each geometry with penToUse, with no fill, after moving a clone by
-        /// translateMatrix.
+        /// translateMatrix after the geometry's own Transform.
         /// </summary>
         internal static void DrawPathes(System.Windows.Media.DrawingContext g,
             Shape shape, ShapePath pathHelper, System.Windows.Media.Matrix translateMatrix, System.Windows.Media.Pen penToUse)
@@ -222,7 +222,7 @@ namespace NorvoZo.WPF.Drawing
                 foreach (PathGeometry path in currentPathManager)
                 {
                     var localPath = path.Clone();
-                    localPath.Transform = new MatrixTransform(translateMatrix);
+                    localPath.Transform = new MatrixTransform(path.Transform.Value * translateMatrix);
 
                     g.DrawGeometry(null, penToUse, localPath);
                 }

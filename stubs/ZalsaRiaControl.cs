@@ -50,8 +50,6 @@ namespace NorvoZo.WPF.Drawing
 		{
 		}
 
-		internal IEnumerable<Shape> ClipboardShapes => _clipboard;
-
 		internal void Refresh()
 		{
 			PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(null));
@@ -159,7 +157,7 @@ namespace NorvoZo.WPF.Drawing
 
 			public Shape[] GetClipboardShapes()
 			{
-				return _control.ClipboardShapes.Select(CopyOf).ToArray();
+				return _control._clipboard.Select(CopyOf).ToArray();
 			}
 
 			public void Paste(Shape[] shapes)
@@ -187,7 +185,6 @@ namespace NorvoZo.Drawing
 	public partial class Selection : INotifyPropertyChanged
 	{
 		private readonly NorvoZo.WPF.Drawing.ZalsaRiaControl _control;
-		private readonly Stack<Shape> _undoStates = new Stack<Shape>();
 
 		internal Selection(NorvoZo.WPF.Drawing.ZalsaRiaControl control)
 		{
@@ -277,12 +274,13 @@ namespace NorvoZo.Drawing
 			}
 		}
 
-		/// <summary>Keeps a copy of the first selected shape as it is now, for undo.</summary>
+		/// <summary>
+		/// A copy of the first selected shape as it is now; the host's undo, which would keep it, is
+		/// not part of the stand-in.
+		/// </summary>
 		public Shape CreateUndoState()
 		{
-			Shape state = NorvoZo.WPF.Drawing.ZalsaRiaControl.CopyOf(Shapes[0]);
-			_undoStates.Push(state);
-			return state;
+			return NorvoZo.WPF.Drawing.ZalsaRiaControl.CopyOf(Shapes[0]);
 		}
 
 		public bool IsCommonValueSelected(Attribute attribute)

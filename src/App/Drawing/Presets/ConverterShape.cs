@@ -308,9 +308,9 @@ namespace App.Drawing.Presets
             PathBuilder.LineTo(
                 figure, width, top);
             PathBuilder.LineTo(
-                figure, width, mValue);
+                figure, width, h_adjust);
             PathBuilder.LineTo(
-                figure, left, mValue);
+                figure, left, h_adjust);
 
             PathBuilder.Close(figure);
 
@@ -331,7 +331,7 @@ namespace App.Drawing.Presets
 
             PathBuilder.Close(figure);
             PathBuilder.LineTo(
-                figure, wValue, mValue);
+                figure, wValue, h_adjust);
 
             figureCollection0.Figures.Add(figure);
 

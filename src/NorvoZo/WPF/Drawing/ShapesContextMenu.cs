@@ -111,7 +111,8 @@ public class ShapesContextMenu : ContextMenu
 
 			// The frame is decoded while the stream is still open, before the using block disposes
 			// it.
-			BitmapFrame frame = BitmapFrame.Create(st);
+			BitmapFrame frame = BitmapFrame.Create(st,
+				BitmapCreateOptions.None, BitmapCacheOption.OnLoad);
 			img.Source = frame;
 
 			mi.Icon = img;
@@ -723,9 +724,9 @@ public class ShapesContextMenu : ContextMenu
 	// --------------------------------------------------
 	void _miShapesAutoSize_Checked(object sender, System.EventArgs e)
 	{
-		// No IsEnabled check is made here, so a mixed selection can still be written if the item
-		// is toggled.
-		if(!SuppressEvents)
+		// IsEnabled is false when the selection has mixed values, so a converter-driven change to
+		// IsChecked is not applied to the shapes.
+		if(!SuppressEvents && _miShapesAutoSize.IsEnabled)
 		{
 			foreach(Shape shape in _textControl.Selection.Shapes)
 			{

@@ -345,7 +345,7 @@ namespace PresetShapes
 			prPathLine = DrawHelper.ArcTo(mWPathFigure2, this.radiusX, this.radiusY, this.baseAngleD6, this.sweepAngle1, prPathLine);
 			DrawHelper.Close(mWPathFigure2);
 			mWPathGeometry.Figures.Add(mWPathFigure2);
-			((List<object>)shapePath.PathManager).Add(mWPathGeometry);
+			shapePath.PathManager.Add(mWPathGeometry);
 			paths[0] = shapePath;
 			// This new PathGeometry is never added to paths. The figure built above holds the only
 			// outline.

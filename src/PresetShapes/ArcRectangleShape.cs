@@ -133,7 +133,7 @@ namespace PresetShapes
 			// Only the figure current after the last MoveTo is added here. The earlier figures
 			// reach pthgeo through the MoveTo calls that take pthgeo.
 			pthgeo.Figures.Add(shpfigFigure);
-			((List<object>)frm.PathManager).Add(pthgeo);
+			frm.PathManager.Add(pthgeo);
 			afrm[0] = frm;
 
 
@@ -162,7 +162,7 @@ namespace PresetShapes
 
 
 			pthgeo.Figures.Add(shpfigFigure);
-			((List<object>)frm.PathManager).Add(pthgeo);
+			frm.PathManager.Add(pthgeo);
 			afrm[1] = frm;
 
 
@@ -190,7 +190,7 @@ namespace PresetShapes
 
 
 			pthgeo.Figures.Add(shpfigFigure);
-			((List<object>)frm.PathManager).Add(pthgeo);
+			frm.PathManager.Add(pthgeo);
 			afrm[2] = frm;
 
 
@@ -208,7 +208,7 @@ namespace PresetShapes
 
 
 			pthgeo.Figures.Add(shpfigFigure);
-			((List<object>)frm.PathManager).Add(pthgeo);
+			frm.PathManager.Add(pthgeo);
 			afrm[3] = frm;
 
 

@@ -153,7 +153,7 @@ namespace PresetShapes
 				stripeEndX, bodyBottomY);
 			NorvoZo.WPF.Drawing.DrawHelper.Close(pfPath);
 			pgPath.Figures.Add(pfPath);
-			((System.Collections.Generic.List<object>)pPath.PathManager)
+			pPath.PathManager
 				.Add(pgPath);
 			pPathArray[0] = pPath;
 			pgPath = new System.Windows.Media.PathGeometry();
@@ -447,8 +447,8 @@ namespace PresetShapes
 				cd2, 2.16E+07, pElement);
 			NorvoZo.WPF.Drawing.DrawHelper.Close(pfPath);
 			pgPath.Figures.Add(pfPath);
-			((System.Collections.Generic.List<object>)pPath1
-				.PathManager).Add(pgPath);
+			pPath1
+				.PathManager.Add(pgPath);
 			pPathArray[0] = pPath1;
 			pgPath = new System.Windows.Media.PathGeometry();
 			m_shShape.GetGeometry()

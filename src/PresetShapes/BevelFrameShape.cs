@@ -94,7 +94,7 @@ namespace PresetShapes
       point = DrawHelper.ArcTo(figure, this.radius, this.radius, _3cd4, 21600000.0, point);
       DrawHelper.Close(figure);
       geometry.Figures.Add(figure);
-      path.PathManager.Add((object) geometry);
+      path.PathManager.Add(geometry);
       paths[0] = path;
       geometry = new PathGeometry();
       figure = DrawHelper.PathBegin();
@@ -121,7 +121,7 @@ namespace PresetShapes
       point = DrawHelper.LnTo(figure, this.stemRight, this.serifTop);
       DrawHelper.Close(figure);
       geometry.Figures.Add(figure);
-      path.PathManager.Add((object) geometry);
+      path.PathManager.Add(geometry);
       paths[1] = path;
       geometry = new PathGeometry();
       figure = DrawHelper.PathBegin();
@@ -142,7 +142,7 @@ namespace PresetShapes
       point = DrawHelper.LnTo(figure, this.baseLeft, this.serifBottom);
       DrawHelper.Close(figure);
       geometry.Figures.Add(figure);
-      path.PathManager.Add((object) geometry);
+      path.PathManager.Add(geometry);
       paths[2] = path;
       geometry = new PathGeometry();
       figure = DrawHelper.PathBegin();
@@ -167,7 +167,7 @@ namespace PresetShapes
       point = DrawHelper.LnTo(figure, this.baseLeft, this.serifBottom);
       DrawHelper.Close(figure);
       geometry.Figures.Add(figure);
-      path.PathManager.Add((object) geometry);
+      path.PathManager.Add(geometry);
       paths[3] = path;
       geometry = new PathGeometry();
       figure = DrawHelper.PathBegin();
@@ -178,7 +178,7 @@ namespace PresetShapes
       point = DrawHelper.LnTo(figure, l, b);
       DrawHelper.Close(figure);
       geometry.Figures.Add(figure);
-      path.PathManager.Add((object) geometry);
+      path.PathManager.Add(geometry);
       paths[4] = path;
       // Hands over all five layers at once, and their order is kept. The fill layers come before
       // the outline layers, so the outlines are drawn on top.

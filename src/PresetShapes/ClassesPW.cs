@@ -226,7 +226,7 @@ namespace PresetShapes {
             WpfDrawing::DrawHelper.LnTo(figure, wd8, tailY);
             WpfDrawing::DrawHelper.Close(figure);
             geometry.Figures.Add(figure);
-            ((List<object>)shapePath.PathManager).Add(geometry);
+            shapePath.PathManager.Add(geometry);
             paths[0] = shapePath;
             geometry = new Media::PathGeometry();
             figure = WpfDrawing::DrawHelper.PathBegin();
@@ -246,7 +246,7 @@ namespace PresetShapes {
             WpfDrawing::DrawHelper.QuadBezTo(figure, ipt2, ipt3);
             WpfDrawing::DrawHelper.Close(figure);
             geometry.Figures.Add(figure);
-            ((List<object>)shapePath.PathManager).Add(geometry);
+            shapePath.PathManager.Add(geometry);
             paths[1] = shapePath;
             geometry = new Media::PathGeometry();
             figure = WpfDrawing::DrawHelper.PathBegin();
@@ -293,7 +293,7 @@ namespace PresetShapes {
             WpfDrawing::DrawHelper.MoveTo(figure, innerRight, innerBottom, geometry, out figure);
             WpfDrawing::DrawHelper.LnTo(figure, innerRight, innerTopY);
             geometry.Figures.Add(figure);
-            ((List<object>)shapePath.PathManager).Add(geometry);
+            shapePath.PathManager.Add(geometry);
             paths[2] = shapePath;
             m_shShape.GetGeometry().SetPaths(paths);
          }
@@ -351,7 +351,7 @@ namespace PresetShapes {
             point = WpfDrawing::DrawHelper.ArcTo(figure, ssd6, ssd6, cd4, cd4, point);
             WpfDrawing::DrawHelper.Close(figure);
             geometry.Figures.Add(figure);
-            ((List<object>)shapePath.PathManager).Add(geometry);
+            shapePath.PathManager.Add(geometry);
             paths[0] = shapePath;
             m_shShape.GetGeometry().SetPaths(paths);
          }
@@ -396,7 +396,7 @@ namespace PresetShapes {
             WpfDrawing::DrawHelper.Close(figure);
             geometry.Figures.Add(figure);
             geometry.Transform = new Media::ScaleTransform(w / 25400, h / 25400);
-            ((List<object>)shapePath.PathManager).Add(geometry);
+            shapePath.PathManager.Add(geometry);
             paths[0] = shapePath;
             m_shShape.GetGeometry().SetPaths(paths);
          }
@@ -448,7 +448,7 @@ namespace PresetShapes {
             point = WpfDrawing::DrawHelper.ArcTo(figure, wd2, hd2, cd4, cd4, point);
             WpfDrawing::DrawHelper.Close(figure);
             geometry.Figures.Add(figure);
-            ((List<object>)shapePath.PathManager).Add(geometry);
+            shapePath.PathManager.Add(geometry);
             paths[0] = shapePath;
             m_shShape.GetGeometry().SetPaths(paths);
          }
@@ -491,7 +491,7 @@ namespace PresetShapes {
             WpfDrawing::DrawHelper.Close(figure);
             geometry.Figures.Add(figure);
             geometry.Transform = new Media::ScaleTransform(w / 25400, h / 25400);
-            ((List<object>)shapePath.PathManager).Add(geometry);
+            shapePath.PathManager.Add(geometry);
             paths[0] = shapePath;
             m_shShape.GetGeometry().SetPaths(paths);
          }
@@ -541,7 +541,7 @@ namespace PresetShapes {
             point = WpfDrawing::DrawHelper.LnTo(figure, l, b);
             WpfDrawing::DrawHelper.Close(figure);
             geometry.Figures.Add(figure);
-            ((List<object>)shapePath.PathManager).Add(geometry);
+            shapePath.PathManager.Add(geometry);
             paths[0] = shapePath;
             m_shShape.GetGeometry().SetPaths(paths);
          }

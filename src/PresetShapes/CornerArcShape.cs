@@ -174,7 +174,7 @@ namespace PresetShapes
             DrawHelper.Close(f0);
 
             shapeGeometry2.Figures.Add(f0);
-            ((List<object>)cpPoints[0].PathManager).Add(shapeGeometry2);
+            cpPoints[0].PathManager.Add(shapeGeometry2);
 
             m_shShape.GetGeometry().SetPaths(cpPoints);
 

@@ -144,7 +144,7 @@ namespace PresetShapes
       DrawHelper.LnTo(figure, this.x1, this.y1);
       DrawHelper.Close(figure);
       geometry.Figures.Add(figure);
-      path.PathManager.Add((object) geometry);
+      path.PathManager.Add(geometry);
       paths[0] = path;
       geometry = new PathGeometry();
       figure = DrawHelper.PathBegin();
@@ -172,7 +172,7 @@ namespace PresetShapes
       DrawHelper.LnTo(figure, this.x1, this.y1);
       DrawHelper.Close(figure);
       geometry.Figures.Add(figure);
-      path.PathManager.Add((object) geometry);
+      path.PathManager.Add(geometry);
       paths[1] = path;
       geometry = new PathGeometry();
       figure = DrawHelper.PathBegin();
@@ -201,7 +201,7 @@ namespace PresetShapes
       DrawHelper.LnTo(figure, this.left, this.y6);
       DrawHelper.Close(figure);
       geometry.Figures.Add(figure);
-      path.PathManager.Add((object) geometry);
+      path.PathManager.Add(geometry);
       paths[2] = path;
       geometry = new PathGeometry();
       figure = DrawHelper.PathBegin();
@@ -212,7 +212,7 @@ namespace PresetShapes
       DrawHelper.LnTo(figure, l, b);
       DrawHelper.Close(figure);
       geometry.Figures.Add(figure);
-      path.PathManager.Add((object) geometry);
+      path.PathManager.Add(geometry);
       paths[3] = path;
       // The layers are handed over in order. The frame outline comes last, so it is drawn over
       // everything else.

@@ -45,7 +45,7 @@ namespace PresetShapes
             }
             // Clearing the loaded values makes later redraws move the handle instead of recreating
             // it.
-            m_shShape.GetGeometry().SetAdjustValues((Dictionary<string, string>)null);
+            m_shShape.GetGeometry().SetAdjustValues(null);
 
             ShapeGeometry.ShapePath[] cpPoints = new ShapeGeometry.ShapePath[1];
             PathGeometry shapeGeometry2 = new PathGeometry();
@@ -58,7 +58,7 @@ namespace PresetShapes
             DrawHelper.LnTo(f0, x1, b);
             DrawHelper.LnTo(f0, r, b);
             shapeGeometry2.Figures.Add(f0);
-            ((List<object>)cpPoints[0].PathManager).Add(shapeGeometry2);
+            cpPoints[0].PathManager.Add(shapeGeometry2);
 
             m_shShape.GetGeometry().SetPaths(cpPoints);
 

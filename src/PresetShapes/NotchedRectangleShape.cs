@@ -124,7 +124,7 @@ namespace PresetShapes
 			// Only the figure current after the last MoveTo is added here. The earlier figures
 			// reach pthgeo through the MoveTo calls that take pthgeo.
 			pthgeo.Figures.Add(shpfigFigure);
-			((List<object>)frm.PathManager).Add(pthgeo);
+			frm.PathManager.Add(pthgeo);
 			afrm[0] = frm;
 
 
@@ -153,7 +153,7 @@ namespace PresetShapes
 
 
 			pthgeo.Figures.Add(shpfigFigure);
-			((List<object>)frm.PathManager).Add(pthgeo);
+			frm.PathManager.Add(pthgeo);
 			afrm[1] = frm;
 
 
@@ -178,7 +178,7 @@ namespace PresetShapes
 
 
 			pthgeo.Figures.Add(shpfigFigure);
-			((List<object>)frm.PathManager).Add(pthgeo);
+			frm.PathManager.Add(pthgeo);
 			afrm[2] = frm;
 
 
@@ -217,7 +217,7 @@ namespace PresetShapes
 
 
 			pthgeo.Figures.Add(shpfigFigure);
-			((List<object>)frm.PathManager).Add(pthgeo);
+			frm.PathManager.Add(pthgeo);
 			afrm[3] = frm;
 
 
@@ -235,7 +235,7 @@ namespace PresetShapes
 
 
 			pthgeo.Figures.Add(shpfigFigure);
-			((List<object>)frm.PathManager).Add(pthgeo);
+			frm.PathManager.Add(pthgeo);
 			afrm[4] = frm;
 
 

@@ -55,7 +55,7 @@ namespace PresetShapes
                 DrawHelper.LnTo(pthFig, l, adj1Dodd24);
                 DrawHelper.Close(pthFig);
                 pthGeom.Figures.Add(pthFig);
-                ((List<object>)pthSg.PathManager).Add(pthGeom);
+                pthSg.PathManager.Add(pthGeom);
 
                 shShapes[0] = pthSg;
 
@@ -70,7 +70,7 @@ namespace PresetShapes
                 DrawHelper.LnTo(pthFig, l, b);
                 DrawHelper.Close(pthFig);
                 pthGeom.Figures.Add(pthFig);
-                ((List<object>)pthSg.PathManager).Add(pthGeom);
+                pthSg.PathManager.Add(pthGeom);
 
                 shShapes[1] = pthSg;
 
@@ -85,7 +85,7 @@ namespace PresetShapes
                 DrawHelper.LnTo(pthFig, r, adj1Dodd24);
                 DrawHelper.Close(pthFig);
                 pthGeom.Figures.Add(pthFig);
-                ((List<object>)pthSg.PathManager).Add(pthGeom);
+                pthSg.PathManager.Add(pthGeom);
 
                 shShapes[2] = pthSg;
 
@@ -99,7 +99,7 @@ namespace PresetShapes
                 DrawHelper.LnTo(pthFig, d4dodd24, b);
                 DrawHelper.Close(pthFig);
                 pthGeom.Figures.Add(pthFig);
-                ((List<object>)pthSg.PathManager).Add(pthGeom);
+                pthSg.PathManager.Add(pthGeom);
 
                 shShapes[3] = pthSg;
 
@@ -222,7 +222,7 @@ namespace PresetShapes
                 DrawHelper.LnTo(pthFig, l, b);
                 DrawHelper.Close(pthFig);
                 pthGeom.Figures.Add(pthFig);
-                ((List<object>)pthSg.PathManager).Add(pthGeom);
+                pthSg.PathManager.Add(pthGeom);
 
                 shShapes[0] = pthSg;
 
@@ -240,7 +240,7 @@ namespace PresetShapes
                 DrawHelper.LnTo(pthFig, subr0maddg121visc, b);
                 DrawHelper.Close(pthFig);
                 pthGeom.Figures.Add(pthFig);
-                ((List<object>)pthSg.PathManager).Add(pthGeom);
+                pthSg.PathManager.Add(pthGeom);
 
                 shShapes[1] = pthSg;
 
@@ -257,7 +257,7 @@ namespace PresetShapes
                 DrawHelper.LnTo(pthFig, subr0maddg121visc, maddg121visc);
                 DrawHelper.Close(pthFig);
                 pthGeom.Figures.Add(pthFig);
-                ((List<object>)pthSg.PathManager).Add(pthGeom);
+                pthSg.PathManager.Add(pthGeom);
 
                 shShapes[2] = pthSg;
 
@@ -283,7 +283,7 @@ namespace PresetShapes
                 DrawHelper.MoveTo(pthFig, subr0maddg121visc, maddg121visc, pthGeom, out pthFig);
                 DrawHelper.LnTo(pthFig, subr0maddg121visc, b);
                 pthGeom.Figures.Add(pthFig);
-                ((List<object>)pthSg.PathManager).Add(pthGeom);
+                pthSg.PathManager.Add(pthGeom);
 
                 shShapes[3] = pthSg;
 
@@ -335,7 +335,7 @@ namespace PresetShapes
                 DrawHelper.CubicBezTo(pthFig, ipt2, ipt3, ipt4);
 
                 pthGeom.Figures.Add(pthFig);
-                ((List<object>)pthSg.PathManager).Add(pthGeom);
+                pthSg.PathManager.Add(pthGeom);
 
                 shShapes[0] = pthSg;
 
@@ -443,7 +443,7 @@ namespace PresetShapes
                 DrawHelper.CubicBezTo(pthFig, ipt2, ipt3, ipt4);
 
                 pthGeom.Figures.Add(pthFig);
-                ((List<object>)pthSg.PathManager).Add(pthGeom);
+                pthSg.PathManager.Add(pthGeom);
 
                 shShapes[0] = pthSg;
 
@@ -630,7 +630,7 @@ namespace PresetShapes
                 DrawHelper.CubicBezTo(pthFig, ipt2, ipt3, ipt4);
 
                 pthGeom.Figures.Add(pthFig);
-                ((List<object>)pthSg.PathManager).Add(pthGeom);
+                pthSg.PathManager.Add(pthGeom);
 
                 shShapes[0] = pthSg;
 

@@ -162,7 +162,7 @@ namespace PresetShapes
 
             pathFigure.Figures.Add(path);
 
-            ((List<object>)graphicsPath.PathManager).Add(pathFigure);
+            graphicsPath.PathManager.Add(pathFigure);
 
             pathList[0] = graphicsPath;
 
@@ -212,7 +212,7 @@ namespace PresetShapes
 
             pathFigure.Figures.Add(path);
 
-            ((List<object>)graphicsPath.PathManager).Add(pathFigure);
+            graphicsPath.PathManager.Add(pathFigure);
 
             pathList[1] = graphicsPath;
 

@@ -281,7 +281,7 @@ namespace PresetShapes
 
             pathFigure.Figures.Add(path);
 
-            ((List<object>)graphicsPath.PathManager).Add(pathFigure);
+            graphicsPath.PathManager.Add(pathFigure);
 
             pathList[0] = graphicsPath;
 
@@ -303,7 +303,7 @@ namespace PresetShapes
 
             pathFigure.Figures.Add(path);
 
-            ((List<object>)graphicsPath.PathManager).Add(pathFigure);
+            graphicsPath.PathManager.Add(pathFigure);
 
             pathList[1] = graphicsPath;
 

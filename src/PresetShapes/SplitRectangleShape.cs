@@ -69,7 +69,7 @@ namespace PresetShapes
 			// Only the figure current after the last MoveTo is added here. The earlier figures
 			// reach pthgeo through the MoveTo calls that take pthgeo.
 			pthgeo.Figures.Add(shpfigFigure);
-			((List<object>)frm.PathManager).Add(pthgeo);
+			frm.PathManager.Add(pthgeo);
 			afrm[0] = frm;
 
 
@@ -87,7 +87,7 @@ namespace PresetShapes
 
 
 			pthgeo.Figures.Add(shpfigFigure);
-			((List<object>)frm.PathManager).Add(pthgeo);
+			frm.PathManager.Add(pthgeo);
 			afrm[1] = frm;
 
 
@@ -104,7 +104,7 @@ namespace PresetShapes
 
 
 			pthgeo.Figures.Add(shpfigFigure);
-			((List<object>)frm.PathManager).Add(pthgeo);
+			frm.PathManager.Add(pthgeo);
 			afrm[2] = frm;
 
 
@@ -122,7 +122,7 @@ namespace PresetShapes
 
 
 			pthgeo.Figures.Add(shpfigFigure);
-			((List<object>)frm.PathManager).Add(pthgeo);
+			frm.PathManager.Add(pthgeo);
 			afrm[3] = frm;
 
 

@@ -76,7 +76,7 @@ namespace PresetShapes
             DrawHelper.LnTo(f0, r, y2);
             DrawHelper.LnTo(f0, r, b);
             shapeGeometry2.Figures.Add(f0);
-            ((List<object>)cpPoints[0].PathManager).Add(shapeGeometry2);
+            cpPoints[0].PathManager.Add(shapeGeometry2);
 
             m_shShape.GetGeometry().SetPaths(cpPoints);
 

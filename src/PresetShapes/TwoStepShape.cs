@@ -90,7 +90,7 @@ namespace PresetShapes
             DrawHelper.LnTo(f0, x3, b);
             DrawHelper.LnTo(f0, r, b);
             shapeGeometry2.Figures.Add(f0);
-            ((List<object>)cpPoints[0].PathManager).Add(shapeGeometry2);
+            cpPoints[0].PathManager.Add(shapeGeometry2);
 
             m_shShape.GetGeometry().SetPaths(cpPoints);
 

@@ -386,7 +386,7 @@ namespace PresetShapes
 
             pg.Figures.Add(pf);
 
-            ((List<object>)p.PathManager).Add(pg);
+            p.PathManager.Add(pg);
 
             paths[0] = p;
 
@@ -514,7 +514,7 @@ namespace PresetShapes
 
             pg.Figures.Add(pf);
 
-            ((List<object>)p.PathManager).Add(pg);
+            p.PathManager.Add(pg);
 
             paths[0] = p;
 

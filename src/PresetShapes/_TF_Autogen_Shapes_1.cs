@@ -149,7 +149,7 @@ namespace PresetShapes
             lastPoint = DrawHelper.ArcTo(figure, arcHalfSpan, innerHeightRadius, startAngle, sweepAngle, lastPoint);
             DrawHelper.Close(figure);
             gFrame.Figures.Add(figure);
-            ((List<object>)shapePath.PathManager).Add(gFrame);
+            shapePath.PathManager.Add(gFrame);
             frames[0] = shapePath;
             m_shShape.GetGeometry().SetPaths(frames);
         }
@@ -244,7 +244,7 @@ namespace PresetShapes
             DrawHelper.LnTo(figure, r, b);
             DrawHelper.Close(figure);
             gFrame.Figures.Add(figure);
-            ((List<object>)shapePath.PathManager).Add(gFrame);
+            shapePath.PathManager.Add(gFrame);
             frames[0] = shapePath;
             m_shShape.GetGeometry().SetPaths(frames);
         }
@@ -386,7 +386,7 @@ namespace PresetShapes
             lastPoint = DrawHelper.ArcTo(figure, innerWidthRadius, innerHeightRadius, secondStartAngle, sweepAngle, lastPoint);
             DrawHelper.Close(figure);
             gFrame.Figures.Add(figure);
-            ((List<object>)shapePath.PathManager).Add(gFrame);
+            shapePath.PathManager.Add(gFrame);
             frames[0] = shapePath;
             m_shShape.GetGeometry().SetPaths(frames);
         }

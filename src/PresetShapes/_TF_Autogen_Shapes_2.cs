@@ -91,7 +91,7 @@ namespace PresetShapes
             DrawHelper.LnTo(figure, notchDepth, vc);
             DrawHelper.Close(figure);
             gFrame.Figures.Add(figure);
-            ((List<object>)shapePath.PathManager).Add(gFrame);
+            shapePath.PathManager.Add(gFrame);
             frames[0] = shapePath;
             m_shShape.GetGeometry().SetPaths(frames);
         }
@@ -171,7 +171,7 @@ namespace PresetShapes
             DrawHelper.LnTo(figure, l, bottomCut);
             DrawHelper.Close(figure);
             gFrame.Figures.Add(figure);
-            ((List<object>)shapePath.PathManager).Add(gFrame);
+            shapePath.PathManager.Add(gFrame);
             frames[0] = shapePath;
             m_shShape.GetGeometry().SetPaths(frames);
         }

@@ -46,7 +46,7 @@ LnTo(figure, barRight, barBottom);
 LnTo(figure, barLeft, barBottom);
 Close(figure);
 geometry.Figures.Add(figure);
-((List<object>)group.PathManager).Add(geometry);
+group.PathManager.Add(geometry);
 segments[0] = group;
 m_shShape.GetGeometry().SetPaths(segments);
 }

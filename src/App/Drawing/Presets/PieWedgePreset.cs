@@ -63,7 +63,7 @@ namespace App.Drawing.Presets
       }
       else
         m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(base.hc / 12700.0, this.ᜉ / 12700.0, false));
-      m_shShape.GetGeometry().SetAdjustValues((Dictionary<string, string>) null);
+      m_shShape.GetGeometry().SetAdjustValues(null);
       // There are four groups: filled face, eyes, stroke-only mouth, and the face outline stroked
       // again so it draws on top.
       ShapeGeometry.ShapePath[] groups = new ShapeGeometry.ShapePath[4];
@@ -78,7 +78,7 @@ namespace App.Drawing.Presets
       lastPoint = DrawHelper.ArcTo(figure, this.wd2, base.hd2, base.cd2, 21600000.0, lastPoint);
       DrawHelper.Close(figure);
       pathGeometry1.Figures.Add(figure);
-      group.PathManager.Add((object) pathGeometry1);
+      group.PathManager.Add(pathGeometry1);
       groups[0] = group;
       pathGeometry1 = new PathGeometry();
       figure = DrawHelper.PathBegin();
@@ -89,7 +89,7 @@ namespace App.Drawing.Presets
       lastPoint = DrawHelper.MoveTo(figure, this.ᜃ, this.ᜅ, pathGeometry1, out figure);
       lastPoint = DrawHelper.ArcTo(figure, eyeRadiusX, eyeRadiusY, base.cd2, 21600000.0, lastPoint);
       pathGeometry1.Figures.Add(figure);
-      group.PathManager.Add((object) pathGeometry1);
+      group.PathManager.Add(pathGeometry1);
       groups[1] = group;
       pathGeometry1 = new PathGeometry();
       figure = DrawHelper.PathBegin();
@@ -100,7 +100,7 @@ namespace App.Drawing.Presets
       ipt3 = new ShapeGeometry.AdjustPoint(this.ᜄ, this.ᜈ, true);
       lastPoint = DrawHelper.QuadBezTo(figure, ipt2, ipt3);
       pathGeometry1.Figures.Add(figure);
-      group.PathManager.Add((object) pathGeometry1);
+      group.PathManager.Add(pathGeometry1);
       groups[2] = group;
       pathGeometry1 = new PathGeometry();
       figure = DrawHelper.PathBegin();
@@ -109,7 +109,7 @@ namespace App.Drawing.Presets
       lastPoint = DrawHelper.ArcTo(figure, this.wd2, base.hd2, base.cd2, 21600000.0, lastPoint);
       DrawHelper.Close(figure);
       pathGeometry1.Figures.Add(figure);
-      group.PathManager.Add((object) pathGeometry1);
+      group.PathManager.Add(pathGeometry1);
       groups[3] = group;
       m_shShape.GetGeometry().SetPaths(groups);
     }

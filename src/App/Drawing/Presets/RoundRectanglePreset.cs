@@ -53,7 +53,7 @@ namespace App.Drawing.Presets
         m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(this.ᜁ / 12700.0, t / 12700.0, false));
       // The adjustment dictionary is cleared after use, so a later build reads the values already
       // in the fields and does not re-import them.
-      m_shShape.GetGeometry().SetAdjustValues((Dictionary<string, string>) null);
+      m_shShape.GetGeometry().SetAdjustValues(null);
       ShapeGeometry.ShapePath[] groups = new ShapeGeometry.ShapePath[1];
       PathGeometry pathGeometry1 = new PathGeometry();
       PathFigure pathFigure = DrawHelper.PathBegin();
@@ -71,7 +71,7 @@ namespace App.Drawing.Presets
       lastPoint = DrawHelper.ArcTo(figure, this.ᜁ, this.ᜁ, base.cd4, base.cd4, lastPoint);
       DrawHelper.Close(figure);
       pathGeometry1.Figures.Add(figure);
-      group.PathManager.Add((object) pathGeometry1);
+      group.PathManager.Add(pathGeometry1);
       groups[0] = group;
       m_shShape.GetGeometry().SetPaths(groups);
     }

@@ -62,7 +62,7 @@ namespace App.Drawing.Presets {
 			} else {
 				m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(ᜃ / 12700.0, t / 12700.0, false));
 			}
-			m_shShape.GetGeometry().SetAdjustValues((Dictionary<string, string>)null);
+			m_shShape.GetGeometry().SetAdjustValues(null);
 			System.Windows.Media.PathFigure path;
 			ShapeGeometry.ShapePath group;
 			ShapeGeometry.ShapePath[] geometry = new ShapeGeometry.ShapePath[1];
@@ -77,7 +77,7 @@ namespace App.Drawing.Presets {
 			DrawHelper.LnTo(path, ᜅ, base.b);
 			DrawHelper.Close(path);
 			pathGeometry.Figures.Add(path);
-			((List<object>)group.PathManager).Add(pathGeometry);
+			group.PathManager.Add(pathGeometry);
 			geometry[0] = group;
 			pathGeometry = new System.Windows.Media.PathGeometry();
 

@@ -57,7 +57,7 @@ namespace App.Drawing.Presets {
 			DrawHelper.LnTo(path, ᜈ, ᜌ);
 			DrawHelper.Close(path);
 			pathGeometry.Figures.Add(path);
-			((List<object>)group.PathManager).Add(pathGeometry);
+			group.PathManager.Add(pathGeometry);
 			geometry[0] = group;
 			pathGeometry = new System.Windows.Media.PathGeometry();
 

@@ -35,7 +35,7 @@ namespace App.Drawing.Presets
       DrawHelper.LnTo(figure, r, this.b);
       DrawHelper.Close(figure);
       pathGeometry1.Figures.Add(figure);
-      group.PathManager.Add((object) pathGeometry1);
+      group.PathManager.Add(pathGeometry1);
       groups[0] = group;
       m_shShape.GetGeometry().SetPaths(groups);
     }

@@ -62,7 +62,7 @@ namespace App.Drawing.Presets
                 m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(tipStartX / 12700.0, t / 12700.0, false));
             }
 
-            m_shShape.GetGeometry().SetAdjustValues((Dictionary<string, string>) null);
+            m_shShape.GetGeometry().SetAdjustValues(null);
             PathGeometry geometry = new PathGeometry();
             PathFigure figure = DrawHelper.PathBegin();
             ShapeGeometry.ShapePath group = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.Normal);

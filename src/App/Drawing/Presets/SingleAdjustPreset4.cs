@@ -39,7 +39,7 @@ namespace App.Drawing.Presets
       }
       else
         m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(this.ᜂ / 12700.0, t / 12700.0, false));
-      m_shShape.GetGeometry().SetAdjustValues((Dictionary<string, string>) null);
+      m_shShape.GetGeometry().SetAdjustValues(null);
       ShapeGeometry.ShapePath[] groups = new ShapeGeometry.ShapePath[1];
       PathGeometry pathGeometry1 = new PathGeometry();
       PathFigure pathFigure = DrawHelper.PathBegin();
@@ -54,7 +54,7 @@ namespace App.Drawing.Presets
       DrawHelper.LnTo(figure, l, base.b);
       DrawHelper.Close(figure);
       pathGeometry1.Figures.Add(figure);
-      group.PathManager.Add((object) pathGeometry1);
+      group.PathManager.Add(pathGeometry1);
       groups[0] = group;
       m_shShape.GetGeometry().SetPaths(groups);
     }

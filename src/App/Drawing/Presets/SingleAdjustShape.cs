@@ -57,7 +57,7 @@ namespace App.Drawing.Presets
                 m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(hc / 12700.0, capDepth / 12700.0, false));
             }
 
-            m_shShape.GetGeometry().SetAdjustValues((Dictionary<string, string>) null);
+            m_shShape.GetGeometry().SetAdjustValues(null);
             ShapeGeometry.AdjustPoint current;
             PathGeometry geometry = new PathGeometry();
             PathFigure figure = DrawHelper.PathBegin();

@@ -80,7 +80,7 @@ namespace App.Drawing.Presets
             }
             // The dictionary is cleared once it has been read. Any later handle rebuild then uses
             // the defaults.
-            m_shShape.GetGeometry().SetAdjustValues((Dictionary<string, string>)null);
+            m_shShape.GetGeometry().SetAdjustValues(null);
             ShapeGeometry.ShapePath item2 = default(ShapeGeometry.ShapePath);
             // There are always three groups, in the order box, accent, leader.
             ShapeGeometry.ShapePath[] array = new ShapeGeometry.ShapePath[3];
@@ -97,7 +97,7 @@ namespace App.Drawing.Presets
             // Only the box is closed. The accent and the leader remain open.
             DrawHelper.Close(pathFigure);
             pathGeometry.Figures.Add(pathFigure);
-            ((List<object>)item2.PathManager).Add(pathGeometry);
+            item2.PathManager.Add(pathGeometry);
             array[0] = item2;
             pathGeometry = new PathGeometry();
             item3 = DrawHelper.PathBegin();
@@ -106,7 +106,7 @@ namespace App.Drawing.Presets
             DrawHelper.Close(item3);
             DrawHelper.LnTo(item3, this.ᜁ, base.b);
             pathGeometry.Figures.Add(item3);
-            ((List<object>)item2.PathManager).Add(pathGeometry);
+            item2.PathManager.Add(pathGeometry);
             array[1] = item2;
             pathGeometry = new PathGeometry();
             item3 = DrawHelper.PathBegin();
@@ -117,7 +117,7 @@ namespace App.Drawing.Presets
             DrawHelper.LnTo(item3, this.ᜃ, this.ᜂ);
             DrawHelper.LnTo(item3, this.ᜅ, this.ᜄ);
             pathGeometry.Figures.Add(item3);
-            ((List<object>)item2.PathManager).Add(pathGeometry);
+            item2.PathManager.Add(pathGeometry);
             array[2] = item2;
             m_shShape.GetGeometry().SetPaths(array);
         }

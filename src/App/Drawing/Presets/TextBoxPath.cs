@@ -58,7 +58,7 @@ namespace App.Drawing.Presets {
             // Only the figure current at this point is added here. The earlier figures reach the
             // geometry through the calls that started them.
             geometry.Figures.Add(figure);
-            ((System.Collections.Generic.List<object>)group.PathManager).Add(geometry);
+            group.PathManager.Add(geometry);
             groups[0] = group;
             geometry = new PathGeometry();
             figure = DrawHelper.PathBegin();
@@ -70,7 +70,7 @@ namespace App.Drawing.Presets {
             DrawHelper.LnTo(figure, this.ᜄ, this.ᜂ);
             DrawHelper.Close(figure);
             geometry.Figures.Add(figure);
-            ((System.Collections.Generic.List<object>)group.PathManager).Add(geometry);
+            group.PathManager.Add(geometry);
             groups[1] = group;
             geometry = new PathGeometry();
             figure = DrawHelper.PathBegin();
@@ -82,7 +82,7 @@ namespace App.Drawing.Presets {
             DrawHelper.LnTo(figure, this.ᜄ, this.ᜂ);
             DrawHelper.Close(figure);
             geometry.Figures.Add(figure);
-            ((System.Collections.Generic.List<object>)group.PathManager).Add(geometry);
+            group.PathManager.Add(geometry);
             groups[2] = group;
             geometry = new PathGeometry();
             figure = DrawHelper.PathBegin();
@@ -95,7 +95,7 @@ namespace App.Drawing.Presets {
             DrawHelper.LnTo(figure, this.l, base.b);
             DrawHelper.Close(figure);
             geometry.Figures.Add(figure);
-            ((System.Collections.Generic.List<object>)group.PathManager).Add(geometry);
+            group.PathManager.Add(geometry);
             groups[3] = group;
             // The finished layers are handed over in one call, in the array order set above.
             m_shShape.GetGeometry().SetPaths(groups);
@@ -158,7 +158,7 @@ namespace App.Drawing.Presets {
             DrawHelper.LnTo(figure, this.ᜈ, this.ᜂ);
             DrawHelper.Close(figure);
             geometry.Figures.Add(figure);
-            ((System.Collections.Generic.List<object>)group.PathManager).Add(geometry);
+            group.PathManager.Add(geometry);
             groups[0] = group;
             geometry = new PathGeometry();
             figure = DrawHelper.PathBegin();
@@ -173,7 +173,7 @@ namespace App.Drawing.Presets {
             DrawHelper.LnTo(figure, this.ᜈ, this.ᜂ);
             DrawHelper.Close(figure);
             geometry.Figures.Add(figure);
-            ((System.Collections.Generic.List<object>)group.PathManager).Add(geometry);
+            group.PathManager.Add(geometry);
             groups[1] = group;
             geometry = new PathGeometry();
             figure = DrawHelper.PathBegin();
@@ -190,7 +190,7 @@ namespace App.Drawing.Presets {
             DrawHelper.LnTo(figure, this.ᜃ, this.ᜁ);
             DrawHelper.Close(figure);
             geometry.Figures.Add(figure);
-            ((System.Collections.Generic.List<object>)group.PathManager).Add(geometry);
+            group.PathManager.Add(geometry);
             groups[2] = group;
             geometry = new PathGeometry();
             figure = DrawHelper.PathBegin();
@@ -201,7 +201,7 @@ namespace App.Drawing.Presets {
             DrawHelper.LnTo(figure, this.l, base.b);
             DrawHelper.Close(figure);
             geometry.Figures.Add(figure);
-            ((System.Collections.Generic.List<object>)group.PathManager).Add(geometry);
+            group.PathManager.Add(geometry);
             groups[3] = group;
             m_shShape.GetGeometry().SetPaths(groups);
         }
@@ -234,7 +234,7 @@ namespace App.Drawing.Presets {
             DrawHelper.LnTo(figure, this.l, this.b);
             DrawHelper.Close(figure);
             geometry.Figures.Add(figure);
-            ((System.Collections.Generic.List<object>)group.PathManager).Add(geometry);
+            group.PathManager.Add(geometry);
             groups[0] = group;
             m_shShape.GetGeometry().SetPaths(groups);
         }
@@ -290,7 +290,7 @@ namespace App.Drawing.Presets {
             DrawHelper.LnTo(figure, this.ᜄ, this.ᜂ);
             DrawHelper.Close(figure);
             geometry.Figures.Add(figure);
-            ((System.Collections.Generic.List<object>)group.PathManager).Add(geometry);
+            group.PathManager.Add(geometry);
             groups[0] = group;
             geometry = new PathGeometry();
             figure = DrawHelper.PathBegin();
@@ -305,7 +305,7 @@ namespace App.Drawing.Presets {
             DrawHelper.LnTo(figure, this.ᜄ, this.ᜂ);
             DrawHelper.Close(figure);
             geometry.Figures.Add(figure);
-            ((System.Collections.Generic.List<object>)group.PathManager).Add(geometry);
+            group.PathManager.Add(geometry);
             groups[1] = group;
             geometry = new PathGeometry();
             figure = DrawHelper.PathBegin();
@@ -316,7 +316,7 @@ namespace App.Drawing.Presets {
             DrawHelper.LnTo(figure, this.ᜅ, this.ᜈ);
             DrawHelper.Close(figure);
             geometry.Figures.Add(figure);
-            ((System.Collections.Generic.List<object>)group.PathManager).Add(geometry);
+            group.PathManager.Add(geometry);
             groups[2] = group;
             geometry = new PathGeometry();
             figure = DrawHelper.PathBegin();
@@ -333,7 +333,7 @@ namespace App.Drawing.Presets {
             DrawHelper.LnTo(figure, this.ᜇ, this.ᜈ);
             DrawHelper.LnTo(figure, this.ᜇ, this.ᜁ);
             geometry.Figures.Add(figure);
-            ((System.Collections.Generic.List<object>)group.PathManager).Add(geometry);
+            group.PathManager.Add(geometry);
             groups[3] = group;
             geometry = new PathGeometry();
             figure = DrawHelper.PathBegin();
@@ -344,7 +344,7 @@ namespace App.Drawing.Presets {
             DrawHelper.LnTo(figure, this.l, base.b);
             DrawHelper.Close(figure);
             geometry.Figures.Add(figure);
-            ((System.Collections.Generic.List<object>)group.PathManager).Add(geometry);
+            group.PathManager.Add(geometry);
             groups[4] = group;
             m_shShape.GetGeometry().SetPaths(groups);
         }
@@ -401,7 +401,7 @@ namespace App.Drawing.Presets {
             DrawHelper.LnTo(figure, this.ᜉ, this.ᜂ);
             DrawHelper.Close(figure);
             geometry.Figures.Add(figure);
-            ((System.Collections.Generic.List<object>)group.PathManager).Add(geometry);
+            group.PathManager.Add(geometry);
             groups[0] = group;
             geometry = new PathGeometry();
             figure = DrawHelper.PathBegin();
@@ -416,7 +416,7 @@ namespace App.Drawing.Presets {
             DrawHelper.LnTo(figure, this.ᜉ, this.ᜂ);
             DrawHelper.Close(figure);
             geometry.Figures.Add(figure);
-            ((System.Collections.Generic.List<object>)group.PathManager).Add(geometry);
+            group.PathManager.Add(geometry);
             groups[1] = group;
             geometry = new PathGeometry();
             figure = DrawHelper.PathBegin();
@@ -433,7 +433,7 @@ namespace App.Drawing.Presets {
             DrawHelper.LnTo(figure, this.ᜉ, this.ᜂ);
             DrawHelper.Close(figure);
             geometry.Figures.Add(figure);
-            ((System.Collections.Generic.List<object>)group.PathManager).Add(geometry);
+            group.PathManager.Add(geometry);
             groups[2] = group;
             geometry = new PathGeometry();
             figure = DrawHelper.PathBegin();
@@ -444,7 +444,7 @@ namespace App.Drawing.Presets {
             DrawHelper.LnTo(figure, this.l, base.b);
             DrawHelper.Close(figure);
             geometry.Figures.Add(figure);
-            ((System.Collections.Generic.List<object>)group.PathManager).Add(geometry);
+            group.PathManager.Add(geometry);
             groups[3] = group;
             m_shShape.GetGeometry().SetPaths(groups);
         }
@@ -487,7 +487,7 @@ namespace App.Drawing.Presets {
             DrawHelper.LnTo(figure, this.ᜃ, this.ᜂ);
             DrawHelper.Close(figure);
             geometry.Figures.Add(figure);
-            ((System.Collections.Generic.List<object>)group.PathManager).Add(geometry);
+            group.PathManager.Add(geometry);
             groups[0] = group;
             geometry = new PathGeometry();
             figure = DrawHelper.PathBegin();
@@ -497,7 +497,7 @@ namespace App.Drawing.Presets {
             DrawHelper.LnTo(figure, this.ᜃ, this.ᜂ);
             DrawHelper.Close(figure);
             geometry.Figures.Add(figure);
-            ((System.Collections.Generic.List<object>)group.PathManager).Add(geometry);
+            group.PathManager.Add(geometry);
             groups[1] = group;
             geometry = new PathGeometry();
             figure = DrawHelper.PathBegin();
@@ -509,7 +509,7 @@ namespace App.Drawing.Presets {
             DrawHelper.LnTo(figure, this.ᜃ, this.ᜁ);
             DrawHelper.Close(figure);
             geometry.Figures.Add(figure);
-            ((System.Collections.Generic.List<object>)group.PathManager).Add(geometry);
+            group.PathManager.Add(geometry);
             groups[2] = group;
             geometry = new PathGeometry();
             figure = DrawHelper.PathBegin();
@@ -520,7 +520,7 @@ namespace App.Drawing.Presets {
             DrawHelper.LnTo(figure, this.l, base.b);
             DrawHelper.Close(figure);
             geometry.Figures.Add(figure);
-            ((System.Collections.Generic.List<object>)group.PathManager).Add(geometry);
+            group.PathManager.Add(geometry);
             groups[3] = group;
             m_shShape.GetGeometry().SetPaths(groups);
         }

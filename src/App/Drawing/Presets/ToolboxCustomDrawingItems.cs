@@ -85,9 +85,8 @@ namespace App.Drawing.Presets
                 m_shShape.GetGeometry().GetAdjustHandles()[1].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(
                this.ᜂ / 12700d,t / 12700d, false));
             }
-            // The cast picks the Dictionary<string, string> overload for null; it comes after both
-            // branches have read their values.
-            m_shShape.GetGeometry().SetAdjustValues((Dictionary<string, string>)null);
+            // The loaded values are cleared after both branches have read them.
+            m_shShape.GetGeometry().SetAdjustValues(null);
 
             /*geometry*/
    
@@ -110,7 +109,7 @@ namespace App.Drawing.Presets
             // Closes the figure before it is added, so the last point joins back to the start.
             DrawHelper.Close(pathFigure);
             pathGeometry.Figures.Add(pathFigure);
-            ((List<object>)segmentGroup.PathManager).Add(pathGeometry);
+            segmentGroup.PathManager.Add(pathGeometry);
             var segmentGroups = new ShapeGeometry.ShapePath[] { segmentGroup };
 
             // The finished outline is stored as a single segment group.
@@ -170,7 +169,7 @@ namespace App.Drawing.Presets
 
             DrawHelper.Close(pathFigure);
             pathGeometry.Figures.Add(pathFigure);
-            ((List<object>)segmentGroup.PathManager).Add(pathGeometry);
+            segmentGroup.PathManager.Add(pathGeometry);
             var segmentGroups = new ShapeGeometry.ShapePath[] { segmentGroup };
 
             m_shShape.GetGeometry().SetPaths(segmentGroups);
@@ -245,7 +244,7 @@ namespace App.Drawing.Presets
 
             DrawHelper.Close(pathFigure);
             pathGeometry.Figures.Add(pathFigure);
-            ((List<object>)segmentGroup.PathManager).Add(pathGeometry);
+            segmentGroup.PathManager.Add(pathGeometry);
             var segmentGroups = new ShapeGeometry.ShapePath[] { segmentGroup };
 
             m_shShape.GetGeometry().SetPaths(segmentGroups);
@@ -327,7 +326,7 @@ namespace App.Drawing.Presets
                 // Only one handle exists for this shape, so index 0 is the only one to move.
                 m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(this.ᜃ / 12700d,t / 12700d, false));
             }
-            m_shShape.GetGeometry().SetAdjustValues((Dictionary<string, string>)null);
+            m_shShape.GetGeometry().SetAdjustValues(null);
 
             /*geometry*/
 
@@ -349,7 +348,7 @@ namespace App.Drawing.Presets
 
             DrawHelper.Close(pathFigure);
             pathGeometry.Figures.Add(pathFigure);
-            ((List<object>)segmentGroup.PathManager).Add(pathGeometry);
+            segmentGroup.PathManager.Add(pathGeometry);
             var segmentGroups = new ShapeGeometry.ShapePath[] { segmentGroup };
 
             m_shShape.GetGeometry().SetPaths(segmentGroups);
@@ -408,7 +407,7 @@ namespace App.Drawing.Presets
                 m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(
                     this.ᜃ / 12700d, t / 12700d, false));
             }
-            m_shShape.GetGeometry().SetAdjustValues((Dictionary<string, string>)null);
+            m_shShape.GetGeometry().SetAdjustValues(null);
           
             /*geometry*/
             PathFigure pathFigure;
@@ -428,7 +427,7 @@ namespace App.Drawing.Presets
 
             DrawHelper.Close(pathFigure);
             pathGeometry.Figures.Add(pathFigure);
-            ((List<object>)segmentGroup.PathManager).Add(pathGeometry);
+            segmentGroup.PathManager.Add(pathGeometry);
             var segmentGroups = new ShapeGeometry.ShapePath[] { segmentGroup };
 
             m_shShape.GetGeometry().SetPaths(segmentGroups);

@@ -79,7 +79,7 @@ namespace App.Drawing.Presets
             DrawHelper.LnTo(pf, this.l, this.b);
             DrawHelper.Close(pf);
             pg.Figures.Add(pf);
-            ((List<object>)dp.PathManager).Add(pg);
+            dp.PathManager.Add(pg);
             d[0] = dp;
             pg = new PathGeometry();
             pf = DrawHelper.PathBegin();
@@ -90,7 +90,7 @@ namespace App.Drawing.Presets
             DrawHelper.LnTo(pf, this.x2, this.b);
             DrawHelper.Close(pf);
             pg.Figures.Add(pf);
-            ((List<object>)dp.PathManager).Add(pg);
+            dp.PathManager.Add(pg);
             d[1] = dp;
             pg = new PathGeometry();
             pf = DrawHelper.PathBegin();
@@ -101,7 +101,7 @@ namespace App.Drawing.Presets
             DrawHelper.LnTo(pf, this.x2, this.x1);
             DrawHelper.Close(pf);
             pg.Figures.Add(pf);
-            ((List<object>)dp.PathManager).Add(pg);
+            dp.PathManager.Add(pg);
             d[2] = dp;
             pg = new PathGeometry();
             pf = DrawHelper.PathBegin();
@@ -122,7 +122,7 @@ namespace App.Drawing.Presets
             DrawHelper.MoveTo(pf, this.x2, this.x1, pg, out pf);
             DrawHelper.LnTo(pf, this.x2, this.b);
             pg.Figures.Add(pf);
-            ((List<object>)dp.PathManager).Add(pg);
+            dp.PathManager.Add(pg);
             d[3] = dp;
             pg = new PathGeometry();
             // The whole array replaces the shape's drawing groups, so every slot must be filled
@@ -158,7 +158,7 @@ namespace App.Drawing.Presets
             this.ipt4 = new ShapeGeometry.AdjustPoint(this.r, this.b, true);
             DrawHelper.CubicBezTo(pf, this.ipt2, this.ipt3, this.ipt4);
             pg.Figures.Add(pf);
-            ((List<object>)dp.PathManager).Add(pg);
+            dp.PathManager.Add(pg);
             d[0] = dp;
             pg = new PathGeometry();
             this.m_shShape.GetGeometry().SetPaths(d);
@@ -229,7 +229,7 @@ namespace App.Drawing.Presets
             this.ipt4 = new ShapeGeometry.AdjustPoint(this.r, this.b, true);
             DrawHelper.CubicBezTo(pf, this.ipt2, this.ipt3, this.ipt4);
             pg.Figures.Add(pf);
-            ((List<object>)dp.PathManager).Add(pg);
+            dp.PathManager.Add(pg);
             d[0] = dp;
             pg = new PathGeometry();
             this.m_shShape.GetGeometry().SetPaths(d);
@@ -321,7 +321,7 @@ namespace App.Drawing.Presets
             this.ipt4 = new ShapeGeometry.AdjustPoint(this.r, this.b, true);
             DrawHelper.CubicBezTo(pf, this.ipt2, this.ipt3, this.ipt4);
             pg.Figures.Add(pf);
-            ((List<object>)dp.PathManager).Add(pg);
+            dp.PathManager.Add(pg);
             d[0] = dp;
             pg = new PathGeometry();
             this.m_shShape.GetGeometry().SetPaths(d);
@@ -435,7 +435,7 @@ namespace App.Drawing.Presets
             this.ipt4 = new ShapeGeometry.AdjustPoint(this.r, this.b, true);
             DrawHelper.CubicBezTo(pf, this.ipt2, this.ipt3, this.ipt4);
             pg.Figures.Add(pf);
-            ((List<object>)dp.PathManager).Add(pg);
+            dp.PathManager.Add(pg);
             d[0] = dp;
             pg = new PathGeometry();
             this.m_shShape.GetGeometry().SetPaths(d);

@@ -4,7 +4,7 @@ using NorvoZo.WPF.Drawing;
 
 namespace App.Drawing.Presets {
     internal partial class ArrowUp : ShapeObject {
-        private double ᜁ, ᜂ, ᜃ, ᜄ, gi;
+        private double g9, g10, g11, g12, dx2;
         /// <summary>
         /// The constructor keeps the shape and clears the collection reached through it, so Build
         /// starts from an empty set of layers.
@@ -24,15 +24,15 @@ namespace App.Drawing.Presets {
             // below are used only after it has run for this shape.
             base.CreateBaseVariables(m_shShape);
             // Every inner point is derived from this one value, so the arrow grows and shrinks
-            // with the shape. The class names the result gi, as the other classes do with their
+            // with the shape. The class names the result dx2, as the other classes do with their
             // own field.
-            gi = Helper.FmlaMultiplyDivide(this.ss, 3.0, 8.0);
-            this.ᜁ = Helper.FmlaAddSubtract(this.vc, 0.0, gi);
-            this.ᜂ = Helper.FmlaAddSubtract(this.vc, gi, 0.0);
+            dx2 = Helper.FmlaMultiplyDivide(this.ss, 3.0, 8.0);
+            this.g9 = Helper.FmlaAddSubtract(this.vc, 0.0, dx2);
+            this.g10 = Helper.FmlaAddSubtract(this.vc, dx2, 0.0);
             // These four points come in pairs, one offset along each axis from the same two
             // anchors. The arrow triangle below is built from these pairs.
-            this.ᜃ = Helper.FmlaAddSubtract(this.hc, 0.0, gi);
-            this.ᜄ = Helper.FmlaAddSubtract(this.hc, gi, 0.0);
+            this.g11 = Helper.FmlaAddSubtract(this.hc, 0.0, dx2);
+            this.g12 = Helper.FmlaAddSubtract(this.hc, dx2, 0.0);
             PathFigure figure;
             ShapeGeometry.ShapePath group;
             // The array length must equal the number of layers filled in below. A slot left unset
@@ -51,9 +51,9 @@ namespace App.Drawing.Presets {
             DrawHelper.LnTo(figure, this.r, base.b);
             DrawHelper.LnTo(figure, this.l, base.b);
             DrawHelper.Close(figure);
-            DrawHelper.MoveTo(figure, this.ᜃ, this.vc, geometry, out figure);
-            DrawHelper.LnTo(figure, this.ᜄ, this.ᜁ);
-            DrawHelper.LnTo(figure, this.ᜄ, this.ᜂ);
+            DrawHelper.MoveTo(figure, this.g11, this.vc, geometry, out figure);
+            DrawHelper.LnTo(figure, this.g12, this.g9);
+            DrawHelper.LnTo(figure, this.g12, this.g10);
             DrawHelper.Close(figure);
             // Only the figure current at this point is added here. The earlier figures reach the
             // geometry through the calls that started them.
@@ -65,9 +65,9 @@ namespace App.Drawing.Presets {
             // The darkened layer repeats only the arrow triangle, with the same points, so the
             // darker fill lies exactly over the arrow.
             group = new ShapeGeometry.ShapePath(false, ShapeGeometry.PathSegmentKind.Darken);
-            DrawHelper.MoveTo(figure, this.ᜃ, this.vc, geometry, out figure);
-            DrawHelper.LnTo(figure, this.ᜄ, this.ᜁ);
-            DrawHelper.LnTo(figure, this.ᜄ, this.ᜂ);
+            DrawHelper.MoveTo(figure, this.g11, this.vc, geometry, out figure);
+            DrawHelper.LnTo(figure, this.g12, this.g9);
+            DrawHelper.LnTo(figure, this.g12, this.g10);
             DrawHelper.Close(figure);
             geometry.Figures.Add(figure);
             group.PathManager.Add(geometry);
@@ -77,9 +77,9 @@ namespace App.Drawing.Presets {
             // Outline layers pass true to the group, where the filled layers pass false. The arrow
             // outline is drawn on its own so it is not merged with the frame.
             group = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.None);
-            DrawHelper.MoveTo(figure, this.ᜃ, this.vc, geometry, out figure);
-            DrawHelper.LnTo(figure, this.ᜄ, this.ᜁ);
-            DrawHelper.LnTo(figure, this.ᜄ, this.ᜂ);
+            DrawHelper.MoveTo(figure, this.g11, this.vc, geometry, out figure);
+            DrawHelper.LnTo(figure, this.g12, this.g9);
+            DrawHelper.LnTo(figure, this.g12, this.g10);
             DrawHelper.Close(figure);
             geometry.Figures.Add(figure);
             group.PathManager.Add(geometry);
@@ -103,7 +103,7 @@ namespace App.Drawing.Presets {
     }
 
     internal partial class ArrowDown : ShapeObject {
-        private double ᜁ, ᜂ, ᜃ, ᜄ, ᜅ, ᜆ, ᜇ, ᜈ, ᜉ, gj;
+        private double g9, g10, g11, g12, g13, g14, g15, g16, g17, dx2;
         /// <summary>
         /// Same setup as ArrowUp: keep the shape and clear the collection reached through it.
         /// </summary>
@@ -118,20 +118,20 @@ namespace App.Drawing.Presets {
         /// </summary>
         internal override void CreateGraphicsPaths() {
             base.CreateBaseVariables(m_shShape);
-            gj = Helper.FmlaMultiplyDivide(this.ss, 3.0, 8.0);
-            this.ᜁ = Helper.FmlaAddSubtract(this.vc, 0.0, gj);
-            this.ᜂ = Helper.FmlaAddSubtract(this.vc, gj, 0.0);
-            this.ᜃ = Helper.FmlaAddSubtract(base.hc, 0.0, gj);
-            this.ᜄ = Helper.FmlaAddSubtract(base.hc, gj, 0.0);
+            dx2 = Helper.FmlaMultiplyDivide(this.ss, 3.0, 8.0);
+            this.g9 = Helper.FmlaAddSubtract(this.vc, 0.0, dx2);
+            this.g10 = Helper.FmlaAddSubtract(this.vc, dx2, 0.0);
+            this.g11 = Helper.FmlaAddSubtract(base.hc, 0.0, dx2);
+            this.g12 = Helper.FmlaAddSubtract(base.hc, dx2, 0.0);
             // A second chain of proportions sets the width of the extra four-point part. Both of
             // its x positions are measured from the same point.
-            this.ᜅ = Helper.FmlaMultiplyDivide(this.ss, 3.0, 4.0);
-            this.ᜆ = Helper.FmlaMultiplyDivide(this.ᜅ, 1.0, 8.0);
-            this.ᜇ = Helper.FmlaMultiplyDivide(this.ᜅ, 1.0, 4.0);
+            this.g13 = Helper.FmlaMultiplyDivide(this.ss, 3.0, 4.0);
+            this.g14 = Helper.FmlaMultiplyDivide(this.g13, 1.0, 8.0);
+            this.g15 = Helper.FmlaMultiplyDivide(this.g13, 1.0, 4.0);
             // Both new points take their offset from the value set above, so the extra part keeps
             // a fixed share of the shape's size.
-            this.ᜈ = Helper.FmlaAddSubtract(this.ᜃ, this.ᜆ, 0.0);
-            this.ᜉ = Helper.FmlaAddSubtract(this.ᜃ, this.ᜇ, 0.0);
+            this.g16 = Helper.FmlaAddSubtract(this.g11, this.g14, 0.0);
+            this.g17 = Helper.FmlaAddSubtract(this.g11, this.g15, 0.0);
             PathFigure figure;
             ShapeGeometry.ShapePath group;
             ShapeGeometry.ShapePath[] groups = new ShapeGeometry.ShapePath[4];
@@ -146,16 +146,16 @@ namespace App.Drawing.Presets {
             DrawHelper.Close(figure);
             // This triangle starts from the field assigned just above, not from the anchor the
             // base setup used.
-            DrawHelper.MoveTo(figure, this.ᜉ, this.vc, geometry, out figure);
-            DrawHelper.LnTo(figure, this.ᜄ, this.ᜁ);
-            DrawHelper.LnTo(figure, this.ᜄ, this.ᜂ);
+            DrawHelper.MoveTo(figure, this.g17, this.vc, geometry, out figure);
+            DrawHelper.LnTo(figure, this.g12, this.g9);
+            DrawHelper.LnTo(figure, this.g12, this.g10);
             DrawHelper.Close(figure);
             // The four-point part is its own figure, so its fill does not join the triangle's
             // fill.
-            DrawHelper.MoveTo(figure, this.ᜈ, this.ᜁ, geometry, out figure);
-            DrawHelper.LnTo(figure, this.ᜃ, this.ᜁ);
-            DrawHelper.LnTo(figure, this.ᜃ, this.ᜂ);
-            DrawHelper.LnTo(figure, this.ᜈ, this.ᜂ);
+            DrawHelper.MoveTo(figure, this.g16, this.g9, geometry, out figure);
+            DrawHelper.LnTo(figure, this.g11, this.g9);
+            DrawHelper.LnTo(figure, this.g11, this.g10);
+            DrawHelper.LnTo(figure, this.g16, this.g10);
             DrawHelper.Close(figure);
             geometry.Figures.Add(figure);
             group.PathManager.Add(geometry);
@@ -163,14 +163,14 @@ namespace App.Drawing.Presets {
             geometry = new PathGeometry();
             figure = DrawHelper.PathBegin();
             group = new ShapeGeometry.ShapePath(false, ShapeGeometry.PathSegmentKind.Darken);
-            DrawHelper.MoveTo(figure, this.ᜉ, this.vc, geometry, out figure);
-            DrawHelper.LnTo(figure, this.ᜄ, this.ᜁ);
-            DrawHelper.LnTo(figure, this.ᜄ, this.ᜂ);
+            DrawHelper.MoveTo(figure, this.g17, this.vc, geometry, out figure);
+            DrawHelper.LnTo(figure, this.g12, this.g9);
+            DrawHelper.LnTo(figure, this.g12, this.g10);
             DrawHelper.Close(figure);
-            DrawHelper.MoveTo(figure, this.ᜈ, this.ᜁ, geometry, out figure);
-            DrawHelper.LnTo(figure, this.ᜃ, this.ᜁ);
-            DrawHelper.LnTo(figure, this.ᜃ, this.ᜂ);
-            DrawHelper.LnTo(figure, this.ᜈ, this.ᜂ);
+            DrawHelper.MoveTo(figure, this.g16, this.g9, geometry, out figure);
+            DrawHelper.LnTo(figure, this.g11, this.g9);
+            DrawHelper.LnTo(figure, this.g11, this.g10);
+            DrawHelper.LnTo(figure, this.g16, this.g10);
             DrawHelper.Close(figure);
             geometry.Figures.Add(figure);
             group.PathManager.Add(geometry);
@@ -178,16 +178,16 @@ namespace App.Drawing.Presets {
             geometry = new PathGeometry();
             figure = DrawHelper.PathBegin();
             group = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.None);
-            DrawHelper.MoveTo(figure, this.ᜉ, this.vc, geometry, out figure);
-            DrawHelper.LnTo(figure, this.ᜄ, this.ᜁ);
-            DrawHelper.LnTo(figure, this.ᜄ, this.ᜂ);
+            DrawHelper.MoveTo(figure, this.g17, this.vc, geometry, out figure);
+            DrawHelper.LnTo(figure, this.g12, this.g9);
+            DrawHelper.LnTo(figure, this.g12, this.g10);
             DrawHelper.Close(figure);
             // In the outline layer the corners go in the opposite order to the filled layers. The
             // outline covers the same four corners.
-            DrawHelper.MoveTo(figure, this.ᜈ, this.ᜁ, geometry, out figure);
-            DrawHelper.LnTo(figure, this.ᜈ, this.ᜂ);
-            DrawHelper.LnTo(figure, this.ᜃ, this.ᜂ);
-            DrawHelper.LnTo(figure, this.ᜃ, this.ᜁ);
+            DrawHelper.MoveTo(figure, this.g16, this.g9, geometry, out figure);
+            DrawHelper.LnTo(figure, this.g16, this.g10);
+            DrawHelper.LnTo(figure, this.g11, this.g10);
+            DrawHelper.LnTo(figure, this.g11, this.g9);
             DrawHelper.Close(figure);
             geometry.Figures.Add(figure);
             group.PathManager.Add(geometry);
@@ -241,7 +241,7 @@ namespace App.Drawing.Presets {
     }
 
     internal partial class ArrowStar : ShapeObject {
-        private double ᜁ, ᜂ, ᜃ, ᜄ, ᜅ, ᜆ, ᜇ, ᜈ, gk;
+        private double g9, g10, dx1, g11, g12, g13, g14, g15, dx2;
         /// <summary>
         /// This preset has five layers. Normal and two darkened layers sit under two outline
         /// layers, which gives the inner symbol three shades.
@@ -257,18 +257,18 @@ namespace App.Drawing.Presets {
         /// </summary>
         internal override void CreateGraphicsPaths() {
             base.CreateBaseVariables(m_shShape);
-            gk = Helper.FmlaMultiplyDivide(this.ss, 3.0, 8.0);
-            this.ᜁ = Helper.FmlaAddSubtract(this.vc, 0.0, gk);
-            this.ᜂ = Helper.FmlaAddSubtract(this.vc, gk, 0.0);
-            this.ᜃ = Helper.FmlaMultiplyDivide(this.ss, 9.0, 32.0);
-            this.ᜄ = Helper.FmlaAddSubtract(this.hc, 0.0, this.ᜃ);
-            this.ᜅ = Helper.FmlaAddSubtract(this.hc, this.ᜃ, 0.0);
-            this.ᜆ = Helper.FmlaMultiplyDivide(this.ss, 3.0, 16.0);
+            dx2 = Helper.FmlaMultiplyDivide(this.ss, 3.0, 8.0);
+            this.g9 = Helper.FmlaAddSubtract(this.vc, 0.0, dx2);
+            this.g10 = Helper.FmlaAddSubtract(this.vc, dx2, 0.0);
+            this.dx1 = Helper.FmlaMultiplyDivide(this.ss, 9.0, 32.0);
+            this.g11 = Helper.FmlaAddSubtract(this.hc, 0.0, this.dx1);
+            this.g12 = Helper.FmlaAddSubtract(this.hc, this.dx1, 0.0);
+            this.g13 = Helper.FmlaMultiplyDivide(this.ss, 3.0, 16.0);
             // The corner points are built on each other: this one from an earlier derived point,
             // the next from the first offset point. Changing the order of these assignments would
             // change which values they read.
-            this.ᜇ = Helper.FmlaAddSubtract(this.ᜅ, 0.0, this.ᜆ);
-            this.ᜈ = Helper.FmlaAddSubtract(this.ᜁ, this.ᜆ, 0.0);
+            this.g14 = Helper.FmlaAddSubtract(this.g12, 0.0, this.g13);
+            this.g15 = Helper.FmlaAddSubtract(this.g9, this.g13, 0.0);
             PathFigure figure;
             ShapeGeometry.ShapePath group;
             ShapeGeometry.ShapePath[] groups = new ShapeGeometry.ShapePath[5];
@@ -283,11 +283,11 @@ namespace App.Drawing.Presets {
             DrawHelper.Close(figure);
             // The five-point figure lies over the outline of the two darker parts. The lighter
             // layer then repeats it with one extra corner, which gives six points.
-            DrawHelper.MoveTo(figure, this.ᜄ, this.ᜁ, geometry, out figure);
-            DrawHelper.LnTo(figure, this.ᜇ, this.ᜁ);
-            DrawHelper.LnTo(figure, this.ᜅ, this.ᜈ);
-            DrawHelper.LnTo(figure, this.ᜅ, this.ᜂ);
-            DrawHelper.LnTo(figure, this.ᜄ, this.ᜂ);
+            DrawHelper.MoveTo(figure, this.g11, this.g9, geometry, out figure);
+            DrawHelper.LnTo(figure, this.g14, this.g9);
+            DrawHelper.LnTo(figure, this.g12, this.g15);
+            DrawHelper.LnTo(figure, this.g12, this.g10);
+            DrawHelper.LnTo(figure, this.g11, this.g10);
             DrawHelper.Close(figure);
             geometry.Figures.Add(figure);
             group.PathManager.Add(geometry);
@@ -297,12 +297,12 @@ namespace App.Drawing.Presets {
             // DarkenLess appears only in this class. It fills a layer between normal and full
             // darken.
             group = new ShapeGeometry.ShapePath(false, ShapeGeometry.PathSegmentKind.DarkenLess);
-            DrawHelper.MoveTo(figure, this.ᜄ, this.ᜁ, geometry, out figure);
-            DrawHelper.LnTo(figure, this.ᜇ, this.ᜁ);
-            DrawHelper.LnTo(figure, this.ᜇ, this.ᜈ);
-            DrawHelper.LnTo(figure, this.ᜅ, this.ᜈ);
-            DrawHelper.LnTo(figure, this.ᜅ, this.ᜂ);
-            DrawHelper.LnTo(figure, this.ᜄ, this.ᜂ);
+            DrawHelper.MoveTo(figure, this.g11, this.g9, geometry, out figure);
+            DrawHelper.LnTo(figure, this.g14, this.g9);
+            DrawHelper.LnTo(figure, this.g14, this.g15);
+            DrawHelper.LnTo(figure, this.g12, this.g15);
+            DrawHelper.LnTo(figure, this.g12, this.g10);
+            DrawHelper.LnTo(figure, this.g11, this.g10);
             DrawHelper.Close(figure);
             geometry.Figures.Add(figure);
             group.PathManager.Add(geometry);
@@ -311,9 +311,9 @@ namespace App.Drawing.Presets {
             figure = DrawHelper.PathBegin();
             group = new ShapeGeometry.ShapePath(false, ShapeGeometry.PathSegmentKind.Darken);
             // The fully darkened part is a triangle made from three of the symbol's corners.
-            DrawHelper.MoveTo(figure, this.ᜇ, this.ᜁ, geometry, out figure);
-            DrawHelper.LnTo(figure, this.ᜇ, this.ᜈ);
-            DrawHelper.LnTo(figure, this.ᜅ, this.ᜈ);
+            DrawHelper.MoveTo(figure, this.g14, this.g9, geometry, out figure);
+            DrawHelper.LnTo(figure, this.g14, this.g15);
+            DrawHelper.LnTo(figure, this.g12, this.g15);
             DrawHelper.Close(figure);
             geometry.Figures.Add(figure);
             group.PathManager.Add(geometry);
@@ -321,17 +321,17 @@ namespace App.Drawing.Presets {
             geometry = new PathGeometry();
             figure = DrawHelper.PathBegin();
             group = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.None);
-            DrawHelper.MoveTo(figure, this.ᜄ, this.ᜁ, geometry, out figure);
-            DrawHelper.LnTo(figure, this.ᜇ, this.ᜁ);
-            DrawHelper.LnTo(figure, this.ᜅ, this.ᜈ);
-            DrawHelper.LnTo(figure, this.ᜅ, this.ᜂ);
-            DrawHelper.LnTo(figure, this.ᜄ, this.ᜂ);
+            DrawHelper.MoveTo(figure, this.g11, this.g9, geometry, out figure);
+            DrawHelper.LnTo(figure, this.g14, this.g9);
+            DrawHelper.LnTo(figure, this.g12, this.g15);
+            DrawHelper.LnTo(figure, this.g12, this.g10);
+            DrawHelper.LnTo(figure, this.g11, this.g10);
             DrawHelper.Close(figure);
             // This second figure goes over the inner edge between the two shaded parts. It is not
             // closed by an argument-less call, unlike the others.
-            DrawHelper.MoveTo(figure, this.ᜅ, this.ᜈ, geometry, out figure);
-            DrawHelper.LnTo(figure, this.ᜇ, this.ᜈ);
-            DrawHelper.LnTo(figure, this.ᜇ, this.ᜁ);
+            DrawHelper.MoveTo(figure, this.g12, this.g15, geometry, out figure);
+            DrawHelper.LnTo(figure, this.g14, this.g15);
+            DrawHelper.LnTo(figure, this.g14, this.g9);
             geometry.Figures.Add(figure);
             group.PathManager.Add(geometry);
             groups[3] = group;
@@ -351,7 +351,7 @@ namespace App.Drawing.Presets {
     }
 
     internal partial class ArrowCross : ShapeObject {
-        private double ᜁ, ᜂ, ᜃ, ᜄ, ᜅ, ᜆ, ᜇ, ᜈ, ᜉ, gl;
+        private double g9, g10, g11, g12, g13, g14, g15, g16, g17, dx2;
         /// <summary>
         /// Same setup as ArrowUp: keep the shape and clear the collection reached through it.
         /// </summary>
@@ -366,17 +366,17 @@ namespace App.Drawing.Presets {
         /// </summary>
         internal override void CreateGraphicsPaths() {
             base.CreateBaseVariables(m_shShape);
-            gl = Helper.FmlaMultiplyDivide(this.ss, 3.0, 8.0);
-            this.ᜁ = Helper.FmlaAddSubtract(this.vc, 0.0, gl);
-            this.ᜂ = Helper.FmlaAddSubtract(this.vc, gl, 0.0);
-            this.ᜃ = Helper.FmlaAddSubtract(base.hc, 0.0, gl);
-            this.ᜄ = Helper.FmlaAddSubtract(base.hc, gl, 0.0);
-            this.ᜅ = Helper.FmlaMultiplyDivide(this.ss, 3.0, 4.0);
+            dx2 = Helper.FmlaMultiplyDivide(this.ss, 3.0, 8.0);
+            this.g9 = Helper.FmlaAddSubtract(this.vc, 0.0, dx2);
+            this.g10 = Helper.FmlaAddSubtract(this.vc, dx2, 0.0);
+            this.g11 = Helper.FmlaAddSubtract(base.hc, 0.0, dx2);
+            this.g12 = Helper.FmlaAddSubtract(base.hc, dx2, 0.0);
+            this.g13 = Helper.FmlaMultiplyDivide(this.ss, 3.0, 4.0);
             // These two proportions of the same value set the two x positions used below.
-            this.ᜆ = Helper.FmlaMultiplyDivide(this.ᜅ, 3.0, 4.0);
-            this.ᜇ = Helper.FmlaMultiplyDivide(this.ᜅ, 7.0, 8.0);
-            this.ᜈ = Helper.FmlaAddSubtract(this.ᜃ, this.ᜆ, 0.0);
-            this.ᜉ = Helper.FmlaAddSubtract(this.ᜃ, this.ᜇ, 0.0);
+            this.g14 = Helper.FmlaMultiplyDivide(this.g13, 3.0, 4.0);
+            this.g15 = Helper.FmlaMultiplyDivide(this.g13, 7.0, 8.0);
+            this.g16 = Helper.FmlaAddSubtract(this.g11, this.g14, 0.0);
+            this.g17 = Helper.FmlaAddSubtract(this.g11, this.g15, 0.0);
             PathFigure figure;
             ShapeGeometry.ShapePath group;
             ShapeGeometry.ShapePath[] groups = new ShapeGeometry.ShapePath[4];
@@ -391,14 +391,14 @@ namespace App.Drawing.Presets {
             DrawHelper.Close(figure);
             // The triangle and the four-point part are separate figures in every layer, so each
             // keeps its own fill and outline.
-            DrawHelper.MoveTo(figure, this.ᜈ, this.vc, geometry, out figure);
-            DrawHelper.LnTo(figure, this.ᜃ, this.ᜁ);
-            DrawHelper.LnTo(figure, this.ᜃ, this.ᜂ);
+            DrawHelper.MoveTo(figure, this.g16, this.vc, geometry, out figure);
+            DrawHelper.LnTo(figure, this.g11, this.g9);
+            DrawHelper.LnTo(figure, this.g11, this.g10);
             DrawHelper.Close(figure);
-            DrawHelper.MoveTo(figure, this.ᜉ, this.ᜁ, geometry, out figure);
-            DrawHelper.LnTo(figure, this.ᜄ, this.ᜁ);
-            DrawHelper.LnTo(figure, this.ᜄ, this.ᜂ);
-            DrawHelper.LnTo(figure, this.ᜉ, this.ᜂ);
+            DrawHelper.MoveTo(figure, this.g17, this.g9, geometry, out figure);
+            DrawHelper.LnTo(figure, this.g12, this.g9);
+            DrawHelper.LnTo(figure, this.g12, this.g10);
+            DrawHelper.LnTo(figure, this.g17, this.g10);
             DrawHelper.Close(figure);
             geometry.Figures.Add(figure);
             group.PathManager.Add(geometry);
@@ -406,14 +406,14 @@ namespace App.Drawing.Presets {
             geometry = new PathGeometry();
             figure = DrawHelper.PathBegin();
             group = new ShapeGeometry.ShapePath(false, ShapeGeometry.PathSegmentKind.Darken);
-            DrawHelper.MoveTo(figure, this.ᜈ, this.vc, geometry, out figure);
-            DrawHelper.LnTo(figure, this.ᜃ, this.ᜁ);
-            DrawHelper.LnTo(figure, this.ᜃ, this.ᜂ);
+            DrawHelper.MoveTo(figure, this.g16, this.vc, geometry, out figure);
+            DrawHelper.LnTo(figure, this.g11, this.g9);
+            DrawHelper.LnTo(figure, this.g11, this.g10);
             DrawHelper.Close(figure);
-            DrawHelper.MoveTo(figure, this.ᜉ, this.ᜁ, geometry, out figure);
-            DrawHelper.LnTo(figure, this.ᜄ, this.ᜁ);
-            DrawHelper.LnTo(figure, this.ᜄ, this.ᜂ);
-            DrawHelper.LnTo(figure, this.ᜉ, this.ᜂ);
+            DrawHelper.MoveTo(figure, this.g17, this.g9, geometry, out figure);
+            DrawHelper.LnTo(figure, this.g12, this.g9);
+            DrawHelper.LnTo(figure, this.g12, this.g10);
+            DrawHelper.LnTo(figure, this.g17, this.g10);
             DrawHelper.Close(figure);
             geometry.Figures.Add(figure);
             group.PathManager.Add(geometry);
@@ -423,14 +423,14 @@ namespace App.Drawing.Presets {
             group = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.None);
             // In the outline layer the triangle's edges go in reverse order. The corners are the
             // same.
-            DrawHelper.MoveTo(figure, this.ᜈ, this.vc, geometry, out figure);
-            DrawHelper.LnTo(figure, this.ᜃ, this.ᜂ);
-            DrawHelper.LnTo(figure, this.ᜃ, this.ᜁ);
+            DrawHelper.MoveTo(figure, this.g16, this.vc, geometry, out figure);
+            DrawHelper.LnTo(figure, this.g11, this.g10);
+            DrawHelper.LnTo(figure, this.g11, this.g9);
             DrawHelper.Close(figure);
-            DrawHelper.MoveTo(figure, this.ᜉ, this.ᜁ, geometry, out figure);
-            DrawHelper.LnTo(figure, this.ᜄ, this.ᜁ);
-            DrawHelper.LnTo(figure, this.ᜄ, this.ᜂ);
-            DrawHelper.LnTo(figure, this.ᜉ, this.ᜂ);
+            DrawHelper.MoveTo(figure, this.g17, this.g9, geometry, out figure);
+            DrawHelper.LnTo(figure, this.g12, this.g9);
+            DrawHelper.LnTo(figure, this.g12, this.g10);
+            DrawHelper.LnTo(figure, this.g17, this.g10);
             DrawHelper.Close(figure);
             geometry.Figures.Add(figure);
             group.PathManager.Add(geometry);
@@ -451,7 +451,7 @@ namespace App.Drawing.Presets {
     }
 
     internal partial class ArrowSide : ShapeObject {
-        private double ᜁ, ᜂ, ᜃ, ᜄ, gm;
+        private double g9, g10, g11, g12, dx2;
         /// <summary>
         /// Builds the same four-layer structure as ArrowUp, but the triangle starts from a
         /// different corner.
@@ -463,11 +463,11 @@ namespace App.Drawing.Presets {
 
         internal override void CreateGraphicsPaths() {
             base.CreateBaseVariables(m_shShape);
-            gm = Helper.FmlaMultiplyDivide(this.ss, 3.0, 8.0);
-            this.ᜁ = Helper.FmlaAddSubtract(this.vc, 0.0, gm);
-            this.ᜂ = Helper.FmlaAddSubtract(this.vc, gm, 0.0);
-            this.ᜃ = Helper.FmlaAddSubtract(this.hc, 0.0, gm);
-            this.ᜄ = Helper.FmlaAddSubtract(this.hc, gm, 0.0);
+            dx2 = Helper.FmlaMultiplyDivide(this.ss, 3.0, 8.0);
+            this.g9 = Helper.FmlaAddSubtract(this.vc, 0.0, dx2);
+            this.g10 = Helper.FmlaAddSubtract(this.vc, dx2, 0.0);
+            this.g11 = Helper.FmlaAddSubtract(this.hc, 0.0, dx2);
+            this.g12 = Helper.FmlaAddSubtract(this.hc, dx2, 0.0);
             PathFigure figure;
             ShapeGeometry.ShapePath group;
             ShapeGeometry.ShapePath[] groups = new ShapeGeometry.ShapePath[4];
@@ -482,9 +482,9 @@ namespace App.Drawing.Presets {
             DrawHelper.Close(figure);
             // The start point comes from the base offset pair. The two later lines use the other
             // offsets, which points the triangle another way.
-            DrawHelper.MoveTo(figure, this.ᜄ, this.vc, geometry, out figure);
-            DrawHelper.LnTo(figure, this.ᜃ, this.ᜁ);
-            DrawHelper.LnTo(figure, this.ᜃ, this.ᜂ);
+            DrawHelper.MoveTo(figure, this.g12, this.vc, geometry, out figure);
+            DrawHelper.LnTo(figure, this.g11, this.g9);
+            DrawHelper.LnTo(figure, this.g11, this.g10);
             DrawHelper.Close(figure);
             geometry.Figures.Add(figure);
             group.PathManager.Add(geometry);
@@ -492,9 +492,9 @@ namespace App.Drawing.Presets {
             geometry = new PathGeometry();
             figure = DrawHelper.PathBegin();
             group = new ShapeGeometry.ShapePath(false, ShapeGeometry.PathSegmentKind.Darken);
-            DrawHelper.MoveTo(figure, this.ᜄ, this.vc, geometry, out figure);
-            DrawHelper.LnTo(figure, this.ᜃ, this.ᜁ);
-            DrawHelper.LnTo(figure, this.ᜃ, this.ᜂ);
+            DrawHelper.MoveTo(figure, this.g12, this.vc, geometry, out figure);
+            DrawHelper.LnTo(figure, this.g11, this.g9);
+            DrawHelper.LnTo(figure, this.g11, this.g10);
             DrawHelper.Close(figure);
             geometry.Figures.Add(figure);
             group.PathManager.Add(geometry);
@@ -504,9 +504,9 @@ namespace App.Drawing.Presets {
             group = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.None);
             // The outline reverses the order of the last two corners compared with the filled
             // layers. It still traces the same triangle.
-            DrawHelper.MoveTo(figure, this.ᜄ, this.vc, geometry, out figure);
-            DrawHelper.LnTo(figure, this.ᜃ, this.ᜂ);
-            DrawHelper.LnTo(figure, this.ᜃ, this.ᜁ);
+            DrawHelper.MoveTo(figure, this.g12, this.vc, geometry, out figure);
+            DrawHelper.LnTo(figure, this.g11, this.g10);
+            DrawHelper.LnTo(figure, this.g11, this.g9);
             DrawHelper.Close(figure);
             geometry.Figures.Add(figure);
             group.PathManager.Add(geometry);

@@ -12,7 +12,7 @@ namespace App.Drawing.Presets
     /// </summary>
     class DoubleCornerRoundRect : ShapeObject
     {
-        private double ᜁ, ᜂ, ᜃ, ᜄ, ᜅ, ᜆ, ᜇ, ᜈ, ᜉ, ᜊ, ᜋ, ᜌ, ᜍ, ᜎ, ᜏ, aaj;
+        private double a2, x1, g1, g2, maxAdj1, a1, y1, dx2, x2, dy2, y2, cx1, cy1, cx2, cy2, maxAdj2;
         public DoubleCornerRoundRect(NorvoZo.Drawing.Shape shape)
         {
             // Clearing the handle collection here makes the first Build see Count == 0 and create
@@ -30,23 +30,23 @@ namespace App.Drawing.Presets
         {
             // Kept first: every value below is derived after this call on the same shape.
             base.CreateBaseVariables(m_shShape);
-            aaj = Helper.FmlaMultiplyDivide(100000d, this.w, ss);
+            maxAdj2 = Helper.FmlaMultiplyDivide(100000d, this.w, ss);
 
-            this.ᜁ = Helper.FmlaPinTo(0d, this.adj2, aaj);
-            this.ᜂ = Helper.FmlaMultiplyDivide(ss, this.ᜁ, 100000d);
-            this.ᜃ = Helper.FmlaMultiplyDivide(base.h, this.ᜂ, this.w);
-            this.ᜄ = Helper.FmlaAddSubtract(base.h, 0d, this.ᜃ);
-            this.ᜅ = Helper.FmlaMultiplyDivide(100000d, this.ᜄ, ss);
-            this.ᜆ = Helper.FmlaPinTo(0d, this.adj1, this.ᜅ);
-            this.ᜇ = Helper.FmlaMultiplyDivide(ss, this.ᜆ, 100000d);
-            this.ᜈ = Helper.FmlaMultiplyDivide(this.ᜇ, this.w, base.h);
-            this.ᜉ = Helper.FmlaAddSubtract(r, 0d, this.ᜈ);
-            this.ᜊ = Helper.FmlaMultiplyDivide(this.ᜂ, base.h, this.w);
-            this.ᜋ = Helper.FmlaAddSubtract(base.b, 0d, this.ᜊ);
-            this.ᜌ = Helper.FmlaMultiplyDivide(this.ᜂ, 1d, 2d);
-            this.ᜍ = Helper.FmlaAddDivide(this.ᜋ, base.b, 2d);
-            this.ᜎ = Helper.FmlaAddDivide(this.ᜉ, r, 2d);
-            this.ᜏ = Helper.FmlaMultiplyDivide(this.ᜇ, 1d, 2d);
+            this.a2 = Helper.FmlaPinTo(0d, this.adj2, maxAdj2);
+            this.x1 = Helper.FmlaMultiplyDivide(ss, this.a2, 100000d);
+            this.g1 = Helper.FmlaMultiplyDivide(base.h, this.x1, this.w);
+            this.g2 = Helper.FmlaAddSubtract(base.h, 0d, this.g1);
+            this.maxAdj1 = Helper.FmlaMultiplyDivide(100000d, this.g2, ss);
+            this.a1 = Helper.FmlaPinTo(0d, this.adj1, this.maxAdj1);
+            this.y1 = Helper.FmlaMultiplyDivide(ss, this.a1, 100000d);
+            this.dx2 = Helper.FmlaMultiplyDivide(this.y1, this.w, base.h);
+            this.x2 = Helper.FmlaAddSubtract(r, 0d, this.dx2);
+            this.dy2 = Helper.FmlaMultiplyDivide(this.x1, base.h, this.w);
+            this.y2 = Helper.FmlaAddSubtract(base.b, 0d, this.dy2);
+            this.cx1 = Helper.FmlaMultiplyDivide(this.x1, 1d, 2d);
+            this.cy1 = Helper.FmlaAddDivide(this.y2, base.b, 2d);
+            this.cx2 = Helper.FmlaAddDivide(this.x2, r, 2d);
+            this.cy2 = Helper.FmlaMultiplyDivide(this.y1, 1d, 2d);
 
             /*adjust handle*/
 
@@ -59,8 +59,8 @@ namespace App.Drawing.Presets
                 "adj1") ? adj1 : 33333;
                 // Handle coordinates are the outline values divided by 12700d, so 127000 gives 10;
                 // the move branch below must use the same divisor and points.
-                var handle = new ShapeGeometry.AdjustHandle3(new ShapeGeometry.AdjustPoint(l / 12700d, this.ᜇ / 12700d, false), "Adj1", 0d,
-                   this.ᜅ, adjustValue, m_shShape, false);
+                var handle = new ShapeGeometry.AdjustHandle3(new ShapeGeometry.AdjustPoint(l / 12700d, this.y1 / 12700d, false), "Adj1", 0d,
+                   this.maxAdj1, adjustValue, m_shShape, false);
 
                 // Same 33333 as the fallback above.
                 handle.DefaultValue = 33333d;
@@ -70,10 +70,10 @@ namespace App.Drawing.Presets
 
                 adjustValue = m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey(
                "adj2") ? adj2 : 33333;
-                var handle2 = new ShapeGeometry.AdjustHandle2(new ShapeGeometry.AdjustPoint(this.ᜂ / 12700d,t / 12700d, false), "Adj2", 0d,
-                   aaj, adjustValue, m_shShape, false);
+                var handle2 = new ShapeGeometry.AdjustHandle2(new ShapeGeometry.AdjustPoint(this.x1 / 12700d,t / 12700d, false), "Adj2", 0d,
+                   maxAdj2, adjustValue, m_shShape, false);
                 handle2.DefaultValue = 33333d;
-                // Adj2 lands at index 1, matching ᜀ(1) in the update branch.
+                // Adj2 lands at index 1, matching GetAdjustHandles()[1] in the update branch.
                 m_shShape.GetGeometry().GetAdjustHandles().Add(handle2);
             }
             else
@@ -81,9 +81,9 @@ namespace App.Drawing.Presets
                 // Later builds only move the existing handles to the recomputed points, which
                 // keeps their count and order.
                 m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(
-                    l / 12700d, this.ᜇ / 12700d, false));
+                    l / 12700d, this.y1 / 12700d, false));
                 m_shShape.GetGeometry().GetAdjustHandles()[1].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(
-               this.ᜂ / 12700d,t / 12700d, false));
+               this.x1 / 12700d,t / 12700d, false));
             }
             // The loaded values are cleared after both branches have read them.
             m_shShape.GetGeometry().SetAdjustValues(null);
@@ -101,9 +101,9 @@ namespace App.Drawing.Presets
             // in order around the outline, so reordering them changes the shape.
             DrawHelper.MoveTo(pathFigure, l, t, pathGeometry, out pathFigure);
             DrawHelper.LnTo(pathFigure, r, t);
-            DrawHelper.LnTo(pathFigure, this.ᜉ, this.ᜇ);
-            DrawHelper.LnTo(pathFigure, this.ᜂ, this.ᜇ);
-            DrawHelper.LnTo(pathFigure, this.ᜂ, this.ᜋ);
+            DrawHelper.LnTo(pathFigure, this.x2, this.y1);
+            DrawHelper.LnTo(pathFigure, this.x1, this.y1);
+            DrawHelper.LnTo(pathFigure, this.x1, this.y2);
             DrawHelper.LnTo(pathFigure, l, base.b);
 
             // Closes the figure before it is added, so the last point joins back to the start.
@@ -120,11 +120,11 @@ namespace App.Drawing.Presets
 
     /// <summary>
     /// Takes no adjustment values and creates no handles; the outline comes from fixed ratios of
-    /// this.ᜟ (49/48, 10/48, 1/6, 5/6) and base.ᜈ (2/3).
+    /// this.w (49/48, 10/48, 1/6, 5/6) and base.h (2/3).
     /// </summary>
     class QuadrantPathShape : ShapeObject
     {
-        private double ᜁ, ᜂ, ᜃ, ᜄ, ᜅ, ᜆ, ᜇ, ᜈ, ᜉ, aak;
+        private double dx2, x1, x2, x3, x4, y1, il, ir, ib, dx1;
         public QuadrantPathShape(NorvoZo.Drawing.Shape shape)
         {
             m_shShape = shape;
@@ -135,18 +135,18 @@ namespace App.Drawing.Presets
         internal override void CreateGraphicsPaths()
         {
             base.CreateBaseVariables(m_shShape);
-            aak = Helper.FmlaMultiplyDivide(this.w, 49d, 48d);
-            this.ᜁ = Helper.FmlaMultiplyDivide(this.w, 10d, 48d);
-            // The same two offsets, aak and this.ᜁ, are passed in both argument orders, giving
-            // pairs of values around base.ᜉ.
-            this.ᜂ = Helper.FmlaAddSubtract(base.hc, 0d, aak);
-            this.ᜃ = Helper.FmlaAddSubtract(base.hc, 0d, this.ᜁ);
-            this.ᜄ = Helper.FmlaAddSubtract(base.hc, this.ᜁ, 0d);
-            this.ᜅ = Helper.FmlaAddSubtract(base.hc, aak, 0d);
-            this.ᜆ = Helper.FmlaAddSubtract(t, 0d, this.hd3);
-            this.ᜇ = Helper.FmlaMultiplyDivide(this.w, 1d, 6d);
-            this.ᜈ = Helper.FmlaMultiplyDivide(this.w, 5d, 6d);
-            this.ᜉ = Helper.FmlaMultiplyDivide(base.h, 2d, 3d);
+            dx1 = Helper.FmlaMultiplyDivide(this.w, 49d, 48d);
+            this.dx2 = Helper.FmlaMultiplyDivide(this.w, 10d, 48d);
+            // The same two offsets, dx1 and this.dx2, are passed in both argument orders, giving
+            // pairs of values around base.hc.
+            this.x1 = Helper.FmlaAddSubtract(base.hc, 0d, dx1);
+            this.x2 = Helper.FmlaAddSubtract(base.hc, 0d, this.dx2);
+            this.x3 = Helper.FmlaAddSubtract(base.hc, this.dx2, 0d);
+            this.x4 = Helper.FmlaAddSubtract(base.hc, dx1, 0d);
+            this.y1 = Helper.FmlaAddSubtract(t, 0d, this.hd3);
+            this.il = Helper.FmlaMultiplyDivide(this.w, 1d, 6d);
+            this.ir = Helper.FmlaMultiplyDivide(this.w, 5d, 6d);
+            this.ib = Helper.FmlaMultiplyDivide(base.h, 2d, 3d);
 
             PathFigure pathFigure;
             var segmentGroup = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.Normal);
@@ -155,15 +155,15 @@ namespace App.Drawing.Presets
             pathFigure = DrawHelper.PathBegin();
             pathFigure = DrawHelper.PathBegin();            
             DrawHelper.MoveTo(pathFigure, base.hc, this.hd4, pathGeometry, out pathFigure);            
-            ipt2 = new ShapeGeometry.AdjustPoint(this.ᜄ, this.ᜆ, true);
-            ipt3 = new ShapeGeometry.AdjustPoint(this.ᜅ, this.hd4, true);
+            ipt2 = new ShapeGeometry.AdjustPoint(this.x3, this.y1, true);
+            ipt3 = new ShapeGeometry.AdjustPoint(this.x4, this.hd4, true);
             // The three points are rebuilt before each call because the same three fields are
             // reused for the next segment.
             ipt4 = new ShapeGeometry.AdjustPoint(base.hc, base.b, true);
             DrawHelper.CubicBezTo(pathFigure, ipt2, ipt3, ipt4);
             
-            ipt2 = new ShapeGeometry.AdjustPoint(this.ᜂ, this.hd4, true);
-            ipt3 = new ShapeGeometry.AdjustPoint(this.ᜃ, this.ᜆ, true);
+            ipt2 = new ShapeGeometry.AdjustPoint(this.x1, this.hd4, true);
+            ipt3 = new ShapeGeometry.AdjustPoint(this.x2, this.y1, true);
             ipt4 = new ShapeGeometry.AdjustPoint(base.hc, this.hd4, true);
             DrawHelper.CubicBezTo(pathFigure, ipt2,ipt3, ipt4);
 
@@ -179,11 +179,11 @@ namespace App.Drawing.Presets
 
     /// <summary>
     /// Outline from fixed ratios; no handles are created, and its two constructor values are set
-    /// before base.ᜁ runs.
+    /// before base.SetLoadedAvLstValues runs.
     /// </summary>
     class ArcSegmentShape : ShapeObject
     {
-        private double ᜁ, ᜂ, ᜃ, ᜄ, ᜅ, ᜆ, ᜇ, ᜈ, ᜉ, ᜊ, ᜋ, ᜌ, ᜍ, ᜎ, ᜏ, ᜐ, ᜑ, aal, aam;
+        private double shd2, svc, dx1, dx2, dx3, dy1, dy2, dy3, x1, x2, x3, x4, x5, x6, y1, y2, y3, swd2, ib;
         public ArcSegmentShape(NorvoZo.Drawing.Shape shape)
         {
             m_shShape = shape;
@@ -201,29 +201,29 @@ namespace App.Drawing.Presets
         internal override void CreateGraphicsPaths()
         {
             base.CreateBaseVariables(m_shShape);
-            aal = Helper.FmlaMultiplyDivide(this.wd2, hf, 100000d);
-            this.ᜁ = Helper.FmlaMultiplyDivide(base.hd2, vf, 100000d);
-            this.ᜂ = Helper.FmlaMultiplyDivide(vc, vf, 100000d);
-            // Three ratios of aal and three of this.ᜁ, each over 100000; the x values come in
-            // pairs that pass the same offset in both argument orders around base.ᜉ.
-            this.ᜃ = Helper.FmlaMultiplyDivide(aal, 97493d, 100000d);
-            this.ᜄ = Helper.FmlaMultiplyDivide(aal, 78183d, 100000d);
-            this.ᜅ = Helper.FmlaMultiplyDivide(aal, 43388d, 100000d);
-            this.ᜆ = Helper.FmlaMultiplyDivide(this.ᜁ, 62349d, 100000d);
-            this.ᜇ = Helper.FmlaMultiplyDivide(this.ᜁ, 22252d, 100000d);
-            this.ᜈ = Helper.FmlaMultiplyDivide(this.ᜁ, 90097d, 100000d);
+            swd2 = Helper.FmlaMultiplyDivide(this.wd2, hf, 100000d);
+            this.shd2 = Helper.FmlaMultiplyDivide(base.hd2, vf, 100000d);
+            this.svc = Helper.FmlaMultiplyDivide(vc, vf, 100000d);
+            // Three ratios of swd2 and three of this.shd2, each over 100000; the x values come in
+            // pairs that pass the same offset in both argument orders around base.hc.
+            this.dx1 = Helper.FmlaMultiplyDivide(swd2, 97493d, 100000d);
+            this.dx2 = Helper.FmlaMultiplyDivide(swd2, 78183d, 100000d);
+            this.dx3 = Helper.FmlaMultiplyDivide(swd2, 43388d, 100000d);
+            this.dy1 = Helper.FmlaMultiplyDivide(this.shd2, 62349d, 100000d);
+            this.dy2 = Helper.FmlaMultiplyDivide(this.shd2, 22252d, 100000d);
+            this.dy3 = Helper.FmlaMultiplyDivide(this.shd2, 90097d, 100000d);
 
-            this.ᜉ = Helper.FmlaAddSubtract(base.hc, 0d, this.ᜃ);
-            this.ᜊ = Helper.FmlaAddSubtract(base.hc, 0d, this.ᜄ);
-            this.ᜋ = Helper.FmlaAddSubtract(base.hc, 0d, this.ᜅ);
-            this.ᜌ = Helper.FmlaAddSubtract(base.hc, this.ᜅ, 0d);
-            this.ᜍ = Helper.FmlaAddSubtract(base.hc, this.ᜄ, 0d);
-            this.ᜎ = Helper.FmlaAddSubtract(base.hc, this.ᜃ, 0d);
+            this.x1 = Helper.FmlaAddSubtract(base.hc, 0d, this.dx1);
+            this.x2 = Helper.FmlaAddSubtract(base.hc, 0d, this.dx2);
+            this.x3 = Helper.FmlaAddSubtract(base.hc, 0d, this.dx3);
+            this.x4 = Helper.FmlaAddSubtract(base.hc, this.dx3, 0d);
+            this.x5 = Helper.FmlaAddSubtract(base.hc, this.dx2, 0d);
+            this.x6 = Helper.FmlaAddSubtract(base.hc, this.dx1, 0d);
 
-            this.ᜏ = Helper.FmlaAddSubtract(this.ᜂ, 0d, this.ᜆ);
-            this.ᜐ = Helper.FmlaAddSubtract(this.ᜂ, this.ᜇ, 0d);
-            this.ᜑ = Helper.FmlaAddSubtract(this.ᜂ, this.ᜈ, 0d);
-            aam = Helper.FmlaAddSubtract(base.b, 0d, this.ᜏ);
+            this.y1 = Helper.FmlaAddSubtract(this.svc, 0d, this.dy1);
+            this.y2 = Helper.FmlaAddSubtract(this.svc, this.dy2, 0d);
+            this.y3 = Helper.FmlaAddSubtract(this.svc, this.dy3, 0d);
+            ib = Helper.FmlaAddSubtract(base.b, 0d, this.y1);
 
             PathFigure pathFigure;
             var segmentGroup = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.Normal);
@@ -234,13 +234,13 @@ namespace App.Drawing.Presets
 
             // Points alternate between the paired x values, so each pair must stay matched when
             // one ratio changes.
-            DrawHelper.MoveTo(pathFigure, this.ᜉ, this.ᜐ, pathGeometry, out pathFigure);
-            DrawHelper.LnTo(pathFigure, this.ᜊ, this.ᜏ);
+            DrawHelper.MoveTo(pathFigure, this.x1, this.y2, pathGeometry, out pathFigure);
+            DrawHelper.LnTo(pathFigure, this.x2, this.y1);
             DrawHelper.LnTo(pathFigure, base.hc, t);
-            DrawHelper.LnTo(pathFigure, this.ᜍ, this.ᜏ);
-            DrawHelper.LnTo(pathFigure, this.ᜎ, this.ᜐ);
-            DrawHelper.LnTo(pathFigure, this.ᜌ, this.ᜑ);
-            DrawHelper.LnTo(pathFigure, this.ᜋ, this.ᜑ);
+            DrawHelper.LnTo(pathFigure, this.x5, this.y1);
+            DrawHelper.LnTo(pathFigure, this.x6, this.y2);
+            DrawHelper.LnTo(pathFigure, this.x4, this.y3);
+            DrawHelper.LnTo(pathFigure, this.x3, this.y3);
 
             DrawHelper.Close(pathFigure);
             pathGeometry.Figures.Add(pathFigure);
@@ -257,7 +257,7 @@ namespace App.Drawing.Presets
     /// </summary>
     class SingleAdjustmentShape : ShapeObject
     {
-        private double ᜁ, ᜂ, ᜃ, ᜄ, ᜅ, ᜆ, ᜇ, ᜈ, ᜉ, ᜊ, ᜋ, ᜌ, ᜍ, ᜎ, ᜏ, ᜐ, ᜑ, aan, aao, aap;
+        private double a, shd2, x1, x2, dy1, y1, y2, q1, q2, q3, q4, q5, q6, q7, q8, il, it, maxAdj, ir, ib;
 
 
         public SingleAdjustmentShape(NorvoZo.Drawing.Shape shape)
@@ -267,7 +267,7 @@ namespace App.Drawing.Presets
             
             
             this.adj = Helper.FmlaLiteralValue(25000d);
-            // Set before base.ᜁ, which therefore sees both values.
+            // Set before base.SetLoadedAvLstValues, which therefore sees both values.
             vf = Helper.FmlaLiteralValue(115470d);
 
             SaveVF = true;
@@ -278,33 +278,33 @@ namespace App.Drawing.Presets
         {
             base.CreateBaseVariables(m_shShape);
             
-            // aan is computed before the handle block because the handle is created with it as one
+            // maxAdj is computed before the handle block because the handle is created with it as one
             // of its arguments.
-            aan = Helper.FmlaMultiplyDivide(50000d, this.w, ss);
-            this.ᜁ = Helper.FmlaPinTo(0d, this.adj, aan);
-            this.ᜂ = Helper.FmlaMultiplyDivide(base.hd2, vf, 100000d);
-            this.ᜃ = Helper.FmlaMultiplyDivide(ss, this.ᜁ, 100000d);
-            this.ᜄ = Helper.FmlaAddSubtract(r, 0d, this.ᜃ);
-            // ᜅ is used with both argument orders on __n7e6de8310002e8a3b1672ab1, giving the two y
+            maxAdj = Helper.FmlaMultiplyDivide(50000d, this.w, ss);
+            this.a = Helper.FmlaPinTo(0d, this.adj, maxAdj);
+            this.shd2 = Helper.FmlaMultiplyDivide(base.hd2, vf, 100000d);
+            this.x1 = Helper.FmlaMultiplyDivide(ss, this.a, 100000d);
+            this.x2 = Helper.FmlaAddSubtract(r, 0d, this.x1);
+            // dy1 is used with both argument orders on vc, giving the two y
             // values of the outline.
-            this.ᜅ = Helper.FmlaSine(this.ᜂ, 3600000);
-            this.ᜆ = Helper.FmlaAddSubtract(vc, 0d, this.ᜅ);
-            this.ᜇ = Helper.FmlaAddSubtract(vc, this.ᜅ, 0d);
-            // Later steps reuse ᜈ in several places, so its -1/2 factor affects ᜉ, ᜌ and ᜍ
+            this.dy1 = Helper.FmlaSine(this.shd2, 3600000);
+            this.y1 = Helper.FmlaAddSubtract(vc, 0d, this.dy1);
+            this.y2 = Helper.FmlaAddSubtract(vc, this.dy1, 0d);
+            // Later steps reuse q1 in several places, so its -1/2 factor affects q2, q5 and q6
             // together.
-            this.ᜈ = Helper.FmlaMultiplyDivide(aan, -1d, 2d);
-            this.ᜉ = Helper.FmlaAddSubtract(this.ᜁ, this.ᜈ, 0d);
-            this.ᜊ = Helper.FmlaIfElse(this.ᜉ, 4d, 2d);
-            this.ᜋ = Helper.FmlaIfElse(this.ᜉ, 3d, 2d);
-            this.ᜌ = Helper.FmlaIfElse(this.ᜉ, this.ᜈ, 0d);
-            this.ᜍ = Helper.FmlaAddDivide(this.ᜁ, this.ᜌ, this.ᜈ);
-            this.ᜎ = Helper.FmlaMultiplyDivide(this.ᜍ, this.ᜋ, -1d);
-            this.ᜏ = Helper.FmlaAddSubtract(this.ᜊ, this.ᜎ, 0d);
-            this.ᜐ = Helper.FmlaMultiplyDivide(this.w, this.ᜏ, 24d);
-            this.ᜑ = Helper.FmlaMultiplyDivide(base.h, this.ᜏ, 24d);
+            this.q1 = Helper.FmlaMultiplyDivide(maxAdj, -1d, 2d);
+            this.q2 = Helper.FmlaAddSubtract(this.a, this.q1, 0d);
+            this.q3 = Helper.FmlaIfElse(this.q2, 4d, 2d);
+            this.q4 = Helper.FmlaIfElse(this.q2, 3d, 2d);
+            this.q5 = Helper.FmlaIfElse(this.q2, this.q1, 0d);
+            this.q6 = Helper.FmlaAddDivide(this.a, this.q5, this.q1);
+            this.q7 = Helper.FmlaMultiplyDivide(this.q6, this.q4, -1d);
+            this.q8 = Helper.FmlaAddSubtract(this.q3, this.q7, 0d);
+            this.il = Helper.FmlaMultiplyDivide(this.w, this.q8, 24d);
+            this.it = Helper.FmlaMultiplyDivide(base.h, this.q8, 24d);
 
-            aao = Helper.FmlaAddSubtract(r, 0d, this.ᜐ);
-            aap = Helper.FmlaAddSubtract(base.b, 0d, this.ᜑ);
+            ir = Helper.FmlaAddSubtract(r, 0d, this.il);
+            ib = Helper.FmlaAddSubtract(base.b, 0d, this.it);
 
             /*adjust handle*/
 
@@ -314,8 +314,8 @@ namespace App.Drawing.Presets
                 var adjustValue = m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey(
                 "adj") ? adj : 25000;
                 // The same point is used in the move branch below, so both must change together.
-                var handle = new ShapeGeometry.AdjustHandle2(new ShapeGeometry.AdjustPoint(this.ᜃ / 12700d,t / 12700d, false), "Adj", 0d,
-                   aan, adjustValue, m_shShape, false);
+                var handle = new ShapeGeometry.AdjustHandle2(new ShapeGeometry.AdjustPoint(this.x1 / 12700d,t / 12700d, false), "Adj", 0d,
+                   maxAdj, adjustValue, m_shShape, false);
 
                 // Same 25000 as the fallback above.
                 handle.DefaultValue = 25000d;
@@ -324,7 +324,7 @@ namespace App.Drawing.Presets
             else
             {
                 // Only one handle exists for this shape, so index 0 is the only one to move.
-                m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(this.ᜃ / 12700d,t / 12700d, false));
+                m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(this.x1 / 12700d,t / 12700d, false));
             }
             m_shShape.GetGeometry().SetAdjustValues(null);
 
@@ -340,11 +340,11 @@ namespace App.Drawing.Presets
             // Starts from the first corner and walks round the six points in order; the closing
             // call below joins the last point back to the start.
             DrawHelper.MoveTo(pathFigure, l, vc, pathGeometry, out pathFigure);
-            DrawHelper.LnTo(pathFigure, this.ᜃ, this.ᜆ);
-            DrawHelper.LnTo(pathFigure, this.ᜄ, this.ᜆ);
+            DrawHelper.LnTo(pathFigure, this.x1, this.y1);
+            DrawHelper.LnTo(pathFigure, this.x2, this.y1);
             DrawHelper.LnTo(pathFigure, r, vc);
-            DrawHelper.LnTo(pathFigure, this.ᜄ, this.ᜇ);
-            DrawHelper.LnTo(pathFigure, this.ᜃ, this.ᜇ);
+            DrawHelper.LnTo(pathFigure, this.x2, this.y2);
+            DrawHelper.LnTo(pathFigure, this.x1, this.y2);
 
             DrawHelper.Close(pathFigure);
             pathGeometry.Figures.Add(pathFigure);
@@ -361,7 +361,7 @@ namespace App.Drawing.Presets
     /// </summary>
     class CornerAdjustShape : ShapeObject
     {
-        private double ᜁ, ᜂ, ᜃ, ᜄ, ᜅ, aaq;
+        private double a, dx1, x1, ir, x2, maxAdj;
         public CornerAdjustShape(NorvoZo.Drawing.Shape shape)
         {
             m_shShape = shape;
@@ -380,12 +380,12 @@ namespace App.Drawing.Presets
         internal override void CreateGraphicsPaths()
         {
             base.CreateBaseVariables(m_shShape);
-            aaq = Helper.FmlaMultiplyDivide(100000d, this.w, ss);
-            this.ᜁ = Helper.FmlaPinTo(0d, this.adj, aaq);
-            this.ᜂ = Helper.FmlaMultiplyDivide(ss, this.ᜁ, 100000d);
-            this.ᜃ = Helper.FmlaAddSubtract(r, 0d, this.ᜂ);
-            this.ᜄ = Helper.FmlaAddDivide(this.ᜃ, r, 2d);
-            this.ᜅ = Helper.FmlaMultiplyDivide(this.ᜃ, 1d, 2d);
+            maxAdj = Helper.FmlaMultiplyDivide(100000d, this.w, ss);
+            this.a = Helper.FmlaPinTo(0d, this.adj, maxAdj);
+            this.dx1 = Helper.FmlaMultiplyDivide(ss, this.a, 100000d);
+            this.x1 = Helper.FmlaAddSubtract(r, 0d, this.dx1);
+            this.ir = Helper.FmlaAddDivide(this.x1, r, 2d);
+            this.x2 = Helper.FmlaMultiplyDivide(this.x1, 1d, 2d);
 
             /*adjust handle*/
             if (m_shShape.GetGeometry().GetAdjustHandles().Count == 0)
@@ -393,8 +393,8 @@ namespace App.Drawing.Presets
                 var adjustValue = m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey(
                 "adj") ? adj : 50000;
                 // Unlike the other shapes, the last argument here is true.
-                var handle = new ShapeGeometry.AdjustHandle2(new ShapeGeometry.AdjustPoint(this.ᜃ / 12700d, t / 12700d, false), "Adj", 0d,
-                   aaq, adjustValue, m_shShape, true);
+                var handle = new ShapeGeometry.AdjustHandle2(new ShapeGeometry.AdjustPoint(this.x1 / 12700d, t / 12700d, false), "Adj", 0d,
+                   maxAdj, adjustValue, m_shShape, true);
 
                 // Same 50000 as the fallback above.
                 handle.DefaultValue = 50000d;
@@ -405,7 +405,7 @@ namespace App.Drawing.Presets
                 // Must use the same point as the create branch above so the handle does not jump
                 // between builds.
                 m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(
-                    this.ᜃ / 12700d, t / 12700d, false));
+                    this.x1 / 12700d, t / 12700d, false));
             }
             m_shShape.GetGeometry().SetAdjustValues(null);
           
@@ -417,12 +417,12 @@ namespace App.Drawing.Presets
             pathFigure = DrawHelper.PathBegin();
             pathFigure = DrawHelper.PathBegin();
 
-            // Five points in order, with the side point at __n6235e2d6b703075f237d6e78 between the
-            // two uses of ᜃ.
+            // Five points in order, with the side point at r between the
+            // two uses of x1.
             DrawHelper.MoveTo(pathFigure, l, t, pathGeometry, out pathFigure);
-            DrawHelper.LnTo(pathFigure, this.ᜃ, t);
+            DrawHelper.LnTo(pathFigure, this.x1, t);
             DrawHelper.LnTo(pathFigure, r, vc);
-            DrawHelper.LnTo(pathFigure, this.ᜃ, base.b);
+            DrawHelper.LnTo(pathFigure, this.x1, base.b);
             DrawHelper.LnTo(pathFigure, l, base.b);
 
             DrawHelper.Close(pathFigure);

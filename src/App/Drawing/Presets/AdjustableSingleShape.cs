@@ -12,7 +12,7 @@ namespace App.Drawing.Presets
 	internal class AdjustableSingleShape
 		: ShapeObject
 	{
-		private double tq, ᜁ, ᜂ, ᜃ;
+		private double a1, x1, x4, y4;
 		
 	
 		public AdjustableSingleShape(NorvoZo.Drawing.Shape shape)
@@ -40,13 +40,13 @@ namespace App.Drawing.Presets
 
 
 			// The 0 and 50000 match the limits passed to the "Adj1" handle. Change them together.
-			tq = Helper.FmlaPinTo(0.0, this.adj1, 50000.0);
+			a1 = Helper.FmlaPinTo(0.0, this.adj1, 50000.0);
 
-			this.ᜁ = Helper.FmlaMultiplyDivide(ss, tq, 100000.0);
+			this.x1 = Helper.FmlaMultiplyDivide(ss, a1, 100000.0);
 
-			this.ᜂ = Helper.FmlaAddSubtract(r, 0.0, this.ᜁ);
+			this.x4 = Helper.FmlaAddSubtract(r, 0.0, this.x1);
 
-			this.ᜃ = Helper.FmlaAddSubtract(this.b, 0.0, this.ᜁ);
+			this.y4 = Helper.FmlaAddSubtract(this.b, 0.0, this.x1);
 
 
 
@@ -61,13 +61,13 @@ namespace App.Drawing.Presets
 					m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj1") ? this.adj1 : 12500.0);
 				// Handle points are geometry values over 12700. For example, 63500 becomes 5.
 				adjustment = new AdjustHandle2(
-					new AdjustPoint(this.ᜁ / 12700.0, t / 12700.0, false),
+					new AdjustPoint(this.x1 / 12700.0, t / 12700.0, false),
 					"Adj1", 0.0, 50000.0, value, m_shShape, false);
 				adjustment.DefaultValue = 12500.0;
 				m_shShape.GetGeometry().GetAdjustHandles().Add(adjustment);
 			}
 			else
-				m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(new AdjustPoint(this.ᜁ / 12700.0, t / 12700.0, false));
+				m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(new AdjustPoint(this.x1 / 12700.0, t / 12700.0, false));
 
             
 
@@ -101,13 +101,13 @@ namespace App.Drawing.Presets
 
 			// A second, inner rectangle starts here in the same geometry. It is inset on every
 			// side by the same amount derived from the adjust value.
-			DrawHelper.MoveTo(geometries, this.ᜁ, this.ᜁ, geometry, out geometries);
+			DrawHelper.MoveTo(geometries, this.x1, this.x1, geometry, out geometries);
 
-			DrawHelper.LnTo(geometries, this.ᜁ, this.ᜃ);
+			DrawHelper.LnTo(geometries, this.x1, this.y4);
 
-			DrawHelper.LnTo(geometries, this.ᜂ, this.ᜃ);
+			DrawHelper.LnTo(geometries, this.x4, this.y4);
 
-			DrawHelper.LnTo(geometries, this.ᜂ, this.ᜁ);
+			DrawHelper.LnTo(geometries, this.x4, this.x1);
 
 			DrawHelper.Close(geometries);
 

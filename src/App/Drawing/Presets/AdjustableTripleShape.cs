@@ -12,7 +12,7 @@ namespace App.Drawing.Presets
 	internal partial class AdjustableTripleShape
 		: ShapeObject
 	{
-		private double tp, ᜁ, ᜂ, ᜃ, ᜄ, ᜅ, ᜆ;
+		private double a, dy2, dy1, x1, x2, y2, y1;
 		
 		
 		/// <summary>
@@ -44,19 +44,19 @@ namespace App.Drawing.Presets
 
 			// The 0 and 50000 here are the same limits given to the "Adj" handle below. Keep them
 			// in step so the geometry and the handle agree on the allowed range.
-			tp = Helper.FmlaPinTo(0.0, this.adj, 50000.0);
+			a = Helper.FmlaPinTo(0.0, this.adj, 50000.0);
 
-			this.ᜁ = Helper.FmlaMultiplyDivide(ss, tp, 100000.0);
+			this.dy2 = Helper.FmlaMultiplyDivide(ss, a, 100000.0);
 
-			this.ᜂ = Helper.FmlaMultiplyDivide(this.ᜁ, 1.0, 5.0);
+			this.dy1 = Helper.FmlaMultiplyDivide(this.dy2, 1.0, 5.0);
 
-			this.ᜃ = Helper.FmlaAddSubtract(r, 0.0, this.ᜁ);
+			this.x1 = Helper.FmlaAddSubtract(r, 0.0, this.dy2);
 
-			this.ᜄ = Helper.FmlaAddSubtract(this.ᜃ, this.ᜂ, 0.0);
+			this.x2 = Helper.FmlaAddSubtract(this.x1, this.dy1, 0.0);
 
-			this.ᜅ = Helper.FmlaAddSubtract(base.b, 0.0, this.ᜁ);
+			this.y2 = Helper.FmlaAddSubtract(base.b, 0.0, this.dy2);
 
-			this.ᜆ = Helper.FmlaAddSubtract(this.ᜅ, this.ᜂ, 0.0);
+			this.y1 = Helper.FmlaAddSubtract(this.y2, this.dy1, 0.0);
 
 
 
@@ -75,13 +75,13 @@ namespace App.Drawing.Presets
 				// Handle coordinates are geometry values divided by 12700. For example, 127000
 				// becomes 10.
 				adjustment = new AdjustHandle2(
-					new AdjustPoint(this.ᜃ / 12700.0, base.b / 12700.0, false),
+					new AdjustPoint(this.x1 / 12700.0, base.b / 12700.0, false),
 					"Adj", 0.0, 50000.0, value, m_shShape, true);
 				adjustment.DefaultValue = 16667.0;
 				m_shShape.GetGeometry().GetAdjustHandles().Add(adjustment);
 			}
 			else
-				m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(new AdjustPoint(this.ᜃ / 12700.0, base.b / 12700.0, false));
+				m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(new AdjustPoint(this.x1 / 12700.0, base.b / 12700.0, false));
 
             
 
@@ -107,9 +107,9 @@ namespace App.Drawing.Presets
 
 			DrawHelper.LnTo(geometries, r, t);
 
-			DrawHelper.LnTo(geometries, r, this.ᜅ);
+			DrawHelper.LnTo(geometries, r, this.y2);
 
-			DrawHelper.LnTo(geometries, this.ᜃ, base.b);
+			DrawHelper.LnTo(geometries, this.x1, base.b);
 
 			DrawHelper.LnTo(geometries, l, base.b);
 
@@ -130,11 +130,11 @@ namespace App.Drawing.Presets
 
 			gd = new ShapePath(false, PathSegmentKind.DarkenLess);
 
-			DrawHelper.MoveTo(geometries, this.ᜃ, base.b, geometry, out geometries);
+			DrawHelper.MoveTo(geometries, this.x1, base.b, geometry, out geometries);
 
-			DrawHelper.LnTo(geometries, this.ᜄ, this.ᜆ);
+			DrawHelper.LnTo(geometries, this.x2, this.y1);
 
-			DrawHelper.LnTo(geometries, r, this.ᜅ);
+			DrawHelper.LnTo(geometries, r, this.y2);
 
 			DrawHelper.Close(geometries);
 
@@ -153,13 +153,13 @@ namespace App.Drawing.Presets
 
 			gd = new ShapePath(true, PathSegmentKind.None);
 
-			DrawHelper.MoveTo(geometries, this.ᜃ, base.b, geometry, out geometries);
+			DrawHelper.MoveTo(geometries, this.x1, base.b, geometry, out geometries);
 
-			DrawHelper.LnTo(geometries, this.ᜄ, this.ᜆ);
+			DrawHelper.LnTo(geometries, this.x2, this.y1);
 
-			DrawHelper.LnTo(geometries, r, this.ᜅ);
+			DrawHelper.LnTo(geometries, r, this.y2);
 
-			DrawHelper.LnTo(geometries, this.ᜃ, base.b);
+			DrawHelper.LnTo(geometries, this.x1, base.b);
 
 			DrawHelper.LnTo(geometries, l, base.b);
 
@@ -167,7 +167,7 @@ namespace App.Drawing.Presets
 
 			DrawHelper.LnTo(geometries, r, t);
 
-			DrawHelper.LnTo(geometries, r, this.ᜅ);
+			DrawHelper.LnTo(geometries, r, this.y2);
 
 			geometry.Figures.Add(geometries);
 

@@ -11,7 +11,7 @@ namespace App.Drawing.Presets
 	internal partial class FormulaPathShape
 		: ShapeObject
 	{
-		private double tr, ts, tt, tu, tv, tw, tx, ty, tz, ua, ub, uc, ud, ue, ᜁ, ᜂ, ᜃ, ᜄ, ᜅ, ᜆ, ᜇ, ᜈ, ᜉ, ᜊ, ᜋ, ᜌ, ᜍ, ᜎ, ᜏ, ᜐ, ᜑ;
+		private double d, x1, y1, ct3, st3, m3, n3, dx3, dy3, x3, vc3, y2, x2, cd, rw2, rh2, t1, t2, da, _2da, stAng1, swAng1, swAng3, rw3, rh3, ct1, st1, m1, n1, dx1, dy1;
 		
 		
 		public FormulaPathShape(NorvoZo.Drawing.Shape shape)
@@ -34,70 +34,70 @@ namespace App.Drawing.Presets
 
 
 			// The 1 and 20 are applied to the same base value as in the other shapes. Changing
-			// them moves every point derived from tr.
-			tr = Helper.FmlaMultiplyDivide(ss, 1.0, 20.0);
+			// them moves every point derived from d.
+			d = Helper.FmlaMultiplyDivide(ss, 1.0, 20.0);
 
 
 
-			this.ᜁ = Helper.FmlaAddSubtract(this.wd2, 0.0, tr);
+			this.rw2 = Helper.FmlaAddSubtract(this.wd2, 0.0, d);
 
-			this.ᜂ = Helper.FmlaAddSubtract(base.hd4, 0.0, tr);
+			this.rh2 = Helper.FmlaAddSubtract(base.hd4, 0.0, d);
 
-			this.ᜃ = Helper.FmlaCosine(this.wd2, 480000.0);
+			this.t1 = Helper.FmlaCosine(this.wd2, 480000.0);
 
-			this.ᜄ = Helper.FmlaSine(base.hd4, 480000.0);
+			this.t2 = Helper.FmlaSine(base.hd4, 480000.0);
 
-			this.ᜅ = Helper.FmlaArcTan(this.ᜃ, this.ᜄ);
+			this.da = Helper.FmlaArcTan(this.t1, this.t2);
 
-			this.ᜆ = Helper.FmlaMultiplyDivide(this.ᜅ, 2.0, 1.0);
+			this._2da = Helper.FmlaMultiplyDivide(this.da, 2.0, 1.0);
 
-			this.ᜇ = Helper.FmlaAddSubtract(base.cd2, 0.0, this.ᜅ);
+			this.stAng1 = Helper.FmlaAddSubtract(base.cd2, 0.0, this.da);
 
-			this.ᜈ = Helper.FmlaAddSubtract(base.cd2, this.ᜆ, 0.0);
+			this.swAng1 = Helper.FmlaAddSubtract(base.cd2, this._2da, 0.0);
 
-			this.ᜉ = Helper.FmlaAddSubtract(base.cd2, 0.0, this.ᜆ);
+			this.swAng3 = Helper.FmlaAddSubtract(base.cd2, 0.0, this._2da);
 
-			this.ᜊ = Helper.FmlaMultiplyDivide(this.wd2, 1.0, 4.0);
+			this.rw3 = Helper.FmlaMultiplyDivide(this.wd2, 1.0, 4.0);
 
-			this.ᜋ = Helper.FmlaMultiplyDivide(base.hd4, 1.0, 4.0);
+			this.rh3 = Helper.FmlaMultiplyDivide(base.hd4, 1.0, 4.0);
 
-			this.ᜌ = Helper.FmlaCosine(base.hd4, this.ᜇ);
+			this.ct1 = Helper.FmlaCosine(base.hd4, this.stAng1);
 
-			this.ᜍ = Helper.FmlaSine(this.wd2, this.ᜇ);
+			this.st1 = Helper.FmlaSine(this.wd2, this.stAng1);
 
-			this.ᜎ = Helper.FmlaModulo(this.ᜌ, this.ᜍ, 0.0);
+			this.m1 = Helper.FmlaModulo(this.ct1, this.st1, 0.0);
 
-			this.ᜏ = Helper.FmlaMultiplyDivide(this.wd2, base.hd4, this.ᜎ);
+			this.n1 = Helper.FmlaMultiplyDivide(this.wd2, base.hd4, this.m1);
 
-			this.ᜐ = Helper.FmlaCosine(this.ᜏ, this.ᜇ);
+			this.dx1 = Helper.FmlaCosine(this.n1, this.stAng1);
 
-			this.ᜑ = Helper.FmlaSine(this.ᜏ, this.ᜇ);
+			this.dy1 = Helper.FmlaSine(this.n1, this.stAng1);
 
-			ts = Helper.FmlaAddSubtract(base.hc, this.ᜐ, 0.0);
+			x1 = Helper.FmlaAddSubtract(base.hc, this.dx1, 0.0);
 
-			tt = Helper.FmlaAddSubtract(base.hd4, this.ᜑ, 0.0);
+			y1 = Helper.FmlaAddSubtract(base.hd4, this.dy1, 0.0);
 
-			tu = Helper.FmlaCosine(this.ᜋ, this.ᜅ);
+			ct3 = Helper.FmlaCosine(this.rh3, this.da);
 
-			tv = Helper.FmlaSine(this.ᜊ, this.ᜅ);
+			st3 = Helper.FmlaSine(this.rw3, this.da);
 
-			tw = Helper.FmlaModulo(tu, tv, 0.0);
+			m3 = Helper.FmlaModulo(ct3, st3, 0.0);
 
-			tx = Helper.FmlaMultiplyDivide(this.ᜊ, this.ᜋ, tw);
+			n3 = Helper.FmlaMultiplyDivide(this.rw3, this.rh3, m3);
 
-			ty = Helper.FmlaCosine(tx, this.ᜅ);
+			dx3 = Helper.FmlaCosine(n3, this.da);
 
-			tz = Helper.FmlaSine(tx, this.ᜅ);
+			dy3 = Helper.FmlaSine(n3, this.da);
 
-			ua = Helper.FmlaAddSubtract(base.hc, ty, 0.0);
+			x3 = Helper.FmlaAddSubtract(base.hc, dx3, 0.0);
 
-			ub = Helper.FmlaAddSubtract(base.b, 0.0, this.ᜋ);
+			vc3 = Helper.FmlaAddSubtract(base.b, 0.0, this.rh3);
 
-			uc = Helper.FmlaAddSubtract(ub, tz, 0.0);
+			y2 = Helper.FmlaAddSubtract(vc3, dy3, 0.0);
 
-			ud = Helper.FmlaAddSubtract(this.wd2, 0.0, this.ᜁ);
+			x2 = Helper.FmlaAddSubtract(this.wd2, 0.0, this.rw2);
 
-			ue = Helper.FmlaMultiplyDivide(base.cd2, 2.0, 1.0);
+			cd = Helper.FmlaMultiplyDivide(base.cd2, 2.0, 1.0);
 
 
 
@@ -117,23 +117,23 @@ namespace App.Drawing.Presets
 
 			ShapePath gd = new ShapePath(true, PathSegmentKind.Normal);
 
-			// The first figure starts at the point computed from ts and tt. The arc calls take the
+			// The first figure starts at the point computed from x1 and y1. The arc calls take the
 			// current point and return the new one, so the calls must run in this order.
-			current = DrawHelper.MoveTo(geometries, ts, tt, geometry, out geometries);
+			current = DrawHelper.MoveTo(geometries, x1, y1, geometry, out geometries);
 
-			current = DrawHelper.ArcTo(geometries, this.wd2, base.hd4, this.ᜇ, this.ᜈ, current);
+			current = DrawHelper.ArcTo(geometries, this.wd2, base.hd4, this.stAng1, this.swAng1, current);
 
-			current = DrawHelper.LnTo(geometries, ua, uc);
+			current = DrawHelper.LnTo(geometries, x3, y2);
 
-			current = DrawHelper.ArcTo(geometries, this.ᜊ, this.ᜋ, this.ᜅ, this.ᜉ, current);
+			current = DrawHelper.ArcTo(geometries, this.rw3, this.rh3, this.da, this.swAng3, current);
 
 			DrawHelper.Close(geometries);
 
-			// A second figure begins at ud. Its arc uses a fixed sweep of -2.16e7, in the same
+			// A second figure begins at x2. Its arc uses a fixed sweep of -2.16e7, in the same
 			// units as the other angle constants.
-			current = DrawHelper.MoveTo(geometries, ud, base.hd4, geometry, out geometries);
+			current = DrawHelper.MoveTo(geometries, x2, base.hd4, geometry, out geometries);
 
-			current = DrawHelper.ArcTo(geometries, this.ᜁ, this.ᜂ, base.cd2, -2.16e7, current);
+			current = DrawHelper.ArcTo(geometries, this.rw2, this.rh2, base.cd2, -2.16e7, current);
 
 			DrawHelper.Close(geometries);
 

@@ -12,7 +12,7 @@ namespace App.Drawing.Presets
   /// </summary>
   internal class RoundRectanglePreset : ShapeObject
   {
-    private double ᜁ, ᜂ, ᜃ, ᜄ, ᜅ, ᜆ;
+    private double x1, x2, y2, il, ir, ib;
     public RoundRectanglePreset(Shape e)
     {
       m_shShape = e;
@@ -28,14 +28,14 @@ namespace App.Drawing.Presets
       // The clamp keeps the radius at most half the shorter side, so opposite corner arcs can meet
       // but never overlap.
       double adjust = Helper.FmlaPinTo(0.0, this.adj, 50000.0);
-      this.ᜁ = Helper.FmlaMultiplyDivide(ss, adjust, 100000.0);
-      this.ᜂ = Helper.FmlaAddSubtract(r, 0.0, this.ᜁ);
-      this.ᜃ = Helper.FmlaAddSubtract(base.b, 0.0, this.ᜁ);
+      this.x1 = Helper.FmlaMultiplyDivide(ss, adjust, 100000.0);
+      this.x2 = Helper.FmlaAddSubtract(r, 0.0, this.x1);
+      this.y2 = Helper.FmlaAddSubtract(base.b, 0.0, this.x1);
       // 29289/100000 is 1 - cos 45°, so this inset puts text-area guides where each corner arc
       // crosses its diagonal. For example, a radius of 100 gives an inset of about 29.3.
-      this.ᜄ = Helper.FmlaMultiplyDivide(this.ᜁ, 29289.0, 100000.0);
-      this.ᜅ = Helper.FmlaAddSubtract(r, 0.0, this.ᜄ);
-      this.ᜆ = Helper.FmlaAddSubtract(base.b, 0.0, this.ᜄ);
+      this.il = Helper.FmlaMultiplyDivide(this.x1, 29289.0, 100000.0);
+      this.ir = Helper.FmlaAddSubtract(r, 0.0, this.il);
+      this.ib = Helper.FmlaAddSubtract(base.b, 0.0, this.il);
       // The handle is created only on the first build. Later builds move the existing handle at
       // index 0, so handles are not duplicated.
       if (m_shShape.GetGeometry().GetAdjustHandles().Count == 0)
@@ -45,12 +45,12 @@ namespace App.Drawing.Presets
         double defaultValue = m_shShape.GetGeometry().GetAdjustValues() != null && m_shShape.GetGeometry().GetAdjustValues().ContainsKey("adj") ? this.adj : 16667.0;
         // Guide values are divided by 12700 to convert them from EMU to points for the handle
         // position.
-        AdjustObject adjustment = new ShapeGeometry.AdjustHandle2(new ShapeGeometry.AdjustPoint(this.ᜁ / 12700.0, t / 12700.0, false), "Adj", 0.0, 50000.0, defaultValue, m_shShape, false);
+        AdjustObject adjustment = new ShapeGeometry.AdjustHandle2(new ShapeGeometry.AdjustPoint(this.x1 / 12700.0, t / 12700.0, false), "Adj", 0.0, 50000.0, defaultValue, m_shShape, false);
         adjustment.DefaultValue = 16667.0;
         m_shShape.GetGeometry().GetAdjustHandles().Add(adjustment);
       }
       else
-        m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(this.ᜁ / 12700.0, t / 12700.0, false));
+        m_shShape.GetGeometry().GetAdjustHandles()[0].AdjustRectangle.Handle.SetPosition(new ShapeGeometry.AdjustPoint(this.x1 / 12700.0, t / 12700.0, false));
       // The adjustment dictionary is cleared after use, so a later build reads the values already
       // in the fields and does not re-import them.
       m_shShape.GetGeometry().SetAdjustValues(null);
@@ -61,14 +61,14 @@ namespace App.Drawing.Presets
       ShapeGeometry.ShapePath group = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.Normal);
       // The outline starts at the left edge one radius down, then alternates corner arcs and
       // straight edges clockwise.
-      ShapeGeometry.AdjustPoint lastPoint = DrawHelper.MoveTo(pathFigure, l, this.ᜁ, pathGeometry1, out figure);
-      lastPoint = DrawHelper.ArcTo(figure, this.ᜁ, this.ᜁ, base.cd2, base.cd4, lastPoint);
-      lastPoint = DrawHelper.LnTo(figure, this.ᜂ, t);
-      lastPoint = DrawHelper.ArcTo(figure, this.ᜁ, this.ᜁ, base._3cd4, base.cd4, lastPoint);
-      lastPoint = DrawHelper.LnTo(figure, r, this.ᜃ);
-      lastPoint = DrawHelper.ArcTo(figure, this.ᜁ, this.ᜁ, 0.0, base.cd4, lastPoint);
-      lastPoint = DrawHelper.LnTo(figure, this.ᜁ, base.b);
-      lastPoint = DrawHelper.ArcTo(figure, this.ᜁ, this.ᜁ, base.cd4, base.cd4, lastPoint);
+      ShapeGeometry.AdjustPoint lastPoint = DrawHelper.MoveTo(pathFigure, l, this.x1, pathGeometry1, out figure);
+      lastPoint = DrawHelper.ArcTo(figure, this.x1, this.x1, base.cd2, base.cd4, lastPoint);
+      lastPoint = DrawHelper.LnTo(figure, this.x2, t);
+      lastPoint = DrawHelper.ArcTo(figure, this.x1, this.x1, base._3cd4, base.cd4, lastPoint);
+      lastPoint = DrawHelper.LnTo(figure, r, this.y2);
+      lastPoint = DrawHelper.ArcTo(figure, this.x1, this.x1, 0.0, base.cd4, lastPoint);
+      lastPoint = DrawHelper.LnTo(figure, this.x1, base.b);
+      lastPoint = DrawHelper.ArcTo(figure, this.x1, this.x1, base.cd4, base.cd4, lastPoint);
       DrawHelper.Close(figure);
       pathGeometry1.Figures.Add(figure);
       group.PathManager.Add(pathGeometry1);

@@ -6,7 +6,7 @@ using Shape = NorvoZo.Drawing.Shape;
 namespace App.Drawing.Presets {
 
 	internal partial class ShapeNoAdjustPreset : ShapeObject {
-		private double ᜁ, ᜂ, ᜃ, ᜄ, ᜅ, ᜆ, ᜇ, ᜈ, ᜉ, ᜊ, ᜋ, ᜌ, ᜍ, alq;
+		private double shd2, svc, dx1, dx2, dy1, dy2, x1, x2, x3, x4, y1, y2, it, swd2;
 
 		public ShapeNoAdjustPreset(Shape e) {
 			m_shShape = e;
@@ -24,23 +24,23 @@ namespace App.Drawing.Presets {
 			base.CreateBaseVariables(m_shShape);
 			// Scales the base dimension by 105146/100000, so the outline reaches slightly past the
 			// nominal box.
-			alq = Helper.FmlaMultiplyDivide(wd2, hf, 100000.0);
-			ᜁ = Helper.FmlaMultiplyDivide(base.hd2, vf, 100000.0);
-			ᜂ = Helper.FmlaMultiplyDivide(vc, vf, 100000.0);
+			swd2 = Helper.FmlaMultiplyDivide(wd2, hf, 100000.0);
+			shd2 = Helper.FmlaMultiplyDivide(base.hd2, vf, 100000.0);
+			svc = Helper.FmlaMultiplyDivide(vc, vf, 100000.0);
 			// The angles are in 60000ths of a degree: 1080000 is 18° and 18360000 is 306°, so the
 			// points are spread around an ellipse.
-			ᜃ = Helper.FmlaCosine(alq, 1080000.0);
-			ᜄ = Helper.FmlaCosine(alq, 18360000.0);
-			ᜅ = Helper.FmlaSine(ᜁ, 1080000.0);
-			ᜆ = Helper.FmlaSine(ᜁ, 18360000.0);
-			ᜇ = Helper.FmlaAddSubtract(base.hc, 0.0, ᜃ);
-			ᜈ = Helper.FmlaAddSubtract(base.hc, 0.0, ᜄ);
-			ᜉ = Helper.FmlaAddSubtract(base.hc, ᜄ, 0.0);
-			ᜊ = Helper.FmlaAddSubtract(base.hc, ᜃ, 0.0);
-			ᜋ = Helper.FmlaAddSubtract(ᜂ, 0.0, ᜅ);
-			ᜌ = Helper.FmlaAddSubtract(ᜂ, 0.0, ᜆ);
-			// ᜍ is computed here but is not used in the outline below.
-			ᜍ = Helper.FmlaMultiplyDivide(ᜋ, ᜄ, ᜃ);
+			dx1 = Helper.FmlaCosine(swd2, 1080000.0);
+			dx2 = Helper.FmlaCosine(swd2, 18360000.0);
+			dy1 = Helper.FmlaSine(shd2, 1080000.0);
+			dy2 = Helper.FmlaSine(shd2, 18360000.0);
+			x1 = Helper.FmlaAddSubtract(base.hc, 0.0, dx1);
+			x2 = Helper.FmlaAddSubtract(base.hc, 0.0, dx2);
+			x3 = Helper.FmlaAddSubtract(base.hc, dx2, 0.0);
+			x4 = Helper.FmlaAddSubtract(base.hc, dx1, 0.0);
+			y1 = Helper.FmlaAddSubtract(svc, 0.0, dy1);
+			y2 = Helper.FmlaAddSubtract(svc, 0.0, dy2);
+			// it is computed here but is not used in the outline below.
+			it = Helper.FmlaMultiplyDivide(y1, dx2, dx1);
 			System.Windows.Media.PathFigure path;
 			ShapeGeometry.ShapePath group;
 			ShapeGeometry.ShapePath[] geometry = new ShapeGeometry.ShapePath[1];
@@ -50,11 +50,11 @@ namespace App.Drawing.Presets {
 			group = new ShapeGeometry.ShapePath(true, ShapeGeometry.PathSegmentKind.Normal);
 			// The closed five-point outline starts from the lower-left point and passes through
 			// the top centre.
-			DrawHelper.MoveTo(path, ᜇ, ᜋ, pathGeometry, out path);
+			DrawHelper.MoveTo(path, x1, y1, pathGeometry, out path);
 			DrawHelper.LnTo(path, base.hc, t);
-			DrawHelper.LnTo(path, ᜊ, ᜋ);
-			DrawHelper.LnTo(path, ᜉ, ᜌ);
-			DrawHelper.LnTo(path, ᜈ, ᜌ);
+			DrawHelper.LnTo(path, x4, y1);
+			DrawHelper.LnTo(path, x3, y2);
+			DrawHelper.LnTo(path, x2, y2);
 			DrawHelper.Close(path);
 			pathGeometry.Figures.Add(path);
 			group.PathManager.Add(pathGeometry);

@@ -11,7 +11,7 @@ namespace App.Drawing.Presets
   /// </summary>
   internal class SimpleArcPreset : ShapeObject
   {
-    private double ᜁ, ᜂ;
+    private double ir, ib;
     public SimpleArcPreset(Shape e)
     {
       m_shShape = e;
@@ -21,8 +21,8 @@ namespace App.Drawing.Presets
     internal override void CreateGraphicsPaths()
     {
       base.CreateBaseVariables(m_shShape);
-      this.ᜁ = Helper.FmlaMultiplyDivide(this.w, 7.0, 12.0);
-      this.ᜂ = Helper.FmlaMultiplyDivide(this.h, 11.0, 12.0);
+      this.ir = Helper.FmlaMultiplyDivide(this.w, 7.0, 12.0);
+      this.ib = Helper.FmlaMultiplyDivide(this.h, 11.0, 12.0);
       ShapeGeometry.ShapePath[] groups = new ShapeGeometry.ShapePath[1];
       PathGeometry pathGeometry1 = new PathGeometry();
       PathFigure pathFigure = DrawHelper.PathBegin();

@@ -11,7 +11,7 @@ namespace App.Drawing.Presets
 	/// </summary>
 	internal class FourPathShape : ShapeObject
 	{
-		private double minSide;
+		private double diagonal;
 		private double radius;
 		private double bottomInset;
 		private double rightInset;
@@ -27,10 +27,10 @@ namespace App.Drawing.Presets
 		{
 			base.CreateBaseVariables(m_shShape);
 
-			// This is the diagonal, sqrt(width * width + height * height), despite the field's
-			// name. The third argument is 0 and adds nothing.
-			minSide = Helper.FmlaModulo(w, h, 0);
-			this.radius = Helper.FmlaMultiplyDivide(1, minSide, 20);
+			// This is the diagonal, sqrt(width * width + height * height). The third argument is 0
+			// and adds nothing.
+			diagonal = Helper.FmlaModulo(w, h, 0);
+			this.radius = Helper.FmlaMultiplyDivide(1, diagonal, 20);
 			// bottom - radius and right - radius, written as 0 + bottom - radius.
 			this.bottomInset = Helper.FmlaAddSubtract(0, this.b, this.radius);
 			this.rightInset = Helper.FmlaAddSubtract(0, r, this.radius);

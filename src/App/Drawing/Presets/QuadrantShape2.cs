@@ -10,7 +10,7 @@ namespace App.Drawing.Presets
     /// </summary>
     internal class QuadrantShape2 : PresetShapeBase
     {
-        private double minSide;
+        private double diagonal;
         private double tabSize;
         private double tabBottom;
         private double tabRight;
@@ -25,11 +25,11 @@ namespace App.Drawing.Presets
         {
             base.Create(baseShape);
 
-            // Judging by its use as the tab base, minSide should be the smaller of width and
-            // height, so the tabs stay square on a non-square shape.
-            minSide = GeometryMath.Mod(width, height, 0);
-            // Worked number: a 200 by 100 shape gives minSide 100 and square tabs of side 5.
-            tabSize = GeometryMath.MulDiv(1, minSide, 20);
+            // The diagonal, sqrt(width * width + height * height); the tabs are a twentieth of it.
+            diagonal = GeometryMath.Mod(width, height, 0);
+            // Worked number: a 200 by 100 shape gives a diagonal of about 224 and square tabs of
+            // side about 11.
+            tabSize = GeometryMath.MulDiv(1, diagonal, 20);
             // tabBottom and tabRight are the inner edges of the lower and right tabs, measured
             // back from the far sides.
             tabBottom = GeometryMath.AddSubtract(0, bottom, tabSize);

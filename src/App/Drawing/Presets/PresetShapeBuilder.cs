@@ -341,8 +341,8 @@ namespace App.Drawing.Presets
             global::ᜀ.PathSegmentGroup group;
             figure = PathBuilder.ᜀ();
             figure = PathBuilder.ᜀ();
-            // The outline is drawn with NoFill, so the brace is a stroke only.
-            group = new global::ᜀ.PathSegmentGroup(true, global::ᜀ.SegmentKind.NoFill);
+            // The gear's outline is filled and stroked.
+            group = new global::ᜀ.PathSegmentGroup(true, global::ᜀ.SegmentKind.ᜅ);
             // This first call starts the figure and attaches it to geometry. The figure used from
             // here on is the one handed back through out.
             lastPoint = PathBuilder.ᜀ(figure, wc, wd, geometry, out figure);
